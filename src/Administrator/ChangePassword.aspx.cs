@@ -33,7 +33,7 @@ namespace ZENNORIA.Administrator
                     {
                         // Response.Redirect ends the request here, so the notification lines after
                         // it do not run.
-                        Response.Redirect("~/Administrator/ChangePasswordSuccess.aspx");
+                        Response.Redirect("~/Account/ChangePasswordSuccess.aspx");
                         RadNotification1.Text = "ይለፍ ቃልዎት በትክክል ተቀይሯል!!";
                         RadNotification1.ContentIcon = "Ok";
                         RadNotification1.Show();

@@ -1,4 +1,3 @@
-using ZENNORIA.AdminControllers;
 using ZENNORIA.Supporting_Tools;
 using System;
 using System.Web.UI;

@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Data;
+using System.IO;
+using Mono.Data.Sqlite;
+
+namespace ZENNORIA.Global.DatabaseController.DataAccessLayer
+{
+    /// <summary>
+    /// Access to the site's SQLite database (connection string "ZENNORIA" in Web.config, Mono.Data.Sqlite).
+    /// A database file that does not exist yet is created by running schema.sql from the same folder (App_Data).
+    /// SQL takes its values as parameters: name ("@Name") to value, null stored as NULL.
+    /// </summary>
+    public class SqliteDatabase
+    {
+        private const string DataDirectoryMacro = "|DataDirectory|";
+        private static readonly object CreateLock = new object();
+        private readonly string _connectionString;
+
+        public SqliteDatabase() : this(ConfigurationManager.ConnectionStrings["ZENNORIA"].ConnectionString) { }
+
+        public SqliteDatabase(string connectionString)
+        {
+            var builder = new SqliteConnectionStringBuilder(connectionString);
+            if (builder.DataSource.StartsWith(DataDirectoryMacro, StringComparison.OrdinalIgnoreCase))
+            {
+                // ASP.NET sets "DataDirectory" to the site's App_Data folder.
+                string dataDirectory = AppDomain.CurrentDomain.GetData("DataDirectory") as string
+                    ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "App_Data");
+                builder.DataSource = Path.Combine(dataDirectory, builder.DataSource.Substring(DataDirectoryMacro.Length).TrimStart('/', '\\'));
+            }
+            DatabaseFile = builder.DataSource;
+            _connectionString = builder.ToString();
+        }
+
+        public string DatabaseFile { get; private set; }
+
+        /// <summary>Opens a connection; the caller disposes it.</summary>
+        public SqliteConnection OpenConnection()
+        {
+            lock (CreateLock)
+            {
+                if (!File.Exists(DatabaseFile)) CreateDatabase();
+            }
+            var connection = new SqliteConnection(_connectionString);
+            connection.Open();
+            return connection;
+        }
+
+        private void CreateDatabase()
+        {
+            string schema = File.ReadAllText(Path.Combine(Path.GetDirectoryName(DatabaseFile), "schema.sql"));
+            try
+            {
+                using (var connection = new SqliteConnection(_connectionString))
+                using (var command = new SqliteCommand(schema, connection))
+                {
+                    connection.Open();
+                    command.ExecuteNonQuery();
+                }
+            }
+            catch
+            {
+                File.Delete(DatabaseFile);   // a half-made database would never be completed
+                throw;
+            }
+        }
+
+        public DataTable GetDataTable(string sql, IDictionary<string, object> parameters = null)
+        {
+            using (var connection = OpenConnection())
+            using (var command = NewCommand(connection, sql, parameters))
+            using (var adapter = new SqliteDataAdapter(command))
+            {
+                var table = new DataTable();
+                adapter.Fill(table);
+                return table;
+            }
+        }
+
+        /// <summary>Runs INSERT/UPDATE/DELETE; returns the number of rows changed.</summary>
+        public int ExecuteNonQuery(string sql, IDictionary<string, object> parameters = null)
+        {
+            using (var connection = OpenConnection())
+            using (var command = NewCommand(connection, sql, parameters))
+                return command.ExecuteNonQuery();
+        }
+
+        /// <summary>Runs INSERT/UPDATE/DELETE for a controller's bool answer: true when a row changed, false when none did
+        /// or the database refused the values (a NOT NULL, UNIQUE or foreign key constraint).</summary>
+        public bool TryExecute(string sql, IDictionary<string, object> parameters = null)
+        {
+            try
+            {
+                return ExecuteNonQuery(sql, parameters) > 0;
+            }
+            catch (SqliteException)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>Returns the first column of the first row, or null when there is no row.</summary>
+        public object ExecuteScalar(string sql, IDictionary<string, object> parameters = null)
+        {
+            using (var connection = OpenConnection())
+            using (var command = NewCommand(connection, sql, parameters))
+                return command.ExecuteScalar();
+        }
+
+        /// <summary>Parameters from name/value pairs: Parameters("@Id", 1, "@Name", "x"); an empty string is stored as NULL.</summary>
+        public static Dictionary<string, object> Parameters(params object[] namesAndValues)
+        {
+            var parameters = new Dictionary<string, object>();
+            for (int i = 0; i < namesAndValues.Length; i += 2)
+                parameters[(string)namesAndValues[i]] = namesAndValues[i + 1] as string == "" ? null : namesAndValues[i + 1];
+            return parameters;
+        }
+
+        private static SqliteCommand NewCommand(SqliteConnection connection, string sql, IDictionary<string, object> parameters)
+        {
+            var command = new SqliteCommand(sql, connection);
+            if (parameters != null)
+                foreach (var parameter in parameters)
+                    command.Parameters.AddWithValue(parameter.Key, parameter.Value ?? DBNull.Value);
+            return command;
+        }
+    }
+}
