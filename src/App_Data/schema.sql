@@ -1,6 +1,95 @@
 -- Schema of the site's SQLite database (App_Data/zennoria.db).
 -- SqliteDatabase runs this file once, when the database file does not exist yet.
 
+-- Lookup tables (src/LookUp pages).
+CREATE TABLE Region (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    Region_Name TEXT NOT NULL,
+    Region_Code TEXT,
+    Region_City TEXT,
+    Region_Location TEXT,
+    Region_Description TEXT
+);
+CREATE TABLE Zone (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    Zone_Name TEXT NOT NULL,
+    Zone_Code TEXT,
+    Zone_City TEXT,
+    Zone_Region INTEGER NOT NULL REFERENCES Region(Id),
+    Zone_Location TEXT,
+    Zone_Description TEXT
+);
+CREATE TABLE Woreda (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    Woreda_Name TEXT NOT NULL,
+    Woreda_Region INTEGER REFERENCES Region(Id),
+    Woreda_Zone INTEGER REFERENCES Zone(Id),
+    Woreda_Town TEXT,
+    Woreda_Location TEXT,
+    Woreda_Description TEXT
+);
+CREATE TABLE Maereg (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    Maereg_Name TEXT NOT NULL,
+    Maereg_Type TEXT,
+    Maereg_Description TEXT
+);
+CREATE TABLE AgelglotZerf (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    Agelglot_Zerf_Name TEXT NOT NULL,
+    Agelglot_Zerf_Description TEXT
+);
+CREATE TABLE AbnetTemhrtDereja (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    Abnet_Temhrt_Dereja_Name TEXT NOT NULL,
+    Abnet_Temhrt_Dereja_Description TEXT
+);
+CREATE TABLE AgelglotMedib (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    Agelglot_Medib_Name TEXT NOT NULL,
+    Agelglot_Medib_Description TEXT
+);
+CREATE TABLE QuseTypeName (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    Quse_Type_Name TEXT NOT NULL,
+    Quse_Type_Description TEXT
+);
+CREATE TABLE AgelglotShumet (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    Agelglot_Shumet_Name TEXT NOT NULL,
+    Agelglot_shumet_Description TEXT
+);
+CREATE TABLE AskualaTemhrtDereja (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    Askuala_Temhrt_Dereja_Name TEXT NOT NULL,
+    Askuala_Temhrt_Dereja_Description TEXT
+);
+CREATE TABLE FamilyRelationship (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    Family_Relation_Ship_Name TEXT NOT NULL,
+    Family_Relation_Ship_Description TEXT
+);
+CREATE TABLE HouseType (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    House_Type_Name TEXT NOT NULL,
+    House_Type_Description TEXT
+);
+CREATE TABLE KifyaNames (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    Kifya_Type__Name TEXT NOT NULL,
+    Name_Description TEXT
+);
+CREATE TABLE Metedaderia (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    Metedaderia_Name TEXT NOT NULL,
+    Metedaderia_Description TEXT
+);
+CREATE TABLE YekhinetDereja (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    Yekhinet_Derejawoch_Name TEXT NOT NULL,
+    Yekhinet_Derejawoch_Description TEXT
+);
+
 -- Staff (agelgay). The staff registration extends this table.
 CREATE TABLE Agelgay (
     Id                  INTEGER PRIMARY KEY AUTOINCREMENT,

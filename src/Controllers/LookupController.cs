@@ -1,0 +1,64 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using ZENNORIA.Global.DatabaseController.DataAccessLayer;
+
+namespace ZENNORIA.Global.DatabaseController
+{
+    /// <summary>
+    /// A lookup table: an Id and named columns that match the keys of the pages' dictionaries
+    /// (the first column is the entry's name). The lookup controllers name their methods as their pages call them.
+    /// </summary>
+    public abstract class LookupController
+    {
+        protected readonly SqliteDatabase Db = new SqliteDatabase();
+        private readonly string _table;
+        private readonly string[] _columns;
+
+        protected LookupController(string table, params string[] columns)
+        {
+            _table = table;
+            _columns = columns;
+        }
+
+        /// <summary>[0] Id, [1] name.</summary>
+        protected DataTable List()
+        {
+            return Db.GetDataTable("SELECT Id, " + _columns[0] + " FROM " + _table + " ORDER BY Id");
+        }
+
+        /// <summary>[0] Id, then the columns in order.</summary>
+        protected DataTable Row(int id)
+        {
+            return Db.GetDataTable("SELECT Id, " + string.Join(", ", _columns) + " FROM " + _table + " WHERE Id = @Id",
+                SqliteDatabase.Parameters("@Id", id));
+        }
+
+        /// <summary>True when no entry has this name yet.</summary>
+        protected bool IsNameUnused(string name)
+        {
+            return (long)Db.ExecuteScalar("SELECT COUNT(*) FROM " + _table + " WHERE " + _columns[0] + " = @Name",
+                SqliteDatabase.Parameters("@Name", name)) == 0;
+        }
+
+        protected bool Insert(Dictionary<string, string> data)
+        {
+            return Db.TryExecute("INSERT INTO " + _table + " (" + string.Join(", ", _columns) + ") VALUES (" +
+                string.Join(", ", _columns.Select(c => "@" + c)) + ")", Values(data));
+        }
+
+        /// <summary>Updates the entry whose Id is data["Id"].</summary>
+        protected bool Update(Dictionary<string, string> data)
+        {
+            var values = Values(data);
+            values["@Id"] = data["Id"];
+            return Db.TryExecute("UPDATE " + _table + " SET " + string.Join(", ", _columns.Select(c => c + " = @" + c)) +
+                " WHERE Id = @Id", values);
+        }
+
+        private Dictionary<string, object> Values(Dictionary<string, string> data)
+        {
+            return SqliteDatabase.Parameters(_columns.SelectMany(c => new object[] { "@" + c, data[c] }).ToArray());
+        }
+    }
+}
