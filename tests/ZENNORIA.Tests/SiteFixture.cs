@@ -13,7 +13,9 @@ namespace ZENNORIA.Tests
     /// <summary>Starts the site with scripts/serve.sh on its own ports, on a fresh database; stops it after the tests.</summary>
     public sealed class SiteFixture : IDisposable
     {
-        public const string BaseUrl = "http://127.0.0.1:18091/";
+        // TEST_PORT moves the test site (and its FastCGI port, +1000) for a second checkout on the same machine.
+        private static readonly int Port = int.Parse(Environment.GetEnvironmentVariable("TEST_PORT") ?? "18091");
+        public static readonly string BaseUrl = "http://127.0.0.1:" + Port + "/";
         public static readonly string Root = FindRoot(AppDomain.CurrentDomain.BaseDirectory);
         public static readonly string DatabaseFile = Path.Combine(Root, "src", "App_Data", "zennoria.db");
 
@@ -34,8 +36,8 @@ namespace ZENNORIA.Tests
             {
                 WorkingDirectory = Root, UseShellExecute = false, RedirectStandardOutput = true,
             };
-            psi.EnvironmentVariables["PORT"] = "18091";
-            psi.EnvironmentVariables["FCGI_PORT"] = "19091";
+            psi.EnvironmentVariables["PORT"] = Port.ToString();
+            psi.EnvironmentVariables["FCGI_PORT"] = (Port + 1000).ToString();
             psi.EnvironmentVariables["RUN"] = Path.Combine(Root, "run", "tests");
             using (var p = Process.Start(psi))
             {
