@@ -129,3 +129,46 @@ INSERT INTO Roles (Id, Role_Name, Description, Creator) VALUES
     (5, 'ንብረት ክፍል', 'Store keeper', '');
 INSERT INTO Agelgay (Id, Agelgay_First_Name, Agelgay_Middle_Name, Agelgay_Last_Name) VALUES (1, 'ስርዓት', 'አስተዳዳሪ', '');
 INSERT INTO Users (Agelgay_ID, UserName, Password, TypeOfUser) VALUES (1, 'admin', 'F865B53623B121FD34EE5426C792E5C33AF8C2', 1);
+
+-- Staff family, references and employee photos
+CREATE TABLE AgelgayFamily (
+    Id                    INTEGER PRIMARY KEY AUTOINCREMENT,
+    Family_Relationship   INTEGER NOT NULL REFERENCES FamilyRelationship(Id),
+    Agelgay_Id            INTEGER NOT NULL REFERENCES Agelgay(Id),
+    Family_First_Name     TEXT NOT NULL,
+    Family_Middle_Name    TEXT,
+    Family_Last_Name      TEXT NOT NULL,
+    Family_Kirstina_Sim   TEXT,
+    Family_Gender         TEXT,
+    Family_Birth_Date     DATETIME,
+    Family_Temehrt_Dereja INTEGER REFERENCES AskualaTemhrtDereja(Id),
+    Family_Metedaderia    INTEGER REFERENCES Metedaderia(Id),
+    Family_Description    TEXT
+);
+CREATE TABLE AgelgayReference (
+    Id                         INTEGER PRIMARY KEY AUTOINCREMENT,
+    Agelgay_Id                 INTEGER NOT NULL REFERENCES Agelgay(Id),
+    Reference_First_Name       TEXT NOT NULL,
+    Reference_Middle_Name      TEXT,
+    Reference_Last_Name        TEXT,
+    Reference_Kirstina_Sim     TEXT,
+    Reference_Gender           TEXT,
+    Reference_Birth_Date       DATETIME,
+    Reference_Mesria_Bet       TEXT,
+    Reference_Metedaderia      INTEGER REFERENCES Metedaderia(Id),
+    Reference_Worhawi_Gebi     TEXT,
+    Reference_Menoria_Hager    TEXT,
+    Reference_Menoria_Kelil    INTEGER REFERENCES Region(Id),
+    Reference_Menoria_Zone     INTEGER,
+    Reference_Menoria_Woreda   INTEGER,
+    Reference_Menoria_Kebele   TEXT,
+    Reference_Menoria_House_No TEXT,
+    Reference_Description      TEXT,
+    Reference_Phone            TEXT
+);
+-- The Employee page's own list of names with a photo (Handler1.ashx serves employee 41's).
+CREATE TABLE Employee (
+    Id             INTEGER PRIMARY KEY AUTOINCREMENT,
+    Employee_Name  TEXT NOT NULL,
+    Employee_Photo BLOB
+);

@@ -16,6 +16,13 @@ namespace ZENNORIA.RegistrationController
         /// <summary>[1] name, [2] region id, [3] zone id, [4] town, [5] location, [6] description.</summary>
         public DataTable loadWoredaDdata(int id) { return Row(id); }
 
+        /// <summary>The woredas of one zone: [0] id, [1] name (none for the placeholder zone -1).</summary>
+        public DataTable loadWoredaZoneData(int zoneId)
+        {
+            return Db.GetDataTable("SELECT Id, Woreda_Name FROM Woreda WHERE Woreda_Zone = @Zone ORDER BY Id",
+                SqliteDatabase.Parameters("@Zone", zoneId));
+        }
+
         /// <summary>As the Woreda page reads it: true when the zone already has a woreda of this name.</summary>
         public bool IsGivenDataUnique(string name, string zone)
         {
