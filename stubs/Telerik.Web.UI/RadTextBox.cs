@@ -54,7 +54,7 @@ namespace Telerik.Web.UI
         protected override void RenderContents(HtmlTextWriter writer)
         {
             if (TextMode != InputMode.MultiLine) return;
-            writer.WriteLine();   // a browser drops one newline right after <textarea>
+            writer.Write("\n");   // a browser drops one newline right after <textarea>; WriteLine would indent the text
             writer.WriteEncodedText(Text);
         }
     }
