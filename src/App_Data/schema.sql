@@ -98,6 +98,25 @@ CREATE TABLE Agelgay (
     Agelgay_Last_Name   TEXT
 );
 
+-- Representations (ውክልና): Tewokay_Id stands in for the named person; HR and the boss confirm.
+CREATE TABLE Wukilna (
+    Id              INTEGER PRIMARY KEY AUTOINCREMENT,
+    Tewokay_Id      INTEGER NOT NULL REFERENCES Agelgay(Id),
+    Reason          TEXT,
+    Menfesawi_Mareg INTEGER REFERENCES Maereg(Id),
+    Alemaawi_Mareg  INTEGER REFERENCES Maereg(Id),
+    First_Name      TEXT,
+    Middle_Name     TEXT,
+    last_Name       TEXT,
+    Askuala_Dereje  INTEGER REFERENCES AskualaTemhrtDereja(Id),
+    Agelglot_Zerf   INTEGER REFERENCES AgelglotZerf(Id),
+    Start_Date      TEXT,
+    End_Date        TEXT,
+    Description     TEXT,
+    HR_UserID       INTEGER REFERENCES Agelgay(Id),
+    Boss_UserID     INTEGER REFERENCES Agelgay(Id)
+);
+
 -- Security: roles (TypeOfUser) and user accounts. Passwords are SecurityManager.CreatePasswordHash values.
 CREATE TABLE Roles (
     Id          INTEGER PRIMARY KEY AUTOINCREMENT,
