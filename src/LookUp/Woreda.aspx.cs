@@ -260,8 +260,8 @@ namespace ZENNORIA.LookUp
             else txtWoredaName.Text = string.Empty;
             if (data.Rows[0].ItemArray[2].ToString() != "") cbxWoredaRegion.SelectedValue = data.Rows[0].ItemArray[2].ToString();
             else cbxWoredaRegion.ClearSelection();
-            // The zone combo only holds zones from the last chosen region, so this selection only
-            // works if that list already contains the zone.
+            // The zone combo is refilled with the loaded region's zones, so the loaded zone can be selected.
+            if (cbxWoredaRegion.SelectedValue != "") FillZoneFromSelectedRegion(Convert.ToInt32(cbxWoredaRegion.SelectedValue));
             if (data.Rows[0].ItemArray[3].ToString() != "") cbxWoredaZone.SelectedValue = data.Rows[0].ItemArray[3].ToString();
             else cbxWoredaZone.ClearSelection();
             if (data.Rows[0].ItemArray[4].ToString() != "") txtWoredaTown.Text = data.Rows[0].ItemArray[4].ToString();
@@ -271,9 +271,6 @@ namespace ZENNORIA.LookUp
             if (data.Rows[0].ItemArray[6].ToString() != "") txtWoredaDescription.Text = data.Rows[0].ItemArray[6].ToString();
             else txtWoredaDescription.Text = string.Empty;
 
-            // This runs after the zone is selected and empties the combo, so the loaded zone is
-            // not kept. The region must be chosen again before updating.
-            cbxWoredaZone.Items.Clear();
             RenderUpdate();
 
         }
