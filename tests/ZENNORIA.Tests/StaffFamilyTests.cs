@@ -28,7 +28,7 @@ namespace ZENNORIA.Tests
             var c = await Open(FamilyPage);
             string staff = Insert("Agelgay", "Agelgay_First_Name, Agelgay_Middle_Name, Agelgay_Last_Name", "ዮሐንስ", "ተስፋዬ", "በቀለ");
             string wife = Insert("FamilyRelationship", "Family_Relation_Ship_Name", "ሚስት");
-            string degree = Insert("AskualaTemhrtDereja", "Askuala_Temhrt_Dereja_Name", "ዲግሪ");
+            string degree = Insert("AskualaTemhrtDereja", "Askuala_Temhrt_Dereja_Name", "ዲፕሎማ");
             string trade = Insert("Metedaderia", "Metedaderia_Name", "ንግድ");
             await c.Get(FamilyPage);
             var form = Fields(("cbxAgelgayFullName", staff), ("cbxFamilyRelationship", wife), ("txtFamilyFirstName", "ማርታ"),
@@ -73,18 +73,18 @@ namespace ZENNORIA.Tests
         {
             var c = await Open(ReferencePage);
             string staff = Insert("Agelgay", "Agelgay_First_Name, Agelgay_Middle_Name", "ሄኖክ", "ታደሰ");
-            string region = Insert("Region", "Region_Name", "ኦሮሚያ");
-            string zone = Insert("Zone", "Zone_Name, Zone_Region", "ምዕራብ ሸዋ", region);
-            string woreda = Insert("Woreda", "Woreda_Name, Woreda_Region, Woreda_Zone", "አምቦ", region, zone);
+            string region = Insert("Region", "Region_Name", "ደቡብ ምዕራብ");
+            string zone = Insert("Zone", "Zone_Name, Zone_Region", "ከፋ", region);
+            string woreda = Insert("Woreda", "Woreda_Name, Woreda_Region, Woreda_Zone", "ጊምቦ", region, zone);
             await c.Get(ReferencePage);
             var form = Fields(("cbxAgelgayNameReference", staff), ("txtReferenceFirstName", "ታደሰ"), ("txtReferenceMiddleName", "ገብሬ"),
                 ("txtReferenceLastName", "ወልዴ"), ("rbxReferenceGender", "1"), ("dbReferenceBirthDate", "ጳጉሜ 5, 2015"),
                 ("txtReferenceMessriaBet", "ንግድ ባንክ"), ("txtReferenceWorhawiGebi", "8500"), ("cbxReferenceCountry", "1"), ("cbxReferenceLivingRegion", region));
             await Post(c, ReferencePage, form, ("__EVENTTARGET", M + "cbxReferenceLivingRegion"));
-            Assert.Contains("<option value=\"" + zone + "\">ምዕራብ ሸዋ</option>", c.Html);
+            Assert.Contains("<option value=\"" + zone + "\">ከፋ</option>", c.Html);
             form[M + "cbxReferenceZone"] = zone;
             await Post(c, ReferencePage, form, ("__EVENTTARGET", M + "cbxReferenceZone"));
-            Assert.Contains("<option value=\"" + woreda + "\">አምቦ</option>", c.Html);
+            Assert.Contains("<option value=\"" + woreda + "\">ጊምቦ</option>", c.Html);
             form = form.Concat(Fields(("cbxReferenceWoreda", woreda), ("txtReferenceKebele", "05"), ("txtReferenceHouseNo", "123"),
                 ("txtReferencePhoneNumber", "0911234567"), ("txtReferenceDescription", "ዋስ"))).ToDictionary(f => f.Key, f => f.Value);
             await Post(c, ReferencePage, form, (M + "btnSaveReferenceInformation", "መዝግብ"));
