@@ -90,12 +90,60 @@ CREATE TABLE YekhinetDereja (
     Yekhinet_Derejawoch_Description TEXT
 );
 
--- Staff (agelgay). The staff registration extends this table.
+-- Staff (agelgay). Columns in the order the pages read a staff row (LoaAgelgayInformation [0]..[30]);
+-- dates are Gregorian. The recruitment confirmations fill the Boss_/HR_ columns.
 CREATE TABLE Agelgay (
-    Id                  INTEGER PRIMARY KEY AUTOINCREMENT,
-    Agelgay_First_Name  TEXT NOT NULL,
-    Agelgay_Middle_Name TEXT,
-    Agelgay_Last_Name   TEXT
+    Id                      INTEGER PRIMARY KEY AUTOINCREMENT,
+    Agelgay_Menfesawi_Maereg INTEGER REFERENCES Maereg(Id),
+    Agelgay_Alemawi_Maereg  INTEGER REFERENCES Maereg(Id),
+    Agelgay_First_Name      TEXT NOT NULL,
+    Agelgay_Middle_Name     TEXT,
+    Agelgay_Last_Name       TEXT,
+    Agelgay_Kirstna_Sim     TEXT,
+    Agelgay_Gender          TEXT,
+    Agelgay_Yetwulid_Zemen  DATETIME,
+    Agelgay_Yetmhrt_Dereja  INTEGER REFERENCES AskualaTemhrtDereja(Id),
+    Agelgay_Yekitir_Ken     DATETIME,
+    Agelgay_Yesira_Zerf     INTEGER REFERENCES AgelglotZerf(Id),
+    Agelgay_Demoz           NUMERIC,
+    Agelgay_Yetwuld_Hager   TEXT,
+    Agelgay_Yetwuld_Kelil   INTEGER REFERENCES Region(Id),
+    Agelgay_Yetwuld_Zone    INTEGER REFERENCES Zone(Id),
+    Agelgay_Yetwuld_Woreda  INTEGER REFERENCES Woreda(Id),
+    Agelgay_Yetwuld_Kebele  TEXT,
+    Agelgay_Menoria_Hager   TEXT,
+    Agelgay_Menoria_Kelil   INTEGER REFERENCES Region(Id),
+    Agelgay_Menoria_Zone    INTEGER REFERENCES Zone(Id),
+    Agelgay_Menoria_Woreda  INTEGER REFERENCES Woreda(Id),
+    Agelgay_Menoria_Kebele  TEXT,
+    Agelgay_Menoria_House_No TEXT,
+    Agelgay_Description     TEXT,
+    Boss_Confirmation       TEXT,       -- '1' when the boss has approved the recruitment
+    Boss_Comment            TEXT,
+    Boss_Confirmation_Date  DATETIME,
+    HR_Confirmation         TEXT,       -- '1' when HR has carried it out
+    HR_Confirmation_Date    DATETIME,
+    Agelgay_Photo           BLOB,
+    Boss_Name               TEXT,
+    HR_Confirmed_By         INTEGER,    -- Users.Id of the HR user who carried it out
+    Registered_By           INTEGER     -- Users.Id of the HR user who registered the staff member
+);
+
+-- Staff records (HumanResourceRegistration)
+CREATE TABLE PhoneType (
+    Id              INTEGER PRIMARY KEY AUTOINCREMENT,
+    Phone_Type_Name TEXT NOT NULL
+);
+CREATE TABLE AgelgayPhone (
+    Id            INTEGER PRIMARY KEY AUTOINCREMENT,
+    Agelgay_Id    INTEGER NOT NULL REFERENCES Agelgay(Id),
+    Phone         TEXT NOT NULL,
+    Phone_Type_Id INTEGER REFERENCES PhoneType(Id)
+);
+CREATE TABLE AgelgayAbnetTemhrt (
+    Id                     INTEGER PRIMARY KEY AUTOINCREMENT,
+    Agelgay_Id             INTEGER NOT NULL REFERENCES Agelgay(Id),
+    Abnet_Temhrt_Dereja_Id INTEGER NOT NULL REFERENCES AbnetTemhrtDereja(Id)
 );
 
 -- Security: roles (TypeOfUser) and user accounts. Passwords are SecurityManager.CreatePasswordHash values.
@@ -127,6 +175,7 @@ INSERT INTO Roles (Id, Role_Name, Description, Creator) VALUES
     (3, 'ፋይናንስ', 'Finance', ''),
     (4, 'ኃላፊ', 'Boss: confirmations', ''),
     (5, 'ንብረት ክፍል', 'Store keeper', '');
+INSERT INTO PhoneType (Id, Phone_Type_Name) VALUES (1, 'ሞባይል'), (2, 'የቤት ስልክ'), (3, 'የቢሮ ስልክ');
 INSERT INTO Agelgay (Id, Agelgay_First_Name, Agelgay_Middle_Name, Agelgay_Last_Name) VALUES (1, 'ስርዓት', 'አስተዳዳሪ', '');
 INSERT INTO Users (Agelgay_ID, UserName, Password, TypeOfUser) VALUES (1, 'admin', 'F865B53623B121FD34EE5426C792E5C33AF8C2', 1);
 

@@ -8,7 +8,8 @@ using ZENNORIA.Supporting_Tools;
 
 namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
 {
-    /// <summary>Staff (agelgay) records: table Agelgay.</summary>
+    /// <summary>Staff (agelgay) records: table Agelgay with its phones (AgelgayPhone) and trainings (AgelgayAbnetTemhrt),
+    /// family members and references. Dates come as Ethiopian text and are stored as Gregorian dates.</summary>
     public class AgelgayInformationController
     {
         private readonly SqliteDatabase _db = new SqliteDatabase();
@@ -21,11 +22,34 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
             return _db.GetDataTable("SELECT Id, " + FullName + " FROM Agelgay ORDER BY Id");
         }
 
+        /// <summary>Staff for the address and photo tabs: [0] id, [1] full name.</summary>
+        public DataTable LoadAgelgayInformationForAddresssAndPhoto()
+        {
+            return LoadAgelgayInformation();
+        }
+
         /// <summary>Staff for the family and reference pages: [0] id, [1] full name.</summary>
         public DataTable LoadAgelgayInformationForFamilyAndReference()
         {
             return LoadAgelgayInformation();
         }
+
+        /// <summary>Staff basic data (column = dictionary key), LoaAgelgayInformation [1]-[12].</summary>
+        private static readonly string[][] BasicFields = Same("Agelgay_Menfesawi_Maereg", "Agelgay_Alemawi_Maereg", "Agelgay_First_Name",
+            "Agelgay_Middle_Name", "Agelgay_Last_Name", "Agelgay_Kirstna_Sim", "Agelgay_Gender", "Agelgay_Yetwulid_Zemen",
+            "Agelgay_Yetmhrt_Dereja", "Agelgay_Yekitir_Ken", "Agelgay_Yesira_Zerf", "Agelgay_Demoz");
+
+        /// <summary>Staff birth and living address (column = dictionary key), LoaAgelgayInformation [13]-[23].</summary>
+        private static readonly string[][] AddressFields = Same("Agelgay_Yetwuld_Hager", "Agelgay_Yetwuld_Kelil", "Agelgay_Yetwuld_Zone",
+            "Agelgay_Yetwuld_Woreda", "Agelgay_Yetwuld_Kebele", "Agelgay_Menoria_Hager", "Agelgay_Menoria_Kelil", "Agelgay_Menoria_Zone",
+            "Agelgay_Menoria_Woreda", "Agelgay_Menoria_Kebele", "Agelgay_Menoria_House_No");
+
+        /// <summary>Everything the all-in-one staff page sends: basic data, address, description.</summary>
+        private static readonly string[][] AllFields = BasicFields.Concat(AddressFields).Concat(Same("Agelgay_Description")).ToArray();
+
+        /// <summary>Columns given as Ethiopian date text.</summary>
+        private static readonly HashSet<string> DateColumns = new HashSet<string> { "Agelgay_Yetwulid_Zemen", "Agelgay_Yekitir_Ken",
+            "Family_Birth_Date", "Reference_Birth_Date" };
 
         /// <summary>Family members (table AgelgayFamily): column and dictionary key, in the order LoadFamilyInformation(int) returns them from [1].</summary>
         private static readonly string[][] FamilyFields =
@@ -108,6 +132,137 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
             return Update("AgelgayReference", ReferenceFields, data);
         }
 
+        /// <summary>Staff whose full name contains the text: [0] id, [1] full name.</summary>
+        public DataTable SearchAgelgayInformationWithName(string name)
+        {
+            return Search(FullName + " LIKE '%' || @Name || '%'", "@Name", name);
+        }
+
+        /// <summary>Staff of a department (AgelglotZerf id): [0] id, [1] full name.</summary>
+        public DataTable SearchAgelgayInformationWithDepartment(int agelglotZerfId)
+        {
+            return Search("Agelgay_Yesira_Zerf = @Zerf", "@Zerf", agelglotZerfId);
+        }
+
+        /// <summary>Staff of a department whose full name contains the text: [0] id, [1] full name.</summary>
+        public DataTable SearchAgelgayInformationWithNameAndDepartment(string name, int agelglotZerfId)
+        {
+            return Search(FullName + " LIKE '%' || @Name || '%' AND Agelgay_Yesira_Zerf = @Zerf", "@Name", name, "@Zerf", agelglotZerfId);
+        }
+
+        /// <summary>One staff member: [0] id, [1]-[12] basic data, [13]-[23] birth and living address, [24] description,
+        /// [25] boss approval ('1'), [26] boss comment, [27] boss approval date, [28] HR confirmation ('1'),
+        /// [29] HR confirmation date, [30] photo; dates as DateTime.</summary>
+        public DataTable LoaAgelgayInformation(int employeeId)
+        {
+            return _db.GetDataTable("SELECT Id, " + string.Join(", ", AllFields.Select(f => f[0])) + ", Boss_Confirmation, Boss_Comment, " +
+                "Boss_Confirmation_Date, HR_Confirmation, HR_Confirmation_Date, Agelgay_Photo FROM Agelgay WHERE Id = @Id",
+                SqliteDatabase.Parameters("@Id", employeeId));
+        }
+
+        /// <summary>As LoaAgelgayInformation; the recruitment letter is printed when [25] and [28] are both '1'.</summary>
+        public DataTable LoaAgelgayInformationForLetter(int employeeId)
+        {
+            return LoaAgelgayInformation(employeeId);
+        }
+
+        /// <summary>The recruitment letter: [0] id, [1] full name, [2] employment date, [3] department, [4] salary,
+        /// [5] name of the HR user who carried the recruitment out, [6] boss name.</summary>
+        public DataTable LoadEmployeInformationForRecitmentLetter(int employeeId)
+        {
+            return _db.GetDataTable("SELECT a.Id, " + FullName + ", a.Agelgay_Yekitir_Ken, z.Agelglot_Zerf_Name, a.Agelgay_Demoz, " +
+                "(SELECT " + FullName + " FROM Users u JOIN Agelgay h ON h.Id = u.Agelgay_ID WHERE u.Id = a.HR_Confirmed_By), a.Boss_Name " +
+                "FROM Agelgay a LEFT JOIN AgelglotZerf z ON z.Id = a.Agelgay_Yesira_Zerf WHERE a.Id = @Id",
+                SqliteDatabase.Parameters("@Id", employeeId));
+        }
+
+        /// <summary>The staff member's trainings: [0] link id, [1] training (AbnetTemhrtDereja) id.</summary>
+        public DataTable LoadAbnetData(int employeeId)
+        {
+            return _db.GetDataTable("SELECT Id, Abnet_Temhrt_Dereja_Id FROM AgelgayAbnetTemhrt WHERE Agelgay_Id = @Id ORDER BY Id",
+                SqliteDatabase.Parameters("@Id", employeeId));
+        }
+
+        /// <summary>The staff member's phones as the phone grid binds them: PhoneType (name), Phone, PhoneTypeId, Id.</summary>
+        public DataTable LoadAdressData(int employeeId)
+        {
+            return _db.GetDataTable("SELECT t.Phone_Type_Name AS PhoneType, p.Phone AS Phone, p.Phone_Type_Id AS PhoneTypeId, p.Id AS Id " +
+                "FROM AgelgayPhone p LEFT JOIN PhoneType t ON t.Id = p.Phone_Type_Id WHERE p.Agelgay_Id = @Id ORDER BY p.Id",
+                SqliteDatabase.Parameters("@Id", employeeId));
+        }
+
+        public void RemoveAbnetTemhrtoch(int employeeId)
+        {
+            _db.ExecuteNonQuery("DELETE FROM AgelgayAbnetTemhrt WHERE Agelgay_Id = @Id", SqliteDatabase.Parameters("@Id", employeeId));
+        }
+
+        public void RemovePhoneAdrees(int employeeId)
+        {
+            _db.ExecuteNonQuery("DELETE FROM AgelgayPhone WHERE Agelgay_Id = @Id", SqliteDatabase.Parameters("@Id", employeeId));
+        }
+
+        /// <summary>Adds a staff member's basic data (registered by data["UserID"]) with the ticked trainings. True = saved.</summary>
+        public bool SaveAgelgayBasicData(Dictionary<string, string> data, DataTable trainings)
+        {
+            var values = Values(BasicFields, data);
+            values["@Registered_By"] = data["UserID"] == "" ? null : data["UserID"];
+            return Write(null, values, null, false, trainings);
+        }
+
+        /// <summary>Changes the basic data of staff member data["Id"] and adds the trainings (the page removes the old ones first).</summary>
+        public bool UpdateAgelgayBasicData(Dictionary<string, string> data, DataTable trainings)
+        {
+            return Write(data["Id"], Values(BasicFields, data), null, false, trainings);
+        }
+
+        /// <summary>Sets the address of staff member data["Id"] and adds every phone row. True = saved.</summary>
+        public bool SaveAgelgayAddressData(Dictionary<string, string> data, DataTable phones)
+        {
+            return Write(data["Id"], Values(AddressFields, data), phones, false, null);
+        }
+
+        /// <summary>As SaveAgelgayAddressData (the staff member has no stored phones).</summary>
+        public bool UpdateAgelgayAddressWithPhone(Dictionary<string, string> data, DataTable phones)
+        {
+            return SaveAgelgayAddressData(data, phones);
+        }
+
+        /// <summary>As SaveAgelgayAddressData (the stored phones were removed first).</summary>
+        public bool UpdateAgelgayAddressWithadditionalPhone(Dictionary<string, string> data, DataTable phones)
+        {
+            return SaveAgelgayAddressData(data, phones);
+        }
+
+        /// <summary>Sets the address of staff member data["Id"]; phone rows with an Id are changed, the others added.</summary>
+        public bool UpdateAgelgayAddressWithPhoneChangeInformation(Dictionary<string, string> data, DataTable phones)
+        {
+            return Write(data["Id"], Values(AddressFields, data), phones, true, null);
+        }
+
+        /// <summary>Sets a staff member's description and photo; a null photo keeps the stored one. True = saved.</summary>
+        public bool SaveAgelgayPhotoWithDescription(int employeeId, string description, byte[] photo)
+        {
+            return Write(employeeId.ToString(), WithPhoto(SqliteDatabase.Parameters("@Agelgay_Description", description), photo), null, false, null);
+        }
+
+        /// <summary>Adds a staff member with basic data, address, description, phones, trainings and photo (may be null). True = saved.</summary>
+        public bool SaveAgelgayData(Dictionary<string, string> data, DataTable phones, DataTable trainings, byte[] photo)
+        {
+            return Write(null, WithPhoto(Values(AllFields, data), photo), phones, false, trainings);
+        }
+
+        /// <summary>Changes everything of staff member data["Id"] and adds every phone row; a null photo keeps the stored one.</summary>
+        public bool UpdateAgelgayNewPhone(Dictionary<string, string> data, DataTable phones, DataTable trainings, byte[] photo)
+        {
+            return Write(data["Id"], WithPhoto(Values(AllFields, data), photo), phones, false, trainings);
+        }
+
+        /// <summary>As UpdateAgelgayNewPhone, but phone rows with an Id are changed rather than added.</summary>
+        public bool UpdateAgelgayInformation(Dictionary<string, string> data, DataTable phones, DataTable trainings, byte[] photo)
+        {
+            return Write(data["Id"], WithPhoto(Values(AllFields, data), photo), phones, true, trainings);
+        }
+
         private DataTable ListOf(string table, string prefix)
         {
             return _db.GetDataTable("SELECT t.Id, TRIM(" + prefix + "_First_Name || ' ' || IFNULL(" + prefix + "_Middle_Name, '') || ' ' || IFNULL(" +
@@ -122,24 +277,80 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
 
         private bool Insert(string table, string[][] fields, Dictionary<string, string> data)
         {
-            return _db.TryExecute("INSERT INTO " + table + " (" + string.Join(", ", fields.Select(f => f[0])) + ") VALUES (" +
-                string.Join(", ", fields.Select(f => "@" + f[0])) + ")", Values(fields, data));
+            return _db.TryExecute(InsertSql(table, fields.Select(f => f[0])), Values(fields, data));
         }
 
         private bool Update(string table, string[][] fields, Dictionary<string, string> data)
         {
             var values = Values(fields, data);
             values["@Id"] = data["Id"];
-            return _db.TryExecute("UPDATE " + table + " SET " + string.Join(", ", fields.Select(f => f[0] + " = @" + f[0])) + " WHERE Id = @Id", values);
+            return _db.TryExecute(UpdateSql(table, fields.Select(f => f[0])), values);
         }
 
-        /// <summary>The parameters of a row; a birth date given as Ethiopian text ("መስከረም 1, 2017") is stored as its Gregorian date.</summary>
+        /// <summary>The parameters of a row; a date given as Ethiopian text ("መስከረም 1, 2017") is stored as its Gregorian date.</summary>
         private static Dictionary<string, object> Values(string[][] fields, Dictionary<string, string> data)
         {
             return SqliteDatabase.Parameters(fields.SelectMany(f => new object[] { "@" + f[0],
-                f[0].EndsWith("_Birth_Date") && data[f[1]] != null
+                DateColumns.Contains(f[0]) && !string.IsNullOrEmpty(data[f[1]])
                     ? (object)DateTime.ParseExact(new DateConverter().ConvertToGregorian(data[f[1]]), "M/d/yyyy", CultureInfo.InvariantCulture)
                     : data[f[1]] }).ToArray());
+        }
+
+        private DataTable Search(string where, params object[] parameters)
+        {
+            return _db.GetDataTable("SELECT Id, " + FullName + " FROM Agelgay WHERE " + where + " ORDER BY Id", SqliteDatabase.Parameters(parameters));
+        }
+
+        /// <summary>Fields whose column and dictionary key are the same.</summary>
+        private static string[][] Same(params string[] columns)
+        {
+            return columns.Select(c => new[] { c, c }).ToArray();
+        }
+
+        private static Dictionary<string, object> WithPhoto(Dictionary<string, object> values, byte[] photo)
+        {
+            if (photo != null) values["@Agelgay_Photo"] = photo;
+            return values;
+        }
+
+        private static string InsertSql(string table, IEnumerable<string> columns)
+        {
+            return "INSERT INTO " + table + " (" + string.Join(", ", columns) + ") VALUES (" + string.Join(", ", columns.Select(c => "@" + c)) + ")";
+        }
+
+        private static string UpdateSql(string table, IEnumerable<string> columns)
+        {
+            return "UPDATE " + table + " SET " + string.Join(", ", columns.Select(c => c + " = @" + c)) + " WHERE Id = @Id";
+        }
+
+        /// <summary>
+        /// One transaction: the Agelgay row (added when id is null, else row id, which must exist) with the "@Column" values,
+        /// then its phones (Phone, PhoneTypeId, Id: a row with an Id is changed when phonesById, else added) and its
+        /// trainings (Name_Id). False when the row is missing or the database refuses a value; then nothing is written.
+        /// </summary>
+        private bool Write(string id, Dictionary<string, object> values, DataTable phones, bool phonesById, DataTable trainings)
+        {
+            var columns = values.Keys.Select(k => k.Substring(1)).ToList();
+            return _db.InTransaction(run =>
+            {
+                if (id == null)
+                    id = run(InsertSql("Agelgay", columns) + "; SELECT last_insert_rowid()", values).ToString();
+                else
+                {
+                    values["@Id"] = id;
+                    if (Convert.ToInt64(run(UpdateSql("Agelgay", columns) + "; SELECT changes()", values)) == 0) return false;
+                }
+                foreach (DataRow phone in phones == null ? new DataRow[0] : phones.Select())
+                    run(phonesById && phone["Id"].ToString() != ""
+                        ? "UPDATE AgelgayPhone SET Phone = @Phone, Phone_Type_Id = @Type WHERE Id = @Id AND Agelgay_Id = @Agelgay"
+                        : "INSERT INTO AgelgayPhone (Agelgay_Id, Phone, Phone_Type_Id) VALUES (@Agelgay, @Phone, @Type)",
+                        SqliteDatabase.Parameters("@Agelgay", id, "@Phone", phone["Phone"].ToString(), "@Type", phone["PhoneTypeId"].ToString(),
+                            "@Id", phone["Id"].ToString()));
+                foreach (DataRow training in trainings == null ? new DataRow[0] : trainings.Select())
+                    run("INSERT INTO AgelgayAbnetTemhrt (Agelgay_Id, Abnet_Temhrt_Dereja_Id) VALUES (@Agelgay, @Training)",
+                        SqliteDatabase.Parameters("@Agelgay", id, "@Training", training["Name_Id"].ToString()));
+                return true;
+            });
         }
     }
 }

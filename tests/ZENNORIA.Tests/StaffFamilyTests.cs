@@ -15,12 +15,12 @@ namespace ZENNORIA.Tests
     [Collection("site")]
     public class StaffFamilyTests
     {
-        private const string M = "ctl00$MainContent$";
+        internal const string M = "ctl00$MainContent$";
         private const string FamilyPage = "Registrations/HumanResourceRegistration/AgelgayFamilyInformation.aspx";
         private const string ReferencePage = "Registrations/HumanResourceRegistration/AgelgayReferenceInformation.aspx";
         private const string EmployeePage = "Registrations/Employee.aspx";
         private const string PhotoPage = "Registrations/HumanResourceRegistration/PhotoSample.aspx";
-        private static readonly byte[] Jpeg = { 0xFF, 0xD8, 0xFF, 0xE0, 0x10, 0x4A, 0x46, 0x49, 0x46, 0x00, 0xFF, 0xD9 };
+        internal static readonly byte[] Jpeg = { 0xFF, 0xD8, 0xFF, 0xE0, 0x10, 0x4A, 0x46, 0x49, 0x46, 0x00, 0xFF, 0xD9 };
 
         [Fact]
         public async Task FamilyMember_IsAdded_Selected_AndUpdated()
@@ -192,7 +192,7 @@ namespace ZENNORIA.Tests
             return c;
         }
 
-        private static string MenuLink(string html, string page)
+        internal static string MenuLink(string html, string page)
         {
             string href = Regex.Match(html, "href=\"/(" + Regex.Escape(page) + ")\"").Groups[1].Value;
             Assert.Equal(page, href);
@@ -202,24 +202,24 @@ namespace ZENNORIA.Tests
         private static Task<string> Post(WebFormsClient c, string page, Dictionary<string, string> form, params (string, string)[] more) =>
             c.PostBack(page, form.Select(f => (f.Key, f.Value)).Concat(more).ToArray());
 
-        private static Dictionary<string, string> Fields(params (string Id, string Value)[] fields) => fields.ToDictionary(f => M + f.Id, f => f.Value);
+        internal static Dictionary<string, string> Fields(params (string Id, string Value)[] fields) => fields.ToDictionary(f => M + f.Id, f => f.Value);
 
-        private static string Note(string html) =>
+        internal static string Note(string html) =>
             Regex.Match(html, "class=\"RadNotification[^\"]*\" style=\"display:block;\">\\s*(.*?)\\s*</div>", RegexOptions.Singleline).Groups[1].Value;
 
-        private static string Value(string html, string id) =>
-            WebUtility.HtmlDecode(Regex.Match(html, "value=\"([^\"]*)\" name=\"" + Regex.Escape(M + id) + "\"").Groups[1].Value);
+        internal static string Value(string html, string id) =>
+            WebUtility.HtmlDecode(Regex.Match(html, "value=\"([^\"]*)\"[^>]* name=\"" + Regex.Escape(M + id) + "\"").Groups[1].Value);
 
         /// <summary>Inserts a row (values as parameters) and returns its id.</summary>
-        private static string Insert(string table, string columns, params object[] values) =>
+        internal static string Insert(string table, string columns, params object[] values) =>
             Rows("INSERT INTO " + table + " (" + columns + ") VALUES (" + string.Join(", ", values.Select((v, i) => "@p" + i)) + "); SELECT last_insert_rowid()",
                 values).Single()[0].ToString();
 
         private static long Count(string table) => (long)Rows("SELECT COUNT(*) FROM " + table).Single()[0];
 
-        private static void Exec(string sql, params object[] values) => Rows(sql, values);
+        internal static void Exec(string sql, params object[] values) => Rows(sql, values);
 
-        private static List<object[]> Rows(string sql, params object[] values)
+        internal static List<object[]> Rows(string sql, params object[] values)
         {
             var rows = new List<object[]>();
             using (var db = new SqliteConnection("Data Source=" + SiteFixture.DatabaseFile))
@@ -234,7 +234,7 @@ namespace ZENNORIA.Tests
         }
 
         /// <summary>A browser on a page with an asp:FileUpload: it posts the form as multipart/form-data, the file as imgUpload.</summary>
-        private sealed class Upload
+        internal sealed class Upload
         {
             private readonly HttpClient _http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer(), UseProxy = false })
             { BaseAddress = new Uri(SiteFixture.BaseUrl) };

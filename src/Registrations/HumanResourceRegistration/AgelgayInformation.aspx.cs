@@ -948,9 +948,9 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
             {
                 // A missing photo comes back as DBNull rather than null, so this test passes and
                 // the cast below throws. The catch then empties the photo grid.
-                if (agegayData.Rows[0].ItemArray[25] != null)
+                if (agegayData.Rows[0].ItemArray[30] != null)
                 {
-                    byte[] image = (byte[])agegayData.Rows[0].ItemArray[25];
+                    byte[] image = (byte[])agegayData.Rows[0].ItemArray[30];
                     // The loaded photo is kept under a different session key from the one the save
                     // and update buttons read. Only a newly previewed file in "photoFile" is sent
                     // on save.

@@ -6,8 +6,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Data;
 using ZENNORIA.Supporting_Tools;
-using Telerik.Reporting.Processing;
-using Telerik.Reporting.Expressions;
 using Telerik.Reporting;
 using Telerik.Web.UI;
 using System.Globalization;

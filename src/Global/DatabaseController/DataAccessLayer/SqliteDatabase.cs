@@ -109,6 +109,35 @@ namespace ZENNORIA.Global.DatabaseController.DataAccessLayer
                 return command.ExecuteScalar();
         }
 
+        /// <summary>Runs several statements as one transaction on one connection. work runs each statement through the function
+        /// it is given, (sql, parameters) -> the first column of its first row ("...; SELECT changes()" or "SELECT
+        /// last_insert_rowid()" give counts and ids). Committed when work returns true; rolled back when it returns false or
+        /// the database refuses a value (then false, as TryExecute).</summary>
+        public bool InTransaction(Func<Func<string, IDictionary<string, object>, object>, bool> work)
+        {
+            using (var connection = OpenConnection())
+            using (var transaction = connection.BeginTransaction())
+            {
+                try
+                {
+                    if (!work((sql, parameters) =>
+                    {
+                        using (var command = NewCommand(connection, sql, parameters))
+                        {
+                            command.Transaction = transaction;
+                            return command.ExecuteScalar();
+                        }
+                    })) return false;
+                }
+                catch (SqliteException)
+                {
+                    return false;
+                }
+                transaction.Commit();
+                return true;
+            }
+        }
+
         /// <summary>Parameters from name/value pairs: Parameters("@Id", 1, "@Name", "x"); an empty string is stored as NULL.</summary>
         public static Dictionary<string, object> Parameters(params object[] namesAndValues)
         {
