@@ -160,7 +160,7 @@ namespace ZENNORIA.Tests
             Assert.NotEqual("", c);
             html = await member.PostBack("Account/ChangePassword.aspx", (c + "CurrentPassword", "almaz-1"), (c + "NewPassword", "almaz-2"),
                 (c + "ConfirmNewPassword", "almaz-2"), (c + "ChangePasswordPushButton", "Change Password"));
-            Assert.Contains("የይለፍ ቃልዎ ተቀይሯል", html);
+            Assert.Contains("Your password has been changed!", html);   // Mono's control shows its success view, not SuccessPageUrl
             Assert.Equal(SecurityManager.CreatePasswordHash("almaz-2"), Scalar("SELECT Password FROM Memberships WHERE UserName = 'almaz'"));
         }
     }

@@ -86,3 +86,17 @@ namespace ZENNORIA.Tests
         }
     }
 }
+
+namespace ZENNORIA.Tests
+{
+    /// <summary>xunit's Assert, with substring checks made ordinal: under Mono a culture-aware search skips Ethiopic
+    /// letters, so an Amharic message would be "found" in any page.</summary>
+    internal class Assert : Xunit.Assert
+    {
+        public static new void Contains(string expectedSubstring, string actualString) =>
+            Xunit.Assert.Contains(expectedSubstring, actualString, StringComparison.Ordinal);
+
+        public static new void DoesNotContain(string expectedSubstring, string actualString) =>
+            Xunit.Assert.DoesNotContain(expectedSubstring, actualString, StringComparison.Ordinal);
+    }
+}

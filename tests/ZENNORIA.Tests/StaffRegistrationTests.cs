@@ -50,7 +50,7 @@ namespace ZENNORIA.Tests
         public async Task Registration_SavesTheAddressWithItsPhones_ForTheChosenStaffMember()
         {
             string staff = Insert("Agelgay", "Agelgay_First_Name, Agelgay_Middle_Name", "ገብረ", "ሕይወት");
-            string region = Insert("Region", "Region_Name", "ትግራይ");
+            string region = Insert("Region", "Region_Name", "ቤንሻንጉል");
             string zone = Insert("Zone", "Zone_Name, Zone_Region", "ማዕከላዊ", region);
             string woreda = Insert("Woreda", "Woreda_Name, Woreda_Zone", "አክሱም", zone);
             var c = await Upload.Open(Registration);
@@ -190,7 +190,7 @@ namespace ZENNORIA.Tests
         public async Task AllInOne_SavesAStaffMemberWithPhoneTrainingAndPhoto_LoadsAndUpdatesHim()
         {
             string zerf = Insert("AgelglotZerf", "Agelglot_Zerf_Name", "ጽሕፈት ቤት");
-            string qine = Insert("AbnetTemhrtDereja", "Abnet_Temhrt_Dereja_Name", "ቅኔ");
+            string qine = Insert("AbnetTemhrtDereja", "Abnet_Temhrt_Dereja_Name", "ዜማ");
             var c = await Upload.Open(AllInOne);
             var form = Fields(("txtAgelgayFirstName", "ማርታ"), ("txtAgelgayMiddleName", "ዮሐንስ"), ("rbxAgelgayGender", "1"),
                 ("dpAgelgayBirthDate", "ጥር 10, 1985"), ("dpEmployementDate", "መስከረም 1, 2017"), ("cbxAgelglotZerfe", zerf),
