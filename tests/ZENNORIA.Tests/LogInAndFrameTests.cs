@@ -1,6 +1,5 @@
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
-using Mono.Data.Sqlite;
 using Xunit;
 using ZENNORIA.Administrator;
 
@@ -11,20 +10,9 @@ namespace ZENNORIA.Tests
     {
         private const string F = "ctl00$MainContent$";
 
-        internal static object Scalar(string sql, params (string Name, object Value)[] args)
-        {
-            using (var db = new SqliteConnection("Data Source=" + SiteFixture.DatabaseFile))
-            using (var command = new SqliteCommand(sql, db))
-            {
-                db.Open();
-                foreach (var a in args) command.Parameters.AddWithValue(a.Name, a.Value);
-                return command.ExecuteScalar();
-            }
-        }
-
         private static void AddUser(string userName, string password, int typeOfUser) =>
-            Scalar("INSERT INTO Users (Agelgay_ID, UserName, Password, TypeOfUser) VALUES (1, @u, @p, @t)",
-                ("@u", userName), ("@p", SecurityManager.CreatePasswordHash(password)), ("@t", typeOfUser));
+            Db.Rows("INSERT INTO Users (Agelgay_ID, UserName, Password, TypeOfUser) VALUES (1, @p0, @p1, @p2)",
+                userName, SecurityManager.CreatePasswordHash(password), typeOfUser);
 
         [Fact]
         public async Task Log_in_shows_the_user_and_the_menu_a_wrong_password_is_refused_and_log_out_guards_the_pages()
@@ -100,8 +88,8 @@ namespace ZENNORIA.Tests
                 (F + "txtUserNameRegistraton", "kassa"), (F + "txtPasswordRegistration", "secret1"),
                 (F + "txtConfirmPasswordRegistration", "secret1"), (F + "btnSave", "መዝግብ"));
             Assert.Contains("ተጠቃሚ በትክክል ተመዝግቧል!", html);
-            long id = (long)Scalar("SELECT Id FROM Users WHERE UserName = 'kassa' AND TypeOfUser = 3 AND Password = @p",
-                ("@p", SecurityManager.CreatePasswordHash("secret1")));
+            long id = (long)Db.Scalar("SELECT Id FROM Users WHERE UserName = 'kassa' AND TypeOfUser = 3 AND Password = @p0",
+                SecurityManager.CreatePasswordHash("secret1"));
 
             html = await client.PostBack("Administrator/Register.aspx", ("__EVENTTARGET", F + "lbxRegstration"), (F + "lbxRegstration", id.ToString()));
             Assert.Matches("name=\"ctl00\\$MainContent\\$txtUserNameRegistraton\" type=\"text\" value=\"kassa\"", html);
@@ -111,14 +99,14 @@ namespace ZENNORIA.Tests
             await client.PostBack("Administrator/Register.aspx", (F + "lbxRegstration", id.ToString()), (F + "btnDeleteUser", "አጥፋ"));
             html = await client.PostBack("Administrator/Register.aspx", (F + "lbxRegstration", id.ToString()), (F + "btnYes", "አዎ"));
             Assert.Contains("ተጠቃሚ ጠፍቱል!", html);
-            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM Users WHERE UserName = 'kassa'"));
+            Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM Users WHERE UserName = 'kassa'"));
 
             // roles: a role needs a name; create, select, update, delete
             html = await client.PostBack("Administrator/Register.aspx", (F + "txtRole", ""), (F + "btnCreateRole", "ፍጠር"));
             Assert.Contains("ምርጃው አልተሟላም!", html);
             html = await client.PostBack("Administrator/Register.aspx", (F + "txtRole", "ጸሐፊ"), (F + "txtDescription", "Secretary"), (F + "btnCreateRole", "ፍጠር"));
             Assert.Contains("በትክክል ተፈጥሩአል!", html);
-            long role = (long)Scalar("SELECT Id FROM Roles WHERE Role_Name = 'ጸሐፊ'");
+            long role = (long)Db.Scalar("SELECT Id FROM Roles WHERE Role_Name = 'ጸሐፊ'");
             Assert.Contains("<option value=\"" + role + "\">ጸሐፊ</option>", html);
 
             html = await client.PostBack("Administrator/Register.aspx", ("__EVENTTARGET", F + "lbxRoleInformation"), (F + "lbxRoleInformation", role.ToString()));
@@ -126,12 +114,12 @@ namespace ZENNORIA.Tests
             html = await client.PostBack("Administrator/Register.aspx", (F + "lbxRoleInformation", role.ToString()), (F + "txtRole", "ዋና ጸሐፊ"),
                 (F + "txtDescription", "Head secretary"), (F + "btnUpdateRole", "አሻሽል"));
             Assert.Contains("በትክክል ተሻሽሏል!", html);
-            Assert.Equal("ዋና ጸሐፊ", Scalar("SELECT Role_Name FROM Roles WHERE Id = " + role));
+            Assert.Equal("ዋና ጸሐፊ", Db.Scalar("SELECT Role_Name FROM Roles WHERE Id = " + role));
 
             await client.PostBack("Administrator/Register.aspx", (F + "lbxRoleInformation", role.ToString()), (F + "btnDeleteRole", "አጥፋ"));
             html = await client.PostBack("Administrator/Register.aspx", (F + "lbxRoleInformation", role.ToString()), (F + "btnYesRole", "አዎ"));
             Assert.Contains("ጠፍቱል!", html);
-            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM Roles WHERE Id = " + role));
+            Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM Roles WHERE Id = " + role));
         }
 
         [Fact]
@@ -145,10 +133,10 @@ namespace ZENNORIA.Tests
             string next = Regex.Match(html, "name=\"(ctl00\\$MainContent\\$RegisterUser\\$[^\"]+StepNextButtonButton)\"").Groups[1].Value;
             html = await client.PostBack("Account/Register.aspx", (W + step + "$UserName", "almaz"), (W + step + "$Password", "short"),
                 (W + step + "$ConfirmPassword", "short"), (next, "Create User"));
-            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM Memberships"));            // a password under 6 characters is refused
+            Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM Memberships"));            // a password under 6 characters is refused
             await client.PostBack("Account/Register.aspx", (W + step + "$UserName", "almaz"), (W + step + "$Password", "almaz-1"),
                 (W + step + "$ConfirmPassword", "almaz-1"), (next, "Create User"));
-            Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM Memberships WHERE UserName = 'almaz'"));
+            Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM Memberships WHERE UserName = 'almaz'"));
 
             var member = new WebFormsClient();
             html = await member.Get("Account/Login.aspx");
@@ -161,7 +149,7 @@ namespace ZENNORIA.Tests
             html = await member.PostBack("Account/ChangePassword.aspx", (c + "CurrentPassword", "almaz-1"), (c + "NewPassword", "almaz-2"),
                 (c + "ConfirmNewPassword", "almaz-2"), (c + "ChangePasswordPushButton", "Change Password"));
             Assert.Contains("Your password has been changed!", html);   // Mono's control shows its success view, not SuccessPageUrl
-            Assert.Equal(SecurityManager.CreatePasswordHash("almaz-2"), Scalar("SELECT Password FROM Memberships WHERE UserName = 'almaz'"));
+            Assert.Equal(SecurityManager.CreatePasswordHash("almaz-2"), Db.Scalar("SELECT Password FROM Memberships WHERE UserName = 'almaz'"));
         }
     }
 }

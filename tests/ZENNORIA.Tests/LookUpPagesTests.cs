@@ -3,7 +3,6 @@ using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
-using Mono.Data.Sqlite;
 using Xunit;
 
 namespace ZENNORIA.Tests
@@ -60,20 +59,6 @@ namespace ZENNORIA.Tests
 
         private string Selected(string id) => Options(id).SingleOrDefault(o => o.Selected).Value;
 
-        private static List<object[]> Rows(string sql, params (string Name, object Value)[] parameters)
-        {
-            var rows = new List<object[]>();
-            using (var db = new SqliteConnection("Data Source=" + SiteFixture.DatabaseFile))
-            using (var command = new SqliteCommand(sql, db))
-            {
-                db.Open();
-                foreach (var p in parameters) command.Parameters.AddWithValue(p.Name, p.Value);
-                using (var reader = command.ExecuteReader())
-                    while (reader.Read()) { var row = new object[reader.FieldCount]; reader.GetValues(row); rows.Add(row); }
-            }
-            return rows;
-        }
-
         private async Task<string> SaveRegion(string name, string code)
         {
             await Open("hprlKelil", "Region.aspx");
@@ -109,7 +94,7 @@ namespace ZENNORIA.Tests
             Assert.Contains(Updated, Note());
             Assert.Equal("የጭቃ ቤት", Options("lbxHouseType").Single(o => o.Value == id).Text);
             Assert.Equal(new object[] { "የጭቃ ቤት", "በጭቃና በእንጨት" },
-                Rows("SELECT House_Type_Name, House_Type_Description FROM HouseType WHERE Id = @Id", ("@Id", id)).Single());
+                Db.Rows("SELECT House_Type_Name, House_Type_Description FROM HouseType WHERE Id = @p0", id).Single());
 
             await Pick("lbxHouseType", id);
             await Post(("lbxHouseType", id), ("txtHouseType", "የጭቃ ቤት"), ("txtHouseTypeDescription", "በጭቃና በእንጨት"), ("btnClear", "አጽዳ"));
@@ -134,8 +119,8 @@ namespace ZENNORIA.Tests
             await Pick("lbxHouseType", id);
             await Post(("lbxHouseType", id), ("txtHouseType", ""), ("txtHouseTypeDescription", "ስም የሌለው"), ("btnUpdate", "አሻሽል"));
             Assert.Contains(EmptyName, Note());
-            Assert.Single(Rows("SELECT Id FROM HouseType WHERE House_Type_Name = 'ሳር ቤት'"));
-            Assert.Empty(Rows("SELECT Id FROM HouseType WHERE House_Type_Description IN ('ስም የሌለው', 'ሁለተኛ')"));
+            Assert.Single(Db.Rows("SELECT Id FROM HouseType WHERE House_Type_Name = 'ሳር ቤት'"));
+            Assert.Empty(Db.Rows("SELECT Id FROM HouseType WHERE House_Type_Description IN ('ስም የሌለው', 'ሁለተኛ')"));
         }
 
         [Theory]
@@ -160,7 +145,7 @@ namespace ZENNORIA.Tests
             await Pick(list, id);
             Assert.Equal(value, Value(name));
             Assert.Equal(value + " መግለጫ", Value(description));
-            Assert.Equal(new object[] { long.Parse(id), value, value + " መግለጫ" }, Rows("SELECT * FROM " + table + " WHERE Id = @Id", ("@Id", id)).Single());
+            Assert.Equal(new object[] { long.Parse(id), value, value + " መግለጫ" }, Db.Rows("SELECT * FROM " + table + " WHERE Id = @p0", id).Single());
         }
 
         [Fact]
@@ -177,7 +162,7 @@ namespace ZENNORIA.Tests
             Assert.Equal("ዶክተር", Value("txtMeareg"));
             Assert.Equal("የትምህርት ማዕረግ", Value("txtMearegDescription"));
             Assert.Equal(new object[] { "ዶክተር", "1", "የትምህርት ማዕረግ" },
-                Rows("SELECT Maereg_Name, Maereg_Type, Maereg_Description FROM Maereg WHERE Id = @Id", ("@Id", id)).Single());
+                Db.Rows("SELECT Maereg_Name, Maereg_Type, Maereg_Description FROM Maereg WHERE Id = @p0", id).Single());
         }
 
         [Fact]
@@ -198,8 +183,8 @@ namespace ZENNORIA.Tests
                 ("txtRegionLocation", "መሀል"), ("txtRegionDescription", "ክልል 4"), ("btnUpdate", "አሻሽል"));
             Assert.Contains(Updated, Note());
             Assert.Equal(new object[] { "ኦሮሚያ ክልል", "OR", "አዲስ አበባ", "መሀል", "ክልል 4" },
-                Rows("SELECT Region_Name, Region_Code, Region_City, Region_Location, Region_Description FROM Region WHERE Id = @Id", ("@Id", id)).Single());
-            Assert.Empty(Rows("SELECT Id FROM Region WHERE Region_Name = 'ሲዳማ'"));
+                Db.Rows("SELECT Region_Name, Region_Code, Region_City, Region_Location, Region_Description FROM Region WHERE Id = @p0", id).Single());
+            Assert.Empty(Db.Rows("SELECT Id FROM Region WHERE Region_Name = 'ሲዳማ'"));
         }
 
         [Fact]
@@ -214,7 +199,7 @@ namespace ZENNORIA.Tests
             await Post(("cbxRegion", region), ("txtZoneName", "ሊበን"), ("txtZoneCode", ""), ("btnSave", "መዝግብ"));
             Assert.Contains(EmptyName, Note());
             Assert.Equal(new object[] { "ፋፈን", "FF", "ጅግጅጋ" },
-                Rows("SELECT Zone_Name, Zone_Code, Zone_City FROM Zone WHERE Zone_Region = @R", ("@R", region)).Single());
+                Db.Rows("SELECT Zone_Name, Zone_Code, Zone_City FROM Zone WHERE Zone_Region = @p0", region).Single());
 
             await Pick("lbxZone", IdOf("lbxZone", "ፋፈን"));
             Assert.Equal(region, Selected("cbxRegion"));
@@ -249,8 +234,8 @@ namespace ZENNORIA.Tests
                 ("txtWoredaTown", "ሰቆጣ"), ("txtLocation", "ሰሜን"), ("txtWoredaDescription", "ወረዳ"), ("btnUpdate", "አሻሽል"));
             Assert.Contains(Updated, Note());
             Assert.Equal(new object[] { "ሰቆጣ ዙሪያ", long.Parse(amhara), long.Parse(wag), "ሰቆጣ" },
-                Rows("SELECT Woreda_Name, Woreda_Region, Woreda_Zone, Woreda_Town FROM Woreda WHERE Id = @Id", ("@Id", id)).Single());
-            Assert.Empty(Rows("SELECT Id FROM Woreda WHERE Woreda_Zone = @Z", ("@Z", mekele)));
+                Db.Rows("SELECT Woreda_Name, Woreda_Region, Woreda_Zone, Woreda_Town FROM Woreda WHERE Id = @p0", id).Single());
+            Assert.Empty(Db.Rows("SELECT Id FROM Woreda WHERE Woreda_Zone = @p0", mekele));
         }
     }
 }

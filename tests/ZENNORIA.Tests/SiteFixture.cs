@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -6,6 +7,7 @@ using System.Net;
 using System.Net.Http;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
+using Mono.Data.Sqlite;
 using Xunit;
 
 namespace ZENNORIA.Tests
@@ -89,6 +91,31 @@ namespace ZENNORIA.Tests
 
 namespace ZENNORIA.Tests
 {
+    /// <summary>The test site's database, read and set up directly; values go in as parameters @p0, @p1, ...</summary>
+    internal static class Db
+    {
+        internal static List<object[]> Rows(string sql, params object[] values)
+        {
+            var rows = new List<object[]>();
+            using (var db = new SqliteConnection("Data Source=" + SiteFixture.DatabaseFile))
+            using (var command = new SqliteCommand(sql, db))
+            {
+                db.Open();
+                for (int i = 0; i < values.Length; i++) command.Parameters.AddWithValue("@p" + i, values[i]);
+                using (var reader = command.ExecuteReader())
+                    while (reader.Read()) { var row = new object[reader.FieldCount]; reader.GetValues(row); rows.Add(row); }
+            }
+            return rows;
+        }
+
+        internal static object Scalar(string sql, params object[] values) => Rows(sql, values).Select(r => r[0]).FirstOrDefault();
+
+        /// <summary>Inserts a row and returns its id.</summary>
+        internal static string Insert(string table, string columns, params object[] values) =>
+            Scalar("INSERT INTO " + table + " (" + columns + ") VALUES (" + string.Join(", ", values.Select((v, i) => "@p" + i)) + "); SELECT last_insert_rowid()",
+                values).ToString();
+    }
+
     /// <summary>xunit's Assert, with substring checks made ordinal: under Mono a culture-aware search skips Ethiopic
     /// letters, so an Amharic message would be "found" in any page.</summary>
     internal class Assert : Xunit.Assert

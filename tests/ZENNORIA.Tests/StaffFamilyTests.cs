@@ -6,7 +6,6 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
-using Mono.Data.Sqlite;
 using Xunit;
 
 namespace ZENNORIA.Tests
@@ -210,28 +209,13 @@ namespace ZENNORIA.Tests
         internal static string Value(string html, string id) =>
             WebUtility.HtmlDecode(Regex.Match(html, "value=\"([^\"]*)\"[^>]* name=\"" + Regex.Escape(M + id) + "\"").Groups[1].Value);
 
-        /// <summary>Inserts a row (values as parameters) and returns its id.</summary>
-        internal static string Insert(string table, string columns, params object[] values) =>
-            Rows("INSERT INTO " + table + " (" + columns + ") VALUES (" + string.Join(", ", values.Select((v, i) => "@p" + i)) + "); SELECT last_insert_rowid()",
-                values).Single()[0].ToString();
+        internal static string Insert(string table, string columns, params object[] values) => Db.Insert(table, columns, values);
 
-        private static long Count(string table) => (long)Rows("SELECT COUNT(*) FROM " + table).Single()[0];
+        private static long Count(string table) => (long)Db.Scalar("SELECT COUNT(*) FROM " + table);
 
-        internal static void Exec(string sql, params object[] values) => Rows(sql, values);
+        internal static void Exec(string sql, params object[] values) => Db.Rows(sql, values);
 
-        internal static List<object[]> Rows(string sql, params object[] values)
-        {
-            var rows = new List<object[]>();
-            using (var db = new SqliteConnection("Data Source=" + SiteFixture.DatabaseFile))
-            using (var command = new SqliteCommand(sql, db))
-            {
-                db.Open();
-                for (int i = 0; i < values.Length; i++) command.Parameters.AddWithValue("@p" + i, values[i]);
-                using (var reader = command.ExecuteReader())
-                    while (reader.Read()) { var row = new object[reader.FieldCount]; reader.GetValues(row); rows.Add(row); }
-            }
-            return rows;
-        }
+        internal static List<object[]> Rows(string sql, params object[] values) => Db.Rows(sql, values);
 
         /// <summary>A browser on a page with an asp:FileUpload: it posts the form as multipart/form-data, the file as imgUpload.</summary>
         internal sealed class Upload
