@@ -277,14 +277,14 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
 
         private bool Insert(string table, string[][] fields, Dictionary<string, string> data)
         {
-            return _db.TryExecute(InsertSql(table, fields.Select(f => f[0])), Values(fields, data));
+            return _db.TryExecute(SqliteDatabase.InsertSql(table, fields.Select(f => f[0])), Values(fields, data));
         }
 
         private bool Update(string table, string[][] fields, Dictionary<string, string> data)
         {
             var values = Values(fields, data);
             values["@Id"] = data["Id"];
-            return _db.TryExecute(UpdateSql(table, fields.Select(f => f[0])), values);
+            return _db.TryExecute(SqliteDatabase.UpdateSql(table, fields.Select(f => f[0])), values);
         }
 
         /// <summary>The parameters of a row; a date given as Ethiopian text ("መስከረም 1, 2017") is stored as its Gregorian date.</summary>
@@ -313,16 +313,6 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
             return values;
         }
 
-        private static string InsertSql(string table, IEnumerable<string> columns)
-        {
-            return "INSERT INTO " + table + " (" + string.Join(", ", columns) + ") VALUES (" + string.Join(", ", columns.Select(c => "@" + c)) + ")";
-        }
-
-        private static string UpdateSql(string table, IEnumerable<string> columns)
-        {
-            return "UPDATE " + table + " SET " + string.Join(", ", columns.Select(c => c + " = @" + c)) + " WHERE Id = @Id";
-        }
-
         /// <summary>
         /// One transaction: the Agelgay row (added when id is null, else row id, which must exist) with the "@Column" values,
         /// then its phones (Phone, PhoneTypeId, Id: a row with an Id is changed when phonesById, else added) and its
@@ -334,11 +324,11 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
             return _db.InTransaction(run =>
             {
                 if (id == null)
-                    id = run(InsertSql("Agelgay", columns) + "; SELECT last_insert_rowid()", values).ToString();
+                    id = run(SqliteDatabase.InsertSql("Agelgay", columns) + "; SELECT last_insert_rowid()", values).ToString();
                 else
                 {
                     values["@Id"] = id;
-                    if (Convert.ToInt64(run(UpdateSql("Agelgay", columns) + "; SELECT changes()", values)) == 0) return false;
+                    if (Convert.ToInt64(run(SqliteDatabase.UpdateSql("Agelgay", columns) + "; SELECT changes()", values)) == 0) return false;
                 }
                 foreach (DataRow phone in phones == null ? new DataRow[0] : phones.Select())
                     run(phonesById && phone["Id"].ToString() != ""

@@ -43,8 +43,7 @@ namespace ZENNORIA.Global.DatabaseController
 
         protected bool Insert(Dictionary<string, string> data)
         {
-            return Db.TryExecute("INSERT INTO " + _table + " (" + string.Join(", ", _columns) + ") VALUES (" +
-                string.Join(", ", _columns.Select(c => "@" + c)) + ")", Values(data));
+            return Db.TryExecute(SqliteDatabase.InsertSql(_table, _columns), Values(data));
         }
 
         /// <summary>Updates the entry whose Id is data["Id"].</summary>
@@ -52,8 +51,7 @@ namespace ZENNORIA.Global.DatabaseController
         {
             var values = Values(data);
             values["@Id"] = data["Id"];
-            return Db.TryExecute("UPDATE " + _table + " SET " + string.Join(", ", _columns.Select(c => c + " = @" + c)) +
-                " WHERE Id = @Id", values);
+            return Db.TryExecute(SqliteDatabase.UpdateSql(_table, _columns), values);
         }
 
         private Dictionary<string, object> Values(Dictionary<string, string> data)

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.IO;
+using System.Linq;
 using Mono.Data.Sqlite;
 
 namespace ZENNORIA.Global.DatabaseController.DataAccessLayer
@@ -136,6 +137,18 @@ namespace ZENNORIA.Global.DatabaseController.DataAccessLayer
                 transaction.Commit();
                 return true;
             }
+        }
+
+        /// <summary>INSERT of the named columns, each value taken from the parameter "@Column".</summary>
+        public static string InsertSql(string table, IEnumerable<string> columns)
+        {
+            return "INSERT INTO " + table + " (" + string.Join(", ", columns) + ") VALUES (" + string.Join(", ", columns.Select(c => "@" + c)) + ")";
+        }
+
+        /// <summary>UPDATE of the named columns of the row "@Id", each value taken from the parameter "@Column".</summary>
+        public static string UpdateSql(string table, IEnumerable<string> columns)
+        {
+            return "UPDATE " + table + " SET " + string.Join(", ", columns.Select(c => c + " = @" + c)) + " WHERE Id = @Id";
         }
 
         /// <summary>Parameters from name/value pairs: Parameters("@Id", 1, "@Name", "x"); an empty string is stored as NULL.</summary>
