@@ -7,8 +7,6 @@ namespace ZENNORIA.Confirmations
     /// <summary>
     /// The recruitment letter of one employee; its row comes from objectDataSource1, which calls
     /// EmployeeRecuitmentLetter.GetEmployeeRecuitmentLetter with the employeeId report parameter.
-    /// The date parameter is named reportDate by AgelgayInformationRegistration and ReportDate by
-    /// HRRecurimentConfirmation; the letter shows whichever is set.
     /// </summary>
     public class GenerateRecurimentLetterDesigner : Telerik.Reporting.Report
     {
@@ -35,7 +33,6 @@ namespace ZENNORIA.Confirmations
         {
             ReportParameter reportParameter1 = new ReportParameter();
             ReportParameter reportParameter2 = new ReportParameter();
-            ReportParameter reportParameter3 = new ReportParameter();
             this.pageHeaderSection1 = new PageHeaderSection();
             this.textBox1 = new TextBox();
             this.textBox2 = new TextBox();
@@ -72,7 +69,7 @@ namespace ZENNORIA.Confirmations
             this.textBox2.Location = new PointU(new Unit(4.5D, UnitType.Inch), new Unit(0.5D, UnitType.Inch));
             this.textBox2.Name = "textBox2";
             this.textBox2.Size = new SizeU(new Unit(2D, UnitType.Inch), new Unit(0.2D, UnitType.Inch));
-            this.textBox2.Value = "=\"ቀን \" + Parameters.reportDate + Parameters.ReportDate";
+            this.textBox2.Value = "=\"ቀን \" + Parameters.reportDate";
             // 
             // detail
             // 
@@ -167,10 +164,8 @@ namespace ZENNORIA.Confirmations
             reportParameter1.Text = "employeeId";
             reportParameter1.Type = ReportParameterType.Integer;
             reportParameter2.Name = "reportDate";
-            reportParameter3.Name = "ReportDate";
             this.ReportParameters.Add(reportParameter1);
             this.ReportParameters.Add(reportParameter2);
-            this.ReportParameters.Add(reportParameter3);
             this.Width = new Unit(6.5D, UnitType.Inch);
             this.Name = "GenerateRecurimentLetterDesigner";
             ((ISupportInitialize)(this)).EndInit();

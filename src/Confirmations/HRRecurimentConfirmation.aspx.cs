@@ -568,7 +568,7 @@ namespace ZENNORIA.Confirmations
             // list, so without a selection the parse throws.
             report.ReportParameters["employeeId"].Value = Convert.ToInt32(this.txtForId.Text);
             // Unlike the page date, the report date uses local time rather than UTC.
-            report.ReportParameters["ReportDate"].Value = ChangeToEthiopian(DateTime.Now.ToString("d"));
+            report.ReportParameters["reportDate"].Value = ChangeToEthiopian(DateTime.Now.ToString("d"));
             rvRecurementLetter.Report = report;
 
             rvRecurementLetter.Visible = true;
