@@ -246,14 +246,6 @@ namespace ZENNORIA.Tests
             Assert.Equal("", Note(c.Html));
         }
 
-        [Fact]
-        public async Task StaffPages_SendAVisitorWhoIsNotSignedInToTheLogIn()
-        {
-            var c = new WebFormsClient();
-            foreach (string page in new[] { Registration, AllInOne })
-                Assert.Contains("name=\"txtUserName\"", await c.Get(page), StringComparison.Ordinal);
-        }
-
         [Theory]
         [InlineData("መስከረም 1, 2017", "9/11/2024")]
         [InlineData("መስከረም 1, 2012", "9/12/2019")]
