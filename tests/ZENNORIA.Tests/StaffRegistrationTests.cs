@@ -190,12 +190,12 @@ namespace ZENNORIA.Tests
         public async Task AllInOne_SavesAStaffMemberWithPhoneTrainingAndPhoto_LoadsAndUpdatesHim()
         {
             string zerf = Insert("AgelglotZerf", "Agelglot_Zerf_Name", "ጽሕፈት ቤት");
-            string qine = Insert("AbnetTemhrtDereja", "Abnet_Temhrt_Dereja_Name", "ዜማ");
+            string kidase = Insert("AbnetTemhrtDereja", "Abnet_Temhrt_Dereja_Name", "መጽሐፈ ቅዳሴ");
             var c = await Upload.Open(AllInOne);
             var form = Fields(("txtAgelgayFirstName", "ማርታ"), ("txtAgelgayMiddleName", "ዮሐንስ"), ("rbxAgelgayGender", "1"),
                 ("dpAgelgayBirthDate", "ጥር 10, 1985"), ("dpEmployementDate", "መስከረም 1, 2017"), ("cbxAgelglotZerfe", zerf),
                 ("txtAgelgaySalary", "4200"), ("txtAgelgayDescription", "ጸሐፊ"));
-            form[Tick(c.Html, qine)] = qine;
+            form[Tick(c.Html, kidase)] = kidase;
             await Send(c, AllInOne, form, ("cbxAgelgayPhoneType", "1"), ("txtAgelgayPhoneNumber", "0933000111"), ("btnAddAgelgayPhone", "ጨምር"));
             await c.Post(AllInOne, Jpeg, (M + "btnPreview", "አሳይ"));
             Assert.Contains(JpegImg, c.Html, StringComparison.Ordinal);
@@ -206,14 +206,14 @@ namespace ZENNORIA.Tests
             Assert.Equal(new object[] { "1993-01-18", "4200", "ጸሐፊ", Jpeg }, row.Skip(1));
             string id = row[0].ToString();
             Assert.Equal(new[] { "0933000111 1" }, Phones(id));
-            Assert.Single(Rows("SELECT Id FROM AgelgayAbnetTemhrt WHERE Agelgay_Id = @p0 AND Abnet_Temhrt_Dereja_Id = @p1", id, qine));
+            Assert.Single(Rows("SELECT Id FROM AgelgayAbnetTemhrt WHERE Agelgay_Id = @p0 AND Abnet_Temhrt_Dereja_Id = @p1", id, kidase));
 
             await Send(c, AllInOne, Fields(("lbxAgegayInformation", id)));
             Assert.Equal("ጥር 10, 1985", Value(c.Html, "dpAgelgayBirthDate"));
             Assert.Contains(">0933000111<", c.Html, StringComparison.Ordinal);
             Assert.Contains(JpegImg, c.Html, StringComparison.Ordinal);
             form[M + "txtAgelgaySalary"] = "4800";
-            form.Remove(Tick(c.Html, qine));
+            form.Remove(Tick(c.Html, kidase));
             form[M + "lbxAgegayInformation"] = id;
             await Send(c, AllInOne, form, ("cbxAgelgayPhoneType", "2"), ("txtAgelgayPhoneNumber", "0111223344"), ("btnAddAgelgayPhone", "ጨምር"));
             await Send(c, AllInOne, form, ("btnUpdateAgelgayInformation", "አሻሽል"));
