@@ -240,3 +240,41 @@ CREATE TABLE Employee (
     Employee_Name  TEXT NOT NULL,
     Employee_Photo BLOB
 );
+
+-- Finance: special payments, offerings, withdrawals. Dates are Gregorian; the *_UserID columns and Fainance_Name hold
+-- Agelgay ids (Session UserID). A withdrawal is decided by the boss, then carried out or cancelled by finance.
+CREATE TABLE LiyuLiyuKifyawoch (
+    Id             INTEGER PRIMARY KEY AUTOINCREMENT,
+    Full_Name      TEXT NOT NULL,
+    Kefiya_Reason  INTEGER REFERENCES KifyaNames(Id),
+    Kirstina_Sim   TEXT,
+    Amount         NUMERIC,
+    Payement_Date  DATETIME,
+    Note           TEXT,
+    Fainance_Name  INTEGER REFERENCES Agelgay(Id)
+);
+CREATE TABLE NiwayeMebea (
+    Id           INTEGER PRIMARY KEY AUTOINCREMENT,
+    Date         DATETIME NOT NULL,
+    Gebi_Type    INTEGER NOT NULL,  -- 1 giver known by name, 2 unknown (ያልታወቀ)
+    Mebea_Name   TEXT NOT NULL,
+    Kirstina_Sim TEXT,
+    Amount       NUMERIC,
+    Description  TEXT
+);
+CREATE TABLE LiyuLiyuWochiwoch (
+    Id                        INTEGER PRIMARY KEY AUTOINCREMENT,
+    Date                      DATETIME NOT NULL,
+    Withdrawal_Reason         INTEGER NOT NULL,  -- 1 purchase, 2 salary, 3 benefit, 4 gift/aid, 5 other (Withdrawal_Other_Rarson)
+    Withdrawal_Other_Rarson   TEXT,
+    Amount                    NUMERIC NOT NULL,
+    Description               TEXT,
+    UserID                    INTEGER REFERENCES Agelgay(Id),  -- the requesting finance user
+    Boss_Confirmation         TEXT,      -- '1' approved, '0' refused, NULL waiting
+    Boss_Comment              TEXT,
+    Boss_Confirmation_Date    DATETIME,
+    Boss_UserID               INTEGER REFERENCES Agelgay(Id),
+    Finance_Confirmation      TEXT,      -- '1' carried out, '0' cancelled, NULL waiting
+    Finance_Confirmation_Date DATETIME,
+    Finance_UserID            INTEGER REFERENCES Agelgay(Id)
+);

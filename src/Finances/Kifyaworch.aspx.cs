@@ -271,6 +271,7 @@ namespace ZENNORIA.Finances
                     txtFainanceName.Text = dtKifya.Rows[0].ItemArray[7].ToString();
                 else
                     txtFainanceName.Text = string.Empty;
+                RenderUpdate();
             }
         }
        

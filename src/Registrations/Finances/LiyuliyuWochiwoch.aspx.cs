@@ -257,9 +257,9 @@ namespace ZENNORIA.Registrations.Finances
                     RenderOtherReasonNon();
                 }
                 if (dt.Rows[0].ItemArray[4].ToString() != "")
-                    txtDescription.Text = dt.Rows[0].ItemArray[4].ToString();
+                    txtWithdrawAmount.Text = dt.Rows[0].ItemArray[4].ToString();
                 else
-                    txtDescription.Text = string.Empty;
+                    txtWithdrawAmount.Text = string.Empty;
                   if (dt.Rows[0].ItemArray[5].ToString() != "")
                     txtDescription.Text = dt.Rows[0].ItemArray[5].ToString();
                 else
