@@ -139,15 +139,6 @@ namespace ZENNORIA.Tests
             Assert.Empty(Rows("SELECT Id FROM LiyuLiyuWochiwoch WHERE Description = 'መጠን የሌለው'"));
         }
 
-        /// <summary>Logs in and opens the page through the menu's link.</summary>
-        private static async Task<WebFormsClient> Open(string page)
-        {
-            var c = new WebFormsClient();
-            await c.LogIn("admin", "admin123");
-            await c.Get(MenuLink(await c.Get("Default.aspx"), page));
-            return c;
-        }
-
         /// <summary>Posts the form, pressing the button if one is named, with more fields (e.g. __EVENTTARGET).</summary>
         private static Task<string> Post(WebFormsClient c, string page, Dictionary<string, string> form, string button, params (string, string)[] more) =>
             c.PostBack(page, form.Select(f => (f.Key, f.Value)).Concat(button == null ? more : more.Append((M + button, "x"))).ToArray());

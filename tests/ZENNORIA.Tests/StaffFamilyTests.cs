@@ -183,7 +183,7 @@ namespace ZENNORIA.Tests
         }
 
         /// <summary>Logs in and opens the page through the menu's link.</summary>
-        private static async Task<WebFormsClient> Open(string page)
+        internal static async Task<WebFormsClient> Open(string page)
         {
             var c = new WebFormsClient();
             await c.LogIn("admin", "admin123");
