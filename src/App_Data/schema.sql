@@ -240,3 +240,59 @@ CREATE TABLE Employee (
     Employee_Name  TEXT NOT NULL,
     Employee_Photo BLOB
 );
+
+-- Baptism and marriage registers (EletKirstinaInformation, GabchaRegistration); dates are Gregorian. The boss
+-- confirmation pages fill the Boss_ columns (Boss_Confirmation '1' = confirmed); the certificates need it.
+CREATE TABLE EletKirstina (
+    Id                        INTEGER PRIMARY KEY AUTOINCREMENT,
+    Father_Full_Name          TEXT,
+    Mother_Full_Name          TEXT,
+    Baby_Full_Name            TEXT NOT NULL,
+    Baby_Kirstna_Sim          TEXT,
+    Baby_Gender               TEXT,       -- '0' female, '1' male
+    Baby_Birth_Date           DATETIME,
+    Baby_Kirstna_Date         DATETIME,
+    Kirstna_Abat_Sim          TEXT,
+    Kirstna_Yanesut_Kahin_Sim TEXT,
+    Kirstna_Description       TEXT,
+    Registration_Date         DATETIME,
+    Registered_By             INTEGER REFERENCES Users(Id),
+    Baby_Photo                BLOB,
+    Boss_Confirmation         TEXT,
+    Boss_Confirmed_By         INTEGER REFERENCES Users(Id),
+    Boss_Confirmation_Date    DATETIME
+);
+CREATE TABLE Gabcha (
+    Id                                   INTEGER PRIMARY KEY AUTOINCREMENT,
+    Mushiraw_Menfesawi_Mareg             INTEGER REFERENCES Maereg(Id),
+    Mushiraw_Alemawi_Mareg               INTEGER REFERENCES Maereg(Id),
+    Mushiraw_Full_Name                   TEXT NOT NULL,
+    Mushiraw_Phone                       TEXT,
+    Mushirit_Alemawi_Mareg               INTEGER REFERENCES Maereg(Id),
+    Mushirit_Full_Name                   TEXT NOT NULL,
+    Mushirit_Phone                       TEXT,
+    Gabcha_Date                          DATETIME,
+    Gabchaw_Yetekenawenebet_Betechrstian TEXT,
+    Gabchawun_Yakenawenut_Kahin          TEXT,
+    Mushiraw_Misikir1_Full_Name          TEXT,
+    Mushiraw_Misikir1_Phone              TEXT,
+    Mushiraw_Misikir2_Full_Name          TEXT,
+    Mushiraw_Misikir2_Phone              TEXT,
+    Mushiraw_Misikir3_Full_Name          TEXT,
+    Mushiraw_Misikir3_Phone              TEXT,
+    Mushirit_Misikir1_Full_Name          TEXT,
+    Mushirit_Misikir1_Phone              TEXT,
+    Mushirit_Misikir2_Full_Name          TEXT,
+    Mushirit_Misikir2_Phone              TEXT,
+    Mushirit_Misikir3_Full_Name          TEXT,
+    Mushirit_Misikir3_Phone              TEXT,
+    Mushiraw_Photo                       BLOB,
+    Mushirit_Photo                       BLOB,
+    Gabcha_Description                   TEXT,
+    Registered_By                        INTEGER REFERENCES Users(Id),
+    Boss_Confirmation                    TEXT,
+    Boss_Confirmed_By                    INTEGER REFERENCES Users(Id),
+    Boss_Confirmation_Date               DATETIME,
+    Mushiraw_Nationality                 TEXT,       -- '1' Ethiopian, '2' American, '3' English
+    Mushirit_Nationality                 TEXT
+);

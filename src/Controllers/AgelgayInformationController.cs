@@ -14,7 +14,7 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
     {
         private readonly SqliteDatabase _db = new SqliteDatabase();
 
-        private const string FullName = "TRIM(Agelgay_First_Name || ' ' || IFNULL(Agelgay_Middle_Name, '') || ' ' || IFNULL(Agelgay_Last_Name, ''))";
+        internal const string FullName = "TRIM(Agelgay_First_Name || ' ' || IFNULL(Agelgay_Middle_Name, '') || ' ' || IFNULL(Agelgay_Last_Name, ''))";
 
         /// <summary>All staff: [0] id, [1] full name.</summary>
         public DataTable LoadAgelgayInformation()
@@ -291,9 +291,22 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
         private static Dictionary<string, object> Values(string[][] fields, Dictionary<string, string> data)
         {
             return SqliteDatabase.Parameters(fields.SelectMany(f => new object[] { "@" + f[0],
-                DateColumns.Contains(f[0]) && !string.IsNullOrEmpty(data[f[1]])
-                    ? (object)DateTime.ParseExact(new DateConverter().ConvertToGregorian(data[f[1]]), "M/d/yyyy", CultureInfo.InvariantCulture)
-                    : data[f[1]] }).ToArray());
+                DateColumns.Contains(f[0]) ? Gregorian(data[f[1]]) : data[f[1]] }).ToArray());
+        }
+
+        /// <summary>Turns the columns' "MM/dd/yyyy" text (SQLite's strftime('%m/%d/%Y', ...)) into Ethiopian date text, for a certificate.</summary>
+        internal static void ToEthiopian(DataTable table, params string[] columns)
+        {
+            foreach (DataRow row in table.Rows)
+                foreach (string column in columns.Where(c => row[c] is string))
+                    row[column] = new DateConverter().ConvertToEthiopian2((string)row[column]);
+        }
+
+        /// <summary>Ethiopian date text ("መስከረም 1, 2017") as its Gregorian DateTime; empty text stays empty.</summary>
+        internal static object Gregorian(string ethiopian)
+        {
+            return string.IsNullOrEmpty(ethiopian) ? (object)ethiopian
+                : DateTime.ParseExact(new DateConverter().ConvertToGregorian(ethiopian), "M/d/yyyy", CultureInfo.InvariantCulture);
         }
 
         private DataTable Search(string where, params object[] parameters)

@@ -720,7 +720,7 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
 
                     // The record sent for update is the id in the Miskiroch combobox, taken from
                     // GetMiskirochData.
-                    int id = Convert.ToInt32(lbxMushirochBasicInformaton.SelectedValue);
+                    int id = Convert.ToInt32(lbxMiskirochInformation.SelectedValue);
                     if (gController.UpdateGabchaMisikrochInformation(GetMiskirochData()))
                     {
                         RadNotification2.Text = "በትክክል ተሻሽሏል";
