@@ -217,13 +217,16 @@ namespace ZENNORIA.Tests
 
         internal static List<object[]> Rows(string sql, params object[] values) => Db.Rows(sql, values);
 
-        /// <summary>A browser on a page with an asp:FileUpload: it posts the form as multipart/form-data, the file as imgUpload.</summary>
+        /// <summary>A browser on a page with an asp:FileUpload: it posts the form as multipart/form-data, the file as FileField.</summary>
         internal sealed class Upload
         {
             private readonly HttpClient _http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer(), UseProxy = false })
             { BaseAddress = new Uri(SiteFixture.BaseUrl) };
 
             public string Html { get; private set; } = "";
+
+            /// <summary>The id of the page's asp:FileUpload the file goes to.</summary>
+            public string FileField { get; set; } = "imgUpload";
 
             public static async Task<Upload> Open(string page)
             {
@@ -245,7 +248,7 @@ namespace ZENNORIA.Tests
                 var content = new MultipartFormDataContent();
                 foreach (var f in form) content.Add(new StringContent(f.Value), "\"" + f.Key + "\"");
                 if (file != null)
-                    content.Add(new ByteArrayContent(file) { Headers = { ContentType = new MediaTypeHeaderValue("image/jpeg") } }, "\"" + M + "imgUpload\"", "\"photo.jpg\"");
+                    content.Add(new ByteArrayContent(file) { Headers = { ContentType = new MediaTypeHeaderValue("image/jpeg") } }, "\"" + M + FileField + "\"", "\"photo.jpg\"");
                 var response = await _http.PostAsync(path, content);
                 Html = await response.Content.ReadAsStringAsync();
                 Assert.True(response.IsSuccessStatusCode, (int)response.StatusCode + " " + path + "\n" + Html);
