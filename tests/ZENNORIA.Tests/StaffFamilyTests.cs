@@ -55,6 +55,22 @@ namespace ZENNORIA.Tests
         }
 
         [Fact]
+        public async Task FamilyMember_DescriptionStaysAsTyped_OnUpdate()
+        {
+            var c = await Open(FamilyPage);
+            string staff = Insert("Agelgay", "Agelgay_First_Name", "ተክሌ");
+            string id = Insert("AgelgayFamily", "Agelgay_Id, Family_First_Name, Family_Last_Name, Family_Relationship, Family_Birth_Date, Family_Description",
+                staff, "ሩት", "ሀይሉ", Insert("FamilyRelationship", "Family_Relation_Ship_Name", "እህት"), new DateTime(2000, 5, 1), "ነጋዴ");
+            await c.Get(FamilyPage);
+            var pick = (M + "lbxFamilyInformation", id);
+            await c.PostBack(FamilyPage, ("__EVENTTARGET", M + "lbxFamilyInformation"), pick);
+            var shown = new[] { "txtFamilyFirstName", "txtFamilyLastName", "dpFamBirthDate", "txtFamilyDescription" }.Select(f => (M + f, Value(c.Html, f)));
+            await c.PostBack(FamilyPage, shown.Append(pick).Append((M + "btnUpdateFamily", "አሻሽል")).ToArray());
+            Assert.Equal("በትክክል ተሻሽሏል", Note(c.Html));
+            Assert.Equal("ነጋዴ", Rows("SELECT Family_Description FROM AgelgayFamily WHERE Id = @p0", id).Single()[0]);
+        }
+
+        [Fact]
         public async Task FamilyMember_WithoutFirstName_IsRefused()
         {
             var c = await Open(FamilyPage);

@@ -224,6 +224,27 @@ namespace ZENNORIA.Tests
         }
 
         [Fact]
+        public async Task AllInOne_ShowsTheStoredZonesAndWoredas_AndAnUpdateKeepsThem()
+        {
+            var c = await Upload.Open(AllInOne);
+            string region = Insert("Region", "Region_Name", "ትግራይ");
+            string zone = Insert("Zone", "Zone_Name, Zone_Region", "ምዕራብ", region);
+            string woreda = Insert("Woreda", "Woreda_Name, Woreda_Zone", "ሁመራ", zone);
+            string staff = Insert("Agelgay", "Agelgay_First_Name, Agelgay_Middle_Name, Agelgay_Yetwuld_Hager, Agelgay_Yetwuld_Kelil, Agelgay_Yetwuld_Zone, " +
+                "Agelgay_Yetwuld_Woreda, Agelgay_Menoria_Hager, Agelgay_Menoria_Kelil, Agelgay_Menoria_Zone, Agelgay_Menoria_Woreda",
+                "ሐጎስ", "ገብሩ", "1", region, zone, woreda, "1", region, zone, woreda);
+            await c.Get(AllInOne);
+            await Send(c, AllInOne, Fields(("lbxAgegayInformation", staff)));
+            Assert.Equal(2, Regex.Matches(c.Html, "<option selected=\"selected\" value=\"" + woreda + "\">ሁመራ</option>").Count);
+            await Send(c, AllInOne, Fields(("lbxAgegayInformation", staff), ("txtAgelgayFirstName", "ሐጎስ"), ("txtAgelgayMiddleName", "ገብሩ"),
+                ("txtAgelgaySalary", "2500"), ("btnUpdateAgelgayInformation", "አሻሽል")));
+            Assert.Equal(Updated, Note(c.Html));
+            Assert.Equal(new object[] { "2500", region, zone, woreda, region, zone, woreda }, Rows("SELECT CAST(Agelgay_Demoz AS TEXT), " +
+                "CAST(Agelgay_Yetwuld_Kelil AS TEXT), CAST(Agelgay_Yetwuld_Zone AS TEXT), CAST(Agelgay_Yetwuld_Woreda AS TEXT), CAST(Agelgay_Menoria_Kelil AS TEXT), " +
+                "CAST(Agelgay_Menoria_Zone AS TEXT), CAST(Agelgay_Menoria_Woreda AS TEXT) FROM Agelgay WHERE Id = @p0", staff).Single());
+        }
+
+        [Fact]
         public async Task AllInOne_WithoutNameOrSelection_IsRefused()
         {
             var c = await Upload.Open(AllInOne);
@@ -244,6 +265,17 @@ namespace ZENNORIA.Tests
             await c.Post(SearchPage, null, (M + "txtNote", "ማስታወሻ"), (M + "btnSave", "መዝግብ"));
             Assert.Equal("ማስታወሻ", Regex.Match(c.Html, "id=\"ctl00_MainContent_txtNote\">\\s*(.*?)</textarea>").Groups[1].Value);
             Assert.Equal("", Note(c.Html));
+        }
+
+        [Fact]
+        public async Task StaffPages_ShowTheDateFormInEveryDateBox()
+        {
+            var c = await Upload.Open(Registration);
+            foreach (var page in new[] { (Registration, "txtAgelgayBirthDate txtEmployementDate"), (AllInOne, "dpAgelgayBirthDate dpEmployementDate dpFamBirthDate dbReferenceBirthDate"),
+                ("Registrations/HumanResourceRegistration/AgelgayFamilyInformation.aspx", "dpFamBirthDate"), (SearchPage, "txtStartDate txtEndDate"),
+                ("Registrations/HumanResourceRegistration/AgelgayReferenceInformation.aspx", "dbReferenceBirthDate") })
+                foreach (string id in page.Item2.Split(' '))
+                    Assert.Matches("name=\"" + Regex.Escape(M + id) + "\"[^>]* placeholder=\"ሚያዝያ 12, 1975\"", await c.Get(page.Item1));
         }
 
         [Theory]

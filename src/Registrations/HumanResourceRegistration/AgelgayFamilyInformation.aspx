@@ -24,14 +24,14 @@
                                 <asp:ListItem Text="ሴት" Value="0" />
                             </asp:RadioButtonList></td></tr>
                     <tr><td><asp:Label ID="Label33" runat="server" Text="የትውልድ ቀን" /></td>
-                        <td><asp:TextBox ID="dpFamBirthDate" runat="server" /><asp:Image ID="image1" runat="server" AlternateText="ቀን" /></td></tr>
+                        <td><asp:TextBox ID="dpFamBirthDate" runat="server" placeholder="ሚያዝያ 12, 1975" /><asp:Image ID="image1" runat="server" AlternateText="ቀን" /></td></tr>
                     <tr><td><asp:Label ID="Label34" runat="server" Text="የትምህርት ደረጃ" /></td>
                         <td><telerik:RadComboBox ID="cbxFamilyEducationLevel" runat="server" /></td></tr>
                     <tr><td><asp:Label ID="Label38" runat="server" Text="መተዳደሪያ" /></td>
                         <td><telerik:RadComboBox ID="cbxFamilyMetedaderya" runat="server" />
                             <asp:Button ID="btnOtherAgelglotZeref0" runat="server" Text="ሌላ" OnClick="btnOtherMetedaderia_Click" /></td></tr>
                     <tr><td><asp:Label ID="Label37" runat="server" Text="መግለጫ" /></td>
-                        <td><asp:TextBox ID="txtFamilyDescription" runat="server" TextMode="MultiLine" /></td></tr>
+                        <td><asp:TextBox ID="txtFamilyDescription" runat="server" /></td></tr>
                 </table>
                 <asp:Button ID="btnClearFamily" runat="server" Text="አጽዳ" OnClick="btnClearFamily_Click" />
                 <asp:Button ID="btnSaveFamily" runat="server" Text="መዝግብ" OnClick="btnSaveFamily_Click" />

@@ -37,12 +37,12 @@
                                                 <asp:ListItem Text="ሴት" Value="1" />
                                             </asp:RadioButtonList></td>
                                         <td><asp:Label ID="Label5" runat="server" Text="የትውልድ ዘመን" /></td>
-                                        <td><asp:TextBox ID="dpAgelgayBirthDate" runat="server" AutoPostBack="true" OnTextChanged="dpAgelgayBirthDate_TextChanged" />
+                                        <td><asp:TextBox ID="dpAgelgayBirthDate" runat="server" placeholder="ሚያዝያ 12, 1975" AutoPostBack="true" OnTextChanged="dpAgelgayBirthDate_TextChanged" />
                                             <asp:Image ID="image2" runat="server" AlternateText="ቀን" /></td></tr>
                                     <tr><td><asp:Label ID="Label6" runat="server" Text="የትምህርት ደረጃ" /></td>
                                         <td><telerik:RadComboBox ID="cbxAgelgayAskualaTemhrtDereja" runat="server" /></td>
                                         <td><asp:Label ID="Label63" runat="server" Text="የቅጥር ቀን" /></td>
-                                        <td><asp:TextBox ID="dpEmployementDate" runat="server" OnTextChanged="dpEmployementDate_TextChanged" />
+                                        <td><asp:TextBox ID="dpEmployementDate" runat="server" placeholder="ሚያዝያ 12, 1975" OnTextChanged="dpEmployementDate_TextChanged" />
                                             <asp:Image ID="image7" runat="server" AlternateText="ቀን" /></td></tr>
                                     <tr><td><asp:Label ID="Label64" runat="server" Text="የሥራ ዘርፍ" /></td>
                                         <td><telerik:RadComboBox ID="cbxAgelglotZerfe" runat="server" /></td>
@@ -125,7 +125,7 @@
                                     <tr><td></td>
                                         <td><telerik:RadGrid ID="gridEmployeePhoto" runat="server" /></td></tr>
                                     <tr><td><asp:Label ID="Label62" runat="server" Text="ማብራሪያ" /></td>
-                                        <td><asp:TextBox ID="txtAgelgayDescription" runat="server" TextMode="MultiLine" OnTextChanged="txtAgelgayDescription_TextChanged" /></td></tr>
+                                        <td><asp:TextBox ID="txtAgelgayDescription" runat="server" OnTextChanged="txtAgelgayDescription_TextChanged" /></td></tr>
                                 </table>
                             </asp:Panel>
                             <asp:Button ID="btnSaveAgelgayInformaton" runat="server" Text="መዝግብ" OnClick="btnSaveAgelgayInformaton_Click" />
@@ -155,14 +155,14 @@
                                             <asp:ListItem Text="ሴት" Value="1" />
                                         </asp:RadioButtonList></td>
                                     <td><asp:Label ID="Label33" runat="server" Text="የትውልድ ዘመን" /></td>
-                                    <td><asp:TextBox ID="dpFamBirthDate" runat="server" />
+                                    <td><asp:TextBox ID="dpFamBirthDate" runat="server" placeholder="ሚያዝያ 12, 1975" />
                                         <asp:Image ID="image1" runat="server" AlternateText="ቀን" /></td></tr>
                                 <tr><td><asp:Label ID="Label34" runat="server" Text="የትምህርት ደረጃ" /></td>
                                     <td><telerik:RadComboBox ID="cbxFamilyEducationLevel" runat="server" /></td>
                                     <td><asp:Label ID="Label38" runat="server" Text="መተዳደሪያ" /></td>
                                     <td><telerik:RadComboBox ID="cbxFamilyMetedaderya" runat="server" /></td></tr>
                                 <tr><td><asp:Label ID="Label37" runat="server" Text="ማብራሪያ" /></td>
-                                    <td colspan="3"><asp:TextBox ID="txtFamilyDescription" runat="server" TextMode="MultiLine" /></td></tr>
+                                    <td colspan="3"><asp:TextBox ID="txtFamilyDescription" runat="server" /></td></tr>
                             </table>
                             <asp:Button ID="btnClearFamily" runat="server" Text="አጽዳ" OnClick="btnClearFamily_Click" />
                             <asp:Button ID="btnSaveFamily" runat="server" Text="መዝግብ" OnClick="btnSaveFamily_Click" />
@@ -191,7 +191,7 @@
                                                 <asp:ListItem Text="ሴት" Value="1" />
                                             </asp:RadioButtonList></td></tr>
                                     <tr><td><asp:Label ID="Label45" runat="server" Text="የትውልድ ዘመን" /></td>
-                                        <td><asp:TextBox ID="dbReferenceBirthDate" runat="server" />
+                                        <td><asp:TextBox ID="dbReferenceBirthDate" runat="server" placeholder="ሚያዝያ 12, 1975" />
                                             <asp:Image ID="image3" runat="server" AlternateText="ቀን" /></td>
                                         <td><asp:Label ID="Label46" runat="server" Text="የሥራ ቦታ" /></td>
                                         <td><asp:TextBox ID="txtReferenceMessriaBet" runat="server" /></td></tr>
@@ -224,7 +224,7 @@
                                     <tr><td><asp:Label ID="Label55" runat="server" Text="ስልክ ቁጥር" /></td>
                                         <td><asp:TextBox ID="txtReferencePhoneNumber" runat="server" /></td>
                                         <td><asp:Label ID="Label10" runat="server" Text="ማብራሪያ" /></td>
-                                        <td><asp:TextBox ID="txtReferenceDescription" runat="server" TextMode="MultiLine" /></td></tr>
+                                        <td><asp:TextBox ID="txtReferenceDescription" runat="server" /></td></tr>
                                 </table>
                                 <asp:Button ID="btnClearReferenceAdrashaData" runat="server" Text="አጽዳ" OnClick="btnClearReferenceAdrashaData_Click" />
                             </asp:Panel>

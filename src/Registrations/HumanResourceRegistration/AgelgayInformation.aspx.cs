@@ -933,12 +933,16 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
             txtAgelgaySalary.Text = agegayData.Rows[0].ItemArray[12].ToString();
             cbxAgelgayBirthCountry.SelectedValue = agegayData.Rows[0].ItemArray[13].ToString();
             cbxAgelgayBirthRegion.SelectedValue = agegayData.Rows[0].ItemArray[14].ToString();
+            if (cbxAgelgayBirthRegion.SelectedValue != "") FillBirthZoneFromSelectedRegion(Convert.ToInt32(cbxAgelgayBirthRegion.SelectedValue));
             cbxAgelgayBirthZone.SelectedValue = agegayData.Rows[0].ItemArray[15].ToString();
+            if (cbxAgelgayBirthZone.SelectedValue != "") FillBirthWoredaFromSelectedZone(Convert.ToInt32(cbxAgelgayBirthZone.SelectedValue));
             cbxAgelgayBirthWoreda.SelectedValue = agegayData.Rows[0].ItemArray[16].ToString();
             txtAgelgayBirthKebele.Text = agegayData.Rows[0].ItemArray[17].ToString();
             cbxAgelgayLivingCountry.SelectedValue = agegayData.Rows[0].ItemArray[18].ToString();
             cbxAgelgayLivingRegion.SelectedValue = agegayData.Rows[0].ItemArray[19].ToString();
+            if (cbxAgelgayLivingRegion.SelectedValue != "") FillLivingZoneFromSelectedRegion(Convert.ToInt32(cbxAgelgayLivingRegion.SelectedValue));
             cbxAgelgayLivingZone.SelectedValue = agegayData.Rows[0].ItemArray[20].ToString();
+            if (cbxAgelgayLivingZone.SelectedValue != "") FillLivingWoredaFromSelectedZone(Convert.ToInt32(cbxAgelgayLivingZone.SelectedValue));
             cbxAgelgayLivingWoreda.SelectedValue = agegayData.Rows[0].ItemArray[21].ToString();
             txtAgelgayLivingKebele.Text = agegayData.Rows[0].ItemArray[22].ToString();
             txtAgelgayLivingHouseNumber.Text = agegayData.Rows[0].ItemArray[23].ToString();

@@ -41,7 +41,7 @@
                                     <td><telerik:RadComboBox ID="cbxAlemawiMaereg" runat="server" />
                                         <asp:Button ID="btnOtherAgelglotZeref0" runat="server" Text="ሌላ" OnClick="OtherWorldsMaereg_Click" /></td>
                                     <td><asp:Label ID="Label6" runat="server" Text="የትውልድ ዘመን" /></td>
-                                    <td><asp:TextBox ID="txtAgelgayBirthDate" runat="server" AutoPostBack="true" OnTextChanged="dpAgelgayBirthDate_TextChanged" />
+                                    <td><asp:TextBox ID="txtAgelgayBirthDate" runat="server" placeholder="ሚያዝያ 12, 1975" AutoPostBack="true" OnTextChanged="dpAgelgayBirthDate_TextChanged" />
                                         <asp:Image ID="image2" runat="server" AlternateText="ቀን" /></td></tr>
                                 <tr><td><asp:Label ID="Label2" runat="server" Text="ስም" /></td>
                                     <td><asp:TextBox ID="txtAgelgayFirstName" runat="server" /></td>
@@ -50,7 +50,7 @@
                                 <tr><td><asp:Label ID="Label77" runat="server" Text="የአባት ስም" /></td>
                                     <td><asp:TextBox ID="txtAgelgayMiddleName" runat="server" /></td>
                                     <td><asp:Label ID="Label79" runat="server" Text="የቅጥር ቀን" /></td>
-                                    <td><asp:TextBox ID="txtEmployementDate" runat="server" OnTextChanged="dpEmployementDate_TextChanged" />
+                                    <td><asp:TextBox ID="txtEmployementDate" runat="server" placeholder="ሚያዝያ 12, 1975" OnTextChanged="dpEmployementDate_TextChanged" />
                                         <asp:Image ID="image8" runat="server" AlternateText="ቀን" /></td></tr>
                                 <tr><td><asp:Label ID="Label4" runat="server" Text="የአያት ስም" /></td>
                                     <td><asp:TextBox ID="txtAgelgayLastName" runat="server" /></td>
@@ -187,7 +187,7 @@
                         <tr><td></td>
                             <td><telerik:RadGrid ID="gridEmployeePhoto" runat="server" /></td></tr>
                         <tr><td><asp:Label ID="Label62" runat="server" Text="ማብራሪያ" /></td>
-                            <td><asp:TextBox ID="txtAgelgayDescription" runat="server" TextMode="MultiLine" /></td></tr>
+                            <td><asp:TextBox ID="txtAgelgayDescription" runat="server" /></td></tr>
                     </table>
                     <asp:Button ID="btnClearPhoto" runat="server" Text="አጽዳ" OnClick="btnClearPhoto_Click" />
                     <asp:Button ID="btnSaveAgelgayPhoto" runat="server" Text="መዝግብ" OnClick="btnSaveAgelgayInformaton_Click" />

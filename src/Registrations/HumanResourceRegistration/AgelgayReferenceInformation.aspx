@@ -22,7 +22,7 @@
                                     <asp:ListItem Text="ሴት" Value="0" />
                                 </asp:RadioButtonList></td></tr>
                         <tr><td><asp:Label ID="Label45" runat="server" Text="የትውልድ ቀን" /></td>
-                            <td><asp:TextBox ID="dbReferenceBirthDate" runat="server" /><asp:Image ID="image3" runat="server" AlternateText="ቀን" /></td></tr>
+                            <td><asp:TextBox ID="dbReferenceBirthDate" runat="server" placeholder="ሚያዝያ 12, 1975" /><asp:Image ID="image3" runat="server" AlternateText="ቀን" /></td></tr>
                         <tr><td><asp:Label ID="Label46" runat="server" Text="የሥራ ቦታ" /></td>
                             <td><asp:TextBox ID="txtReferenceMessriaBet" runat="server" /></td></tr>
                         <tr><td><asp:Label ID="Label48" runat="server" Text="መተዳደሪያ" /></td>
@@ -57,7 +57,7 @@
                         <tr><td><asp:Label ID="Label55" runat="server" Text="ስልክ" /></td>
                             <td><asp:TextBox ID="txtReferencePhoneNumber" runat="server" /></td></tr>
                         <tr><td><asp:Label ID="Label10" runat="server" Text="መግለጫ" /></td>
-                            <td><asp:TextBox ID="txtReferenceDescription" runat="server" TextMode="MultiLine" /></td></tr>
+                            <td><asp:TextBox ID="txtReferenceDescription" runat="server" /></td></tr>
                     </table>
                     <asp:Button ID="btnClearReferenceAdrashaData" runat="server" Text="አጽዳ" OnClick="btnClearReferenceAdrashaData_Click" />
                 </asp:Panel>

@@ -16,12 +16,12 @@
                     <tr><td><asp:Label ID="Label1" runat="server" Text="የሥራ ዘርፍ" /></td>
                         <td><telerik:RadComboBox ID="cbxAgelglotZerfe" runat="server" /></td></tr>
                     <tr><td><asp:Label ID="Label64" runat="server" Text="ከ" /></td>
-                        <td><asp:TextBox ID="txtStartDate" runat="server" />
+                        <td><asp:TextBox ID="txtStartDate" runat="server" placeholder="ሚያዝያ 12, 1975" />
                             <asp:Image ID="image3" runat="server" AlternateText="ቀን" /></td></tr>
                     <tr><td><asp:Label ID="Label5" runat="server" Text="ማስታወሻ" /></td>
                         <td><asp:TextBox ID="txtNote" runat="server" TextMode="MultiLine" /></td></tr>
                     <tr><td>እስከ</td>
-                        <td><asp:TextBox ID="txtEndDate" runat="server" />
+                        <td><asp:TextBox ID="txtEndDate" runat="server" placeholder="ሚያዝያ 12, 1975" />
                             <asp:Image ID="image1" runat="server" AlternateText="ቀን" /></td></tr>
                 </table>
                 <asp:Button ID="btnClear" runat="server" Text="አጽዳ" />
