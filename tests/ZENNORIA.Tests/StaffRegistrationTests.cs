@@ -227,7 +227,7 @@ namespace ZENNORIA.Tests
         public async Task AllInOne_ShowsTheStoredZonesAndWoredas_AndAnUpdateKeepsThem()
         {
             var c = await Upload.Open(AllInOne);
-            string region = Insert("Region", "Region_Name", "ትግራይ");
+            string region = Insert("Region", "Region_Name", "ጋምቤላ");
             string zone = Insert("Zone", "Zone_Name, Zone_Region", "ምዕራብ", region);
             string woreda = Insert("Woreda", "Woreda_Name, Woreda_Zone", "ሁመራ", zone);
             string staff = Insert("Agelgay", "Agelgay_First_Name, Agelgay_Middle_Name, Agelgay_Yetwuld_Hager, Agelgay_Yetwuld_Kelil, Agelgay_Yetwuld_Zone, " +
