@@ -224,7 +224,7 @@ namespace ZENNORIA.Tests
         }
 
         [Fact]
-        public async Task AllInOne_ShowsTheStoredZonesAndWoredas_AndAnUpdateKeepsThem()
+        public async Task AllInOne_ShowsTheStoredZonesAndWoredas_AndStaffAndReferenceUpdatesKeepThem()
         {
             var c = await Upload.Open(AllInOne);
             string region = Insert("Region", "Region_Name", "ጋምቤላ");
@@ -242,6 +242,15 @@ namespace ZENNORIA.Tests
             Assert.Equal(new object[] { "2500", region, zone, woreda, region, zone, woreda }, Rows("SELECT CAST(Agelgay_Demoz AS TEXT), " +
                 "CAST(Agelgay_Yetwuld_Kelil AS TEXT), CAST(Agelgay_Yetwuld_Zone AS TEXT), CAST(Agelgay_Yetwuld_Woreda AS TEXT), CAST(Agelgay_Menoria_Kelil AS TEXT), " +
                 "CAST(Agelgay_Menoria_Zone AS TEXT), CAST(Agelgay_Menoria_Woreda AS TEXT) FROM Agelgay WHERE Id = @p0", staff).Single());
+
+            string reference = Insert("AgelgayReference", "Agelgay_Id, Reference_First_Name, Reference_Middle_Name, Reference_Birth_Date, Reference_Menoria_Hager, " +
+                "Reference_Menoria_Kelil, Reference_Menoria_Zone, Reference_Menoria_Woreda", staff, "ኪዳኔ", "ሐጎስ", new DateTime(1970, 1, 1), "1", region, zone, woreda);
+            await c.Get(AllInOne);
+            await Send(c, AllInOne, Fields(("lbxReferenceInformation", reference)));
+            await Send(c, AllInOne, Fields(("lbxReferenceInformation", reference), ("btnUpdateReferenceInformation", "አሻሽል")));
+            Assert.Equal(Updated, Note(c.Html));
+            Assert.Equal(new object[] { region, zone, woreda }, Rows("SELECT CAST(Reference_Menoria_Kelil AS TEXT), CAST(Reference_Menoria_Zone AS TEXT), " +
+                "CAST(Reference_Menoria_Woreda AS TEXT) FROM AgelgayReference WHERE Id = @p0", reference).Single());
         }
 
         [Fact]

@@ -1056,7 +1056,9 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
                 txtReferenceWorhawiGebi.Text = data.Rows[0].ItemArray[10].ToString();
                 cbxReferenceCountry.SelectedValue = data.Rows[0].ItemArray[11].ToString();
                 cbxReferenceLivingRegion.SelectedValue = data.Rows[0].ItemArray[12].ToString();
+                if (cbxReferenceLivingRegion.SelectedValue != "") FillReferenceZoneFromSelectedRegion(Convert.ToInt32(cbxReferenceLivingRegion.SelectedValue));
                 cbxReferenceZone.SelectedValue = data.Rows[0].ItemArray[13].ToString();
+                if (cbxReferenceZone.SelectedValue != "") FillReferenceWoredaFromSelectedZone(Convert.ToInt32(cbxReferenceZone.SelectedValue));
                 cbxReferenceWoreda.SelectedValue = data.Rows[0].ItemArray[14].ToString();
                 txtReferenceKebele.Text = data.Rows[0].ItemArray[15].ToString();
                 txtReferenceHouseNo.Text = data.Rows[0].ItemArray[16].ToString();
