@@ -240,3 +240,47 @@ CREATE TABLE Employee (
     Employee_Name  TEXT NOT NULL,
     Employee_Photo BLOB
 );
+-- Promotions/transfers and dismissal, suspension, death, retirement (issue 9)
+-- Promotion (Change_Type 1) or transfer (2) of a staff member; the boss decides (Boss_Confirmation '1' = approved),
+-- then HR carries it out (HR_Confirmation '1'). *_UserID are the staff (Agelgay) ids of the deciding accounts.
+CREATE TABLE EdgetZiwuwur (
+    Id                     INTEGER PRIMARY KEY AUTOINCREMENT,
+    Agelgay_Id             INTEGER NOT NULL REFERENCES Agelgay(Id),
+    Change_Type            TEXT,
+    Current_Sira_Zerf      INTEGER REFERENCES AgelglotZerf(Id),
+    Next_Sira_Zerf         INTEGER NOT NULL REFERENCES AgelglotZerf(Id),
+    Changing_Reason        TEXT,
+    Current_Salary         NUMERIC,
+    New_Salary             NUMERIC,
+    Description            TEXT,
+    Edget_Date             DATETIME,
+    Boss_Confirmation      TEXT,
+    Boss_Comment           TEXT,
+    Boss_Confirmation_Date DATETIME,
+    Boss_UserID            INTEGER REFERENCES Agelgay(Id),
+    HR_Confirmation        TEXT,
+    HR_Confirmation_Date   DATETIME,
+    HR_UserID              INTEGER REFERENCES Agelgay(Id)
+);
+-- Type 3 suspension (until End_Date), 4 dismissal, 5 retirement, 6 death; confirmed as above.
+-- A suspension is lifted (Returned '1') from the return pages by Returned_By (staff id) on Returned_Date.
+CREATE TABLE Sinbet_Egeda_Mot_Tureta (
+    Id                     INTEGER PRIMARY KEY AUTOINCREMENT,
+    Agelgay_Id             INTEGER NOT NULL REFERENCES Agelgay(Id),
+    Type                   TEXT NOT NULL,
+    Reason                 TEXT,
+    Start_Date             DATETIME,
+    End_Date               DATETIME,
+    Note                   TEXT,
+    Record_Date            DATETIME,
+    Boss_Confirmation      TEXT,
+    Boss_Comment           TEXT,
+    Boss_Confirmation_Date DATETIME,
+    Boss_UserID            INTEGER REFERENCES Agelgay(Id),
+    HR_Confirmation        TEXT,
+    HR_Confirmation_Date   DATETIME,
+    HR_UserID              INTEGER REFERENCES Agelgay(Id),
+    Returned               TEXT,
+    Returned_Date          DATETIME,
+    Returned_By            INTEGER REFERENCES Agelgay(Id)
+);

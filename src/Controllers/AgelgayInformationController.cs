@@ -14,7 +14,7 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
     {
         private readonly SqliteDatabase _db = new SqliteDatabase();
 
-        private const string FullName = "TRIM(Agelgay_First_Name || ' ' || IFNULL(Agelgay_Middle_Name, '') || ' ' || IFNULL(Agelgay_Last_Name, ''))";
+        internal const string FullName = "TRIM(Agelgay_First_Name || ' ' || IFNULL(Agelgay_Middle_Name, '') || ' ' || IFNULL(Agelgay_Last_Name, ''))";
 
         /// <summary>All staff: [0] id, [1] full name.</summary>
         public DataTable LoadAgelgayInformation()
@@ -49,7 +49,7 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
 
         /// <summary>Columns given as Ethiopian date text.</summary>
         private static readonly HashSet<string> DateColumns = new HashSet<string> { "Agelgay_Yetwulid_Zemen", "Agelgay_Yekitir_Ken",
-            "Family_Birth_Date", "Reference_Birth_Date" };
+            "Family_Birth_Date", "Reference_Birth_Date", "Edget_Date", "Start_Date", "End_Date", "Record_Date" };
 
         /// <summary>Family members (table AgelgayFamily): column and dictionary key, in the order LoadFamilyInformation(int) returns them from [1].</summary>
         private static readonly string[][] FamilyFields =
@@ -176,6 +176,20 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
                 SqliteDatabase.Parameters("@Id", employeeId));
         }
 
+        /// <summary>A staff member's full name ("" when there is none).</summary>
+        public string GetFullNameById(int employeeId)
+        {
+            return Convert.ToString(_db.ExecuteScalar("SELECT " + FullName + " FROM Agelgay WHERE Id = @Id", SqliteDatabase.Parameters("@Id", employeeId)));
+        }
+
+        /// <summary>Lifts suspension smetId of staff member agelgayId, recording the lifting user (staff id) and today. True = lifted.</summary>
+        public bool UpdateEgedaInfo(int agelgayId, int smetId, int userId)
+        {
+            return _db.TryExecute("UPDATE Sinbet_Egeda_Mot_Tureta SET Returned = '1', Returned_Date = @Today, Returned_By = @User " +
+                "WHERE Id = @Id AND Agelgay_Id = @Agelgay AND Type = '3' AND Returned IS NULL",
+                SqliteDatabase.Parameters("@Today", DateTime.Today, "@User", userId, "@Id", smetId, "@Agelgay", agelgayId));
+        }
+
         /// <summary>The staff member's trainings: [0] link id, [1] training (AbnetTemhrtDereja) id.</summary>
         public DataTable LoadAbnetData(int employeeId)
         {
@@ -288,12 +302,17 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
         }
 
         /// <summary>The parameters of a row; a date given as Ethiopian text ("መስከረም 1, 2017") is stored as its Gregorian date.</summary>
-        private static Dictionary<string, object> Values(string[][] fields, Dictionary<string, string> data)
+        internal static Dictionary<string, object> Values(string[][] fields, Dictionary<string, string> data)
         {
             return SqliteDatabase.Parameters(fields.SelectMany(f => new object[] { "@" + f[0],
-                DateColumns.Contains(f[0]) && !string.IsNullOrEmpty(data[f[1]])
-                    ? (object)DateTime.ParseExact(new DateConverter().ConvertToGregorian(data[f[1]]), "M/d/yyyy", CultureInfo.InvariantCulture)
-                    : data[f[1]] }).ToArray());
+                DateColumns.Contains(f[0]) ? Gregorian(data[f[1]]) : data[f[1]] }).ToArray());
+        }
+
+        /// <summary>The Gregorian date of an Ethiopian date text ("መስከረም 1, 2017"); null for null or "".</summary>
+        internal static object Gregorian(string ethiopianDate)
+        {
+            return string.IsNullOrEmpty(ethiopianDate) ? null
+                : (object)DateTime.ParseExact(new DateConverter().ConvertToGregorian(ethiopianDate), "M/d/yyyy", CultureInfo.InvariantCulture);
         }
 
         private DataTable Search(string where, params object[] parameters)

@@ -1,6 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using ZENNORIA.Global.DatabaseController;
+using ZENNORIA.Global.DatabaseController.DataAccessLayer;
 
 namespace ZENNORIA.RegistrationController
 {
@@ -21,5 +23,17 @@ namespace ZENNORIA.RegistrationController
         public bool SaveAgelgilotzerfData(Dictionary<string, string> data) { return Insert(data); }
 
         public bool UpdateAgelgilotZerfData(Dictionary<string, string> data) { return Update(data); }
+
+        /// <summary>The id of the sector with this name (0 when there is none).</summary>
+        public int GetIdByName(string name)
+        {
+            return Convert.ToInt32(Db.ExecuteScalar("SELECT Id FROM AgelglotZerf WHERE Agelglot_Zerf_Name = @Name", SqliteDatabase.Parameters("@Name", name)));
+        }
+
+        /// <summary>The name of sector id ("" when there is none).</summary>
+        public string GetSiraZerfByValue(int id)
+        {
+            return Convert.ToString(Db.ExecuteScalar("SELECT Agelglot_Zerf_Name FROM AgelglotZerf WHERE Id = @Id", SqliteDatabase.Parameters("@Id", id)));
+        }
     }
 }

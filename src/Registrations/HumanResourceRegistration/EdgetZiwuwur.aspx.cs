@@ -2,7 +2,6 @@ using ZENNORIA.Administrator;
 using ZENNORIA.Certificates_and_Letters;
 using ZENNORIA.RegistrationController;
 using ZENNORIA.RegistrationControllers.HumanResourceControllers;
-using ZENNORIA.RegistrationModels.HumanResourceModel;
 using ZENNORIA.Supporting_Tools;
 using System;
 using System.Collections.Generic;

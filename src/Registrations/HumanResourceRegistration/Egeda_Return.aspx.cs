@@ -2,8 +2,6 @@ using System;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using ZENNORIA.RegistrationControllers.AdminRegControllers;
-using ZENNORIA.RegEntityClasses.HumanResourceEntities;
 using ZENNORIA.RegistrationControllers.HumanResourceControllers;
 using ZENNORIA.Supporting_Tools;
 using ZENNORIA.Administrator;
