@@ -305,14 +305,9 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
         internal static Dictionary<string, object> Values(string[][] fields, Dictionary<string, string> data)
         {
             return SqliteDatabase.Parameters(fields.SelectMany(f => new object[] { "@" + f[0],
-                DateColumns.Contains(f[0]) ? Gregorian(data[f[1]]) : data[f[1]] }).ToArray());
-        }
-
-        /// <summary>The Gregorian date of an Ethiopian date text ("መስከረም 1, 2017"); null for null or "".</summary>
-        internal static object Gregorian(string ethiopianDate)
-        {
-            return string.IsNullOrEmpty(ethiopianDate) ? null
-                : (object)DateTime.ParseExact(new DateConverter().ConvertToGregorian(ethiopianDate), "M/d/yyyy", CultureInfo.InvariantCulture);
+                DateColumns.Contains(f[0]) && !string.IsNullOrEmpty(data[f[1]])
+                    ? (object)DateTime.ParseExact(new DateConverter().ConvertToGregorian(data[f[1]]), "M/d/yyyy", CultureInfo.InvariantCulture)
+                    : data[f[1]] }).ToArray());
         }
 
         private DataTable Search(string where, params object[] parameters)
