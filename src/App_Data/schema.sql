@@ -277,6 +277,8 @@ CREATE TABLE LiyuLiyuWochiwoch (
     Finance_Confirmation      TEXT,      -- '1' carried out, '0' cancelled, NULL waiting
     Finance_Confirmation_Date DATETIME,
     Finance_UserID            INTEGER REFERENCES Agelgay(Id)
+);
+
 -- Baptism and marriage registers (EletKirstinaInformation, GabchaRegistration); dates are Gregorian. The boss
 -- confirmation pages fill the Boss_ columns (Boss_Confirmation '1' = confirmed); the certificates need it.
 CREATE TABLE EletKirstina (
@@ -331,6 +333,8 @@ CREATE TABLE Gabcha (
     Boss_Confirmation_Date               DATETIME,
     Mushiraw_Nationality                 TEXT,       -- '1' Ethiopian, '2' American, '3' English
     Mushirit_Nationality                 TEXT
+);
+
 -- Promotions/transfers and dismissal, suspension, death, retirement (issue 9)
 -- Promotion (Change_Type 1) or transfer (2) of a staff member; the boss decides (Boss_Confirmation '1' = approved),
 -- then HR carries it out (HR_Confirmation '1'). *_UserID are the staff (Agelgay) ids of the deciding accounts.
