@@ -240,3 +240,115 @@ CREATE TABLE Employee (
     Employee_Name  TEXT NOT NULL,
     Employee_Photo BLOB
 );
+
+-- assets (issue 10): items (Quse), houses, holdings (Yizota), prices, purchase requests and transactions.
+-- Columns are named as the pages' dictionary keys; dates are stored Gregorian. The status columns after the page's
+-- columns are set by the confirmation pages (boss, finance, store keeper, returns).
+INSERT INTO QuseTypeName (Id, Quse_Type_Name, Quse_Type_Description) VALUES (1, 'ኪራይ ቤቶች', 'Houses: the asset pages branch on type 1');
+CREATE TABLE Quse (
+    Id                  INTEGER PRIMARY KEY AUTOINCREMENT,
+    Quse_Type           INTEGER NOT NULL REFERENCES QuseTypeName(Id),
+    Quse_Source         TEXT,
+    Name                TEXT NOT NULL,
+    Quse_Unique_Number  TEXT,
+    Quantity            INTEGER NOT NULL,
+    Quality             TEXT,
+    Reciept_Date        DATETIME,
+    Fabrication_Date    DATETIME,
+    Fabrication_Company TEXT,
+    Description         TEXT,
+    Store_Keeper        INTEGER REFERENCES Agelgay(Id)
+);
+CREATE TABLE House (
+    Id                INTEGER PRIMARY KEY AUTOINCREMENT,
+    House_Type        INTEGER NOT NULL,
+    House_Unique_Name TEXT NOT NULL,
+    House_Area        TEXT,
+    House_Status      TEXT,
+    Location          TEXT,
+    Description       TEXT,
+    Store_Keeper_Name INTEGER REFERENCES Agelgay(Id),
+    Registration_Date DATETIME
+);
+CREATE TABLE Yizota (
+    Id                 INTEGER PRIMARY KEY AUTOINCREMENT,
+    Yizota_Type        TEXT NOT NULL,
+    Yizota_Areae       TEXT,
+    Yizota_Country     TEXT,
+    Yizota_Region      INTEGER,
+    Yizota_Zone        INTEGER,
+    Yizota_Woreda      INTEGER,
+    Yizota_Kebele      TEXT,
+    Yizota_Owing_Date  DATETIME,
+    Yizota_Description TEXT,
+    Registration_Date  DATETIME,
+    Store_Keeper_Name  INTEGER REFERENCES Agelgay(Id)
+);
+CREATE TABLE AssetPrice (
+    Id                      INTEGER PRIMARY KEY AUTOINCREMENT,
+    Asset_Type_Name         INTEGER REFERENCES QuseTypeName(Id),
+    House_Id                INTEGER REFERENCES House(Id),
+    Quse_Id                 INTEGER REFERENCES Quse(Id),
+    Saling_Price            REAL,
+    Renting_Price_Per_Day   REAL,
+    Renting_Price_Per_Month REAL,
+    Renting_Price_Per_Year  REAL,
+    Description             TEXT,
+    Price_Estimation_Date   DATETIME,
+    UserID                  INTEGER REFERENCES Agelgay(Id),
+    Asset_Name              TEXT,
+    Asset_Code              TEXT
+);
+CREATE TABLE AssetPurchaseRequest (
+    Id                     INTEGER PRIMARY KEY AUTOINCREMENT,
+    Asset_Type             INTEGER NOT NULL REFERENCES QuseTypeName(Id),
+    Quantity               INTEGER NOT NULL,
+    Reason                 TEXT,
+    Requested_Date         DATETIME,
+    Description            TEXT,
+    Asset_Name             TEXT,
+    UserID                 INTEGER REFERENCES Agelgay(Id),
+    Store_Keeper           INTEGER REFERENCES Agelgay(Id),
+    Boss_Confirmation      INTEGER,
+    Boss_Comment           TEXT,
+    Boss_Confirmation_Date DATETIME,
+    Boss_UserID            INTEGER REFERENCES Agelgay(Id),
+    Purchase_Confirmation  INTEGER,
+    Purchase_Date          DATETIME,
+    Purchase_UserID        INTEGER REFERENCES Agelgay(Id)
+);
+CREATE TABLE AssetTransaction (
+    Id                         INTEGER PRIMARY KEY AUTOINCREMENT,
+    Transaction_Type           INTEGER NOT NULL,
+    Quse_Type                  INTEGER NOT NULL REFERENCES QuseTypeName(Id),
+    Quse_Name                  TEXT,
+    Quse_Code                  TEXT,
+    Quantity                   INTEGER,
+    Start_Date                 DATETIME,
+    Returning_Date             DATETIME,
+    Full_Name                  TEXT NOT NULL,
+    Gender                     TEXT,
+    Country                    TEXT,
+    Region                     INTEGER,
+    Zone                       INTEGER,
+    Woreda                     INTEGER,
+    Kebele                     TEXT,
+    House_Number               TEXT,
+    Phone_Data                 TEXT,
+    Requested_Date             DATETIME,
+    Description                TEXT,
+    Recievier_Storekeeper_Name INTEGER REFERENCES Agelgay(Id),
+    Boss_Confirmation          INTEGER,
+    Boss_Comment               TEXT,
+    Boss_Confirmation_Date     DATETIME,
+    Boss_UserID                INTEGER REFERENCES Agelgay(Id),
+    Finance_Confirmation       INTEGER,
+    Finance_Comment            TEXT,
+    Finance_Confirmation_Date  DATETIME,
+    Finance_UserID             INTEGER REFERENCES Agelgay(Id),
+    Returned_Quantity          INTEGER,
+    Remaining_Quantity         INTEGER,
+    Returned_Date              DATETIME,
+    Returning_Comment          TEXT,
+    Returner_UserID            INTEGER REFERENCES Agelgay(Id)
+);

@@ -263,6 +263,13 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
             return Write(data["Id"], WithPhoto(Values(AllFields, data), photo), phones, true, trainings);
         }
 
+        /// <summary>The id of the staff member with this full name; 0 when there is none.</summary>
+        public int GetIdByFullName(string fullName)
+        {
+            return Convert.ToInt32(_db.ExecuteScalar("SELECT Id FROM Agelgay WHERE " + FullName + " = @Name ORDER BY Id LIMIT 1",
+                SqliteDatabase.Parameters("@Name", fullName)) ?? 0);
+        }
+
         private DataTable ListOf(string table, string prefix)
         {
             return _db.GetDataTable("SELECT t.Id, TRIM(" + prefix + "_First_Name || ' ' || IFNULL(" + prefix + "_Middle_Name, '') || ' ' || IFNULL(" +

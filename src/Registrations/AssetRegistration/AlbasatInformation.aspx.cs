@@ -10,9 +10,6 @@ using System.Web.UI;
 using System.Web.Script.Serialization;
 
 using System.Security.Cryptography;
-using ZENNORIA.MeritalProcedure;
-using ZENNORIA.EmployeeHistory.Model;
-using ZENNORIA.EmployeeHistory.Controller;
 using ZENNORIA.Administrator;
 using ZENNORIA.Registration;
 using ZENNORIA.Supporting_Tools;
