@@ -578,10 +578,10 @@ namespace ZENNORIA.Registrations.AssetRegistration
             if ((rbxTransactionType.SelectedValue  != "" && cbxQusType.SelectedValue != "" && (cbxQuseNameAndCode.SelectedValue != "" ||cbxHouseNameAndCode.SelectedValue != "" )) && txtFullName.Text  != "")
             {
                 RegistrationControllers.AssetControllers.Asset_Wuset_Kiray_Sitota_Shiyach_Controller Transaction_Controller = new RegistrationControllers.AssetControllers.Asset_Wuset_Kiray_Sitota_Shiyach_Controller();
-                if (cbxQusType.SelectedValue == "1")
+                if (cbxQusType.SelectedValue != "1")
                 {
                     int[] quseAvailableAmount = GetIDAndAvalainleAmmount(); 
-                    // Houses (type "1") go through a stock check against the available amount
+                    // Items (any type but house, "1") go through a stock check against the available amount
                     // returned for the chosen code. Index 0 of that array is the item id and index
                     // 1 is the quantity on hand; for example, requesting 5 when 3 are available
                     // ends in the "only 3 available" notice. Convert.ToInt32 throws on an empty or

@@ -25,9 +25,7 @@ namespace ZENNORIA.Registrations.AssetRegistration
             {
                 RenderSave();
                 FillHouseListBox();
-                // The date is today's UTC date in the thread culture's short format, not an
-                // Ethiopian date, unlike the dates later loaded from a stored house.
-                txtRegistrationDate.Text = DateTime.UtcNow.ToString("d");
+                txtRegistrationDate.Text = ChangeToEthiopian(DateTime.UtcNow.ToString("d"));
                 txtStoreKeeperName.Text = Session["UserFullName"].ToString();
                 
             }
@@ -117,9 +115,7 @@ namespace ZENNORIA.Registrations.AssetRegistration
             if (txtUniqueNumber.Text != "" & cbxHouseType.SelectedValue != "")
             {
                 HouseController houseController = new HouseController();
-                // Convert.ToInt32 of an empty SelectedValue throws, so this check assumes a list
-                // item is selected even when saving a new house.
-                if (!houseController.IsHouseCodeExistForUpdate(Convert.ToInt32(lbxHouseInformation.SelectedValue),Convert.ToInt32(cbxHouseType.SelectedValue),txtUniqueNumber.Text))
+                if (!houseController.IsHouseCodeExistForUpdate(Convert.ToInt32("0" + lbxHouseInformation.SelectedValue),Convert.ToInt32(cbxHouseType.SelectedValue),txtUniqueNumber.Text))
                 {
                     if (houseController.SaveHouseData(GetHouseData()))
                     {
