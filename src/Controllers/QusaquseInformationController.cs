@@ -10,8 +10,11 @@ namespace ZENNORIA.RegistrationControllers.AssetControllers
         public QusaquseInformationController() : base("Quse", new[] { "Reciept_Date", "Fabrication_Date" }, "Quse_Type", "Quse_Source", "Name",
             "Quse_Unique_Number", "Quantity", "Quality", "Reciept_Date", "Fabrication_Date", "Fabrication_Company", "Description", "Store_Keeper") { }
 
-        /// <summary>All items: [0] id, [1] name.</summary>
-        public DataTable LoadQuseInformation() { return List(); }
+        /// <summary>All items: [0] id, [1] "name (number)".</summary>
+        public DataTable LoadQuseInformation()
+        {
+            return Db.GetDataTable("SELECT Id, Name || ' (' || IFNULL(Quse_Unique_Number, '') || ')' FROM Quse ORDER BY Id");
+        }
 
         /// <summary>[1] type, [2] source, [3] name, [4] number, [5] quantity, [6] quality, [7] receipt date, [8] fabrication date,
         /// [9] fabrication company, [10] description, [11] store keeper.</summary>
