@@ -654,7 +654,7 @@ namespace ZENNORIA.Registrations.AssetRegistration
                 txtOldMonthlyRentingPrice.Text = dt.Rows[0].ItemArray[2].ToString();
                 txtOldAnnualRentingPrice.Text = dt.Rows[0].ItemArray[3].ToString();
                 //
-                if (!string.IsNullOrEmpty(dt.Rows[0].ItemArray[3].ToString()))
+                if (!string.IsNullOrEmpty(dt.Rows[0].ItemArray[4].ToString()))
                     txtOldEstimatedDate.Text = ChangeToEthiopian(dt.Rows[0].ItemArray[4].ToString());
 
                 txtOldDescription.Text = dt.Rows[0].ItemArray[5].ToString();
@@ -693,7 +693,7 @@ namespace ZENNORIA.Registrations.AssetRegistration
                 txtOldMonthlyRentingPrice.Text = dt.Rows[0].ItemArray[2].ToString();
                 txtOldAnnualRentingPrice.Text = dt.Rows[0].ItemArray[3].ToString();
                 //
-                if (!string.IsNullOrEmpty(dt.Rows[0].ItemArray[3].ToString()))
+                if (!string.IsNullOrEmpty(dt.Rows[0].ItemArray[4].ToString()))
                     txtOldEstimatedDate.Text = ChangeToEthiopian(dt.Rows[0].ItemArray[4].ToString());
 
                 txtOldDescription.Text = dt.Rows[0].ItemArray[5].ToString();
