@@ -4,7 +4,7 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server">
         <ContentTemplate>
             <asp:Panel ID="Panel1" runat="server">
-                <asp:HyperLink ID="HyperLink1" runat="server" NavigateUrl="~/Reports/AssetReports/QusaquseListReport.aspx" Text="ያሉ ንብረቶች" />
+                <asp:HyperLink ID="HyperLink1" runat="server" NavigateUrl="~/Registrations/AssetRegistration/AlbasatInformation.aspx" Text="ያሉ ንብረቶች" />
                 <table>
                     <tr><td><asp:Label ID="Label38" runat="server" Text="የንብረት ዓይነት" /></td>
                         <td><telerik:RadComboBox ID="cbxAssetType" runat="server" />

@@ -14,7 +14,7 @@
                         <asp:ListItem Text="ሽያጭ" Value="4" />
                     </asp:RadioButtonList>
                     <asp:HyperLink ID="HyperLink1" runat="server" NavigateUrl="~/Registrations/AssetRegistration/AssetPriceMaintinance.aspx" Text="የንብረት ዋጋ" />
-                    <asp:HyperLink ID="HyperLink2" runat="server" NavigateUrl="~/Reports/AssetReports/QusaquseTransactionListReport.aspx" Text="የዝውውር ዝርዝር" />
+                    <asp:HyperLink ID="HyperLink2" runat="server" NavigateUrl="~/Registrations/AssetRegistration/AlbasatInformation.aspx" Text="ንብረቶች" />
                 </asp:Panel>
                 <table>
                     <tr><td><asp:Label ID="Label38" runat="server" Text="የቁስ ዓይነት" /></td>
