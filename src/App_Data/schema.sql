@@ -240,3 +240,51 @@ CREATE TABLE Employee (
     Employee_Name  TEXT NOT NULL,
     Employee_Photo BLOB
 );
+
+-- Parish-council members (SebekaGubaeAbalat): columns in the order LoadSebekaGubaeAbal reads them; the reports
+-- (ReportCode/SebekaGubaeAbalatListReport, SebekaGubaeAbaltFamilyListReport) also read the registration dates.
+CREATE TABLE SebekaGubaeAbal (
+    Id                    INTEGER PRIMARY KEY AUTOINCREMENT,
+    Abal_Menfesawi_Maereg INTEGER REFERENCES Maereg(Id),
+    Abal_Alemawi_Maereg   INTEGER REFERENCES Maereg(Id),
+    Abal_First_Name       TEXT NOT NULL,
+    Abal_Middle_Name      TEXT,
+    Abal_Last_Name        TEXT,
+    Abal_Niseha_Abat_Sim  TEXT,
+    Abal_Kirstina_Sim     TEXT,
+    Abal_Gender           TEXT,
+    Abal_Birth_Date       DATETIME,
+    Abal_Education_Level  INTEGER REFERENCES AskualaTemhrtDereja(Id),
+    Abal_Metedaderia      INTEGER REFERENCES Metedaderia(Id),
+    Abal_Living_Country   TEXT,
+    Abal_Living_Region    INTEGER REFERENCES Region(Id),
+    Abal_Living_Zone      INTEGER,
+    Abal_Living_Woreda    INTEGER,
+    Abal_Living_House_No  TEXT,
+    Abal_Living_Kebele    TEXT,
+    Abal_Description      TEXT,
+    Registered_By         INTEGER REFERENCES Agelgay(Id),
+    Abal_Photo            BLOB,
+    Registration_Date     DATETIME
+);
+CREATE TABLE SebekaGubaeAbalPhone (
+    Id            INTEGER PRIMARY KEY AUTOINCREMENT,
+    Abal_Id       INTEGER NOT NULL REFERENCES SebekaGubaeAbal(Id),
+    Phone         TEXT NOT NULL,
+    Phone_Type_Id INTEGER REFERENCES PhoneType(Id)
+);
+CREATE TABLE SebekaGubaeAbalFamily (
+    Id                     INTEGER PRIMARY KEY AUTOINCREMENT,
+    Abal_Id                INTEGER NOT NULL REFERENCES SebekaGubaeAbal(Id),
+    Family_Relationship    INTEGER NOT NULL REFERENCES FamilyRelationship(Id),
+    Family_First_Name      TEXT NOT NULL,
+    Family_Middle_Name     TEXT,
+    Family_Last_Name       TEXT,
+    Family_Kirstina_Sim    TEXT,
+    Family_Gender          TEXT,
+    Family_Birth_Date      DATETIME,
+    Family_Education_Level INTEGER REFERENCES AskualaTemhrtDereja(Id),
+    Family_Metedaderia     INTEGER REFERENCES Metedaderia(Id),
+    Family_Description     TEXT,
+    Registration_Date      DATETIME DEFAULT CURRENT_TIMESTAMP
+);

@@ -14,7 +14,7 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
     {
         private readonly SqliteDatabase _db = new SqliteDatabase();
 
-        private const string FullName = "TRIM(Agelgay_First_Name || ' ' || IFNULL(Agelgay_Middle_Name, '') || ' ' || IFNULL(Agelgay_Last_Name, ''))";
+        internal const string FullName = "TRIM(Agelgay_First_Name || ' ' || IFNULL(Agelgay_Middle_Name, '') || ' ' || IFNULL(Agelgay_Last_Name, ''))";
 
         /// <summary>All staff: [0] id, [1] full name.</summary>
         public DataTable LoadAgelgayInformation()

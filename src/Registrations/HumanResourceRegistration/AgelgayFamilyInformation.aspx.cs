@@ -432,7 +432,7 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
         }
         protected void btnRelationship_Click(object sender, EventArgs e)
         {
-            Response.Redirect("~/LookUp/FamilyRelationship.aspx");
+            Response.Redirect("~/LookUp/FamiliyResponsibility.aspx");
         }
         protected void btnOtherMetedaderia_Click(object sender, EventArgs e)
         {

@@ -28,6 +28,7 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
                 this.ViewState["Id"] = "";
                 LoadAgelgayFamilyAndReference();
                 fillReferenceListBox();
+                LoadMetedaderia();
                // A fresh page starts with the default zone label, because no region has been
                // chosen yet.
                RenderReferenceLivingKetemaMesetedaderNon();
@@ -38,6 +39,14 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
 
         }
 
+        private void LoadMetedaderia()
+        {
+            DataTable dtMetedaderia = new ZENNORIA.RegistrationController.MetedaderiaController().LoadMetedaderiaData();
+            cbxReferenceMetedaderya.Items.Clear();
+            for (int i = 0; i < dtMetedaderia.Rows.Count; i++)
+                cbxReferenceMetedaderya.Items.Add(new Telerik.Web.UI.RadComboBoxItem { Text = dtMetedaderia.Rows[i].ItemArray[1].ToString(),
+                    Value = dtMetedaderia.Rows[i].ItemArray[0].ToString() });
+        }
         /// <summary>
         /// Default zone label, used for regions that are not city administrations.
         /// </summary>

@@ -10,7 +10,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using ZENNORIA.Supporting_Tools;
 
-using ZENNORIA.RqgistrationController.MemberRegistration;
 using ZENNORIA.RegistrationController;
 using ZENNORIA.RegistrationCOntroller;
 using Telerik.Reporting.Drawing;
@@ -1380,6 +1379,7 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
         protected void lbxAdressSebekaGubaAbalnformationForAddress_SelectedIndexChanged(object sender, EventArgs e)
         {
             int id = Convert.ToInt32(lbxAdressSebekaGubaAbalnformationForAddress.SelectedValue);
+            cbxSebkaGubaeFullNameForAddress.SelectedValue = id.ToString();
             SebekaGubaeAbalInformationController con = new SebekaGubaeAbalInformationController();
             DataTable dt = con.LoadSebekaGubaeAbal(id);
             if (dt.Rows.Count > 0)
@@ -1730,7 +1730,7 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
 
         protected void btnRelationship_Click(object sender, EventArgs e)
         {
-            Response.Redirect("~/LookUp/FamilyRelationship.aspx");
+            Response.Redirect("~/LookUp/FamiliyResponsibility.aspx");
         }
     }
 }
