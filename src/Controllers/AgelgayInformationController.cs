@@ -49,7 +49,7 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
 
         /// <summary>Columns given as Ethiopian date text.</summary>
         private static readonly HashSet<string> DateColumns = new HashSet<string> { "Agelgay_Yetwulid_Zemen", "Agelgay_Yekitir_Ken",
-            "Family_Birth_Date", "Reference_Birth_Date" };
+            "Family_Birth_Date", "Reference_Birth_Date", "Abal_Birth_Date", "Registration_Date" };
 
         /// <summary>Family members (table AgelgayFamily): column and dictionary key, in the order LoadFamilyInformation(int) returns them from [1].</summary>
         private static readonly string[][] FamilyFields =
@@ -186,9 +186,15 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
         /// <summary>The staff member's phones as the phone grid binds them: PhoneType (name), Phone, PhoneTypeId, Id.</summary>
         public DataTable LoadAdressData(int employeeId)
         {
-            return _db.GetDataTable("SELECT t.Phone_Type_Name AS PhoneType, p.Phone AS Phone, p.Phone_Type_Id AS PhoneTypeId, p.Id AS Id " +
-                "FROM AgelgayPhone p LEFT JOIN PhoneType t ON t.Id = p.Phone_Type_Id WHERE p.Agelgay_Id = @Id ORDER BY p.Id",
-                SqliteDatabase.Parameters("@Id", employeeId));
+            return Phones(_db, "AgelgayPhone", "Agelgay_Id", employeeId);
+        }
+
+        /// <summary>The phones in phoneTable whose ownerColumn is ownerId, as the phone grids bind them: PhoneType (name), Phone, PhoneTypeId, Id.</summary>
+        internal static DataTable Phones(SqliteDatabase db, string phoneTable, string ownerColumn, int ownerId)
+        {
+            return db.GetDataTable("SELECT t.Phone_Type_Name AS PhoneType, p.Phone AS Phone, p.Phone_Type_Id AS PhoneTypeId, p.Id AS Id " +
+                "FROM " + phoneTable + " p LEFT JOIN PhoneType t ON t.Id = p.Phone_Type_Id WHERE p." + ownerColumn + " = @Id ORDER BY p.Id",
+                SqliteDatabase.Parameters("@Id", ownerId));
         }
 
         public void RemoveAbnetTemhrtoch(int employeeId)
@@ -288,7 +294,7 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
         }
 
         /// <summary>The parameters of a row; a date given as Ethiopian text ("መስከረም 1, 2017") is stored as its Gregorian date.</summary>
-        private static Dictionary<string, object> Values(string[][] fields, Dictionary<string, string> data)
+        internal static Dictionary<string, object> Values(string[][] fields, Dictionary<string, string> data)
         {
             return SqliteDatabase.Parameters(fields.SelectMany(f => new object[] { "@" + f[0],
                 DateColumns.Contains(f[0]) && !string.IsNullOrEmpty(data[f[1]])
@@ -302,7 +308,7 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
         }
 
         /// <summary>Fields whose column and dictionary key are the same.</summary>
-        private static string[][] Same(params string[] columns)
+        internal static string[][] Same(params string[] columns)
         {
             return columns.Select(c => new[] { c, c }).ToArray();
         }
@@ -313,32 +319,43 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
             return values;
         }
 
-        /// <summary>
-        /// One transaction: the Agelgay row (added when id is null, else row id, which must exist) with the "@Column" values,
-        /// then its phones (Phone, PhoneTypeId, Id: a row with an Id is changed when phonesById, else added) and its
-        /// trainings (Name_Id). False when the row is missing or the database refuses a value; then nothing is written.
-        /// </summary>
+        /// <summary>Write of the Agelgay row with its phones (AgelgayPhone) and its trainings (Name_Id).</summary>
         private bool Write(string id, Dictionary<string, object> values, DataTable phones, bool phonesById, DataTable trainings)
         {
+            return Write(_db, "Agelgay", "AgelgayPhone", "Agelgay_Id", id, values, phones, phonesById, (run, rowId) =>
+            {
+                foreach (DataRow training in trainings == null ? new DataRow[0] : trainings.Select())
+                    run("INSERT INTO AgelgayAbnetTemhrt (Agelgay_Id, Abnet_Temhrt_Dereja_Id) VALUES (@Agelgay, @Training)",
+                        SqliteDatabase.Parameters("@Agelgay", rowId, "@Training", training["Name_Id"].ToString()));
+            });
+        }
+
+        /// <summary>
+        /// One transaction: the row of table (added when id is null, else row id, which must exist) with the "@Column" values,
+        /// then its phones in phoneTable, whose ownerColumn holds the row id (Phone, PhoneTypeId, Id: a row with an Id is changed
+        /// when phonesById, else added), then more(run, row id) if given. False when the row is missing or the database refuses
+        /// a value; then nothing is written.
+        /// </summary>
+        internal static bool Write(SqliteDatabase db, string table, string phoneTable, string ownerColumn, string id, Dictionary<string, object> values,
+            DataTable phones, bool phonesById, Action<Func<string, IDictionary<string, object>, object>, string> more)
+        {
             var columns = values.Keys.Select(k => k.Substring(1)).ToList();
-            return _db.InTransaction(run =>
+            return db.InTransaction(run =>
             {
                 if (id == null)
-                    id = run(SqliteDatabase.InsertSql("Agelgay", columns) + "; SELECT last_insert_rowid()", values).ToString();
+                    id = run(SqliteDatabase.InsertSql(table, columns) + "; SELECT last_insert_rowid()", values).ToString();
                 else
                 {
                     values["@Id"] = id;
-                    if (Convert.ToInt64(run(SqliteDatabase.UpdateSql("Agelgay", columns) + "; SELECT changes()", values)) == 0) return false;
+                    if (Convert.ToInt64(run(SqliteDatabase.UpdateSql(table, columns) + "; SELECT changes()", values)) == 0) return false;
                 }
                 foreach (DataRow phone in phones == null ? new DataRow[0] : phones.Select())
                     run(phonesById && phone["Id"].ToString() != ""
-                        ? "UPDATE AgelgayPhone SET Phone = @Phone, Phone_Type_Id = @Type WHERE Id = @Id AND Agelgay_Id = @Agelgay"
-                        : "INSERT INTO AgelgayPhone (Agelgay_Id, Phone, Phone_Type_Id) VALUES (@Agelgay, @Phone, @Type)",
-                        SqliteDatabase.Parameters("@Agelgay", id, "@Phone", phone["Phone"].ToString(), "@Type", phone["PhoneTypeId"].ToString(),
+                        ? "UPDATE " + phoneTable + " SET Phone = @Phone, Phone_Type_Id = @Type WHERE Id = @Id AND " + ownerColumn + " = @Owner"
+                        : "INSERT INTO " + phoneTable + " (" + ownerColumn + ", Phone, Phone_Type_Id) VALUES (@Owner, @Phone, @Type)",
+                        SqliteDatabase.Parameters("@Owner", id, "@Phone", phone["Phone"].ToString(), "@Type", phone["PhoneTypeId"].ToString(),
                             "@Id", phone["Id"].ToString()));
-                foreach (DataRow training in trainings == null ? new DataRow[0] : trainings.Select())
-                    run("INSERT INTO AgelgayAbnetTemhrt (Agelgay_Id, Abnet_Temhrt_Dereja_Id) VALUES (@Agelgay, @Training)",
-                        SqliteDatabase.Parameters("@Agelgay", id, "@Training", training["Name_Id"].ToString()));
+                if (more != null) more(run, id);
                 return true;
             });
         }

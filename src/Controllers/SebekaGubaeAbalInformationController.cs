@@ -1,10 +1,8 @@
-using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Globalization;
 using System.Linq;
 using ZENNORIA.Global.DatabaseController.DataAccessLayer;
-using ZENNORIA.Supporting_Tools;
+using static ZENNORIA.RegistrationControllers.HumanResourceControllers.AgelgayInformationController;
 
 namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
 {
@@ -14,15 +12,15 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
     {
         private readonly SqliteDatabase _db = new SqliteDatabase();
 
-        private const string FullName = "TRIM(Abal_First_Name || ' ' || IFNULL(Abal_Middle_Name, '') || ' ' || IFNULL(Abal_Last_Name, ''))";
+        private const string AbalName = "TRIM(Abal_First_Name || ' ' || IFNULL(Abal_Middle_Name, '') || ' ' || IFNULL(Abal_Last_Name, ''))";
 
         /// <summary>A member's basic data, LoadSebekaGubaeAbal [1]-[11]; column = dictionary key.</summary>
-        private static readonly string[] BasicFields = { "Abal_Menfesawi_Maereg", "Abal_Alemawi_Maereg", "Abal_First_Name", "Abal_Middle_Name",
-            "Abal_Last_Name", "Abal_Niseha_Abat_Sim", "Abal_Kirstina_Sim", "Abal_Gender", "Abal_Birth_Date", "Abal_Education_Level", "Abal_Metedaderia" };
+        private static readonly string[][] BasicFields = Same("Abal_Menfesawi_Maereg", "Abal_Alemawi_Maereg", "Abal_First_Name", "Abal_Middle_Name",
+            "Abal_Last_Name", "Abal_Niseha_Abat_Sim", "Abal_Kirstina_Sim", "Abal_Gender", "Abal_Birth_Date", "Abal_Education_Level", "Abal_Metedaderia");
 
         /// <summary>A member's address, LoadSebekaGubaeAbal [12]-[17]; column = dictionary key.</summary>
-        private static readonly string[] AddressFields = { "Abal_Living_Country", "Abal_Living_Region", "Abal_Living_Zone", "Abal_Living_Woreda",
-            "Abal_Living_House_No", "Abal_Living_Kebele" };
+        private static readonly string[][] AddressFields = Same("Abal_Living_Country", "Abal_Living_Region", "Abal_Living_Zone", "Abal_Living_Woreda",
+            "Abal_Living_House_No", "Abal_Living_Kebele");
 
         /// <summary>Family members: column and dictionary key, in the order LoadFamilyData returns them from [1].</summary>
         private static readonly string[][] FamilyFields =
@@ -38,13 +36,13 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
         /// <summary>All members: [0] id, [1] full name.</summary>
         public DataTable LoadSebekaGubaeAbalat()
         {
-            return _db.GetDataTable("SELECT Id, " + FullName + " FROM SebekaGubaeAbal ORDER BY Id");
+            return _db.GetDataTable("SELECT Id, " + AbalName + " FROM SebekaGubaeAbal ORDER BY Id");
         }
 
         /// <summary>Members whose full name contains the text: [0] id, [1] full name.</summary>
         public DataTable SebekaGUbaeAbalInformation(string name)
         {
-            return _db.GetDataTable("SELECT Id, " + FullName + " FROM SebekaGubaeAbal WHERE " + FullName + " LIKE '%' || @Name || '%' ORDER BY Id",
+            return _db.GetDataTable("SELECT Id, " + AbalName + " FROM SebekaGubaeAbal WHERE " + AbalName + " LIKE '%' || @Name || '%' ORDER BY Id",
                 SqliteDatabase.Parameters("@Name", name));
         }
 
@@ -52,17 +50,15 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
         /// house no, kebele, [18] photo description, [19] name of the staff member who registered him, [20] photo.</summary>
         public DataTable LoadSebekaGubaeAbal(int id)
         {
-            return _db.GetDataTable("SELECT a.Id, " + string.Join(", ", BasicFields.Concat(AddressFields)) + ", Abal_Description, (SELECT " +
-                AgelgayInformationController.FullName + " FROM Agelgay WHERE Agelgay.Id = a.Registered_By), Abal_Photo FROM SebekaGubaeAbal a WHERE a.Id = @Id",
+            return _db.GetDataTable("SELECT a.Id, " + string.Join(", ", BasicFields.Concat(AddressFields).Select(f => f[0])) + ", Abal_Description, (SELECT " +
+                FullName + " FROM Agelgay WHERE Agelgay.Id = a.Registered_By), Abal_Photo FROM SebekaGubaeAbal a WHERE a.Id = @Id",
                 SqliteDatabase.Parameters("@Id", id));
         }
 
         /// <summary>The member's phones as the phone grid binds them: PhoneType (name), Phone, PhoneTypeId, Id.</summary>
         public DataTable LoadAbalAdressData(int id)
         {
-            return _db.GetDataTable("SELECT t.Phone_Type_Name AS PhoneType, p.Phone AS Phone, p.Phone_Type_Id AS PhoneTypeId, p.Id AS Id " +
-                "FROM SebekaGubaeAbalPhone p LEFT JOIN PhoneType t ON t.Id = p.Phone_Type_Id WHERE p.Abal_Id = @Id ORDER BY p.Id",
-                SqliteDatabase.Parameters("@Id", id));
+            return Phones(_db, "SebekaGubaeAbalPhone", "Abal_Id", id);
         }
 
         public void RemoveAbalPhoneAdrees(int id)
@@ -74,7 +70,7 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
         /// data["UserID"]. True = saved.</summary>
         public bool SavaSebekaGubaeAbalBasicData(Dictionary<string, string> data)
         {
-            var values = Values(BasicFields.Concat(new[] { "Registration_Date" }), data);
+            var values = Values(BasicFields.Concat(Same("Registration_Date")).ToArray(), data);
             values["@Registered_By"] = data["UserID"] == "" ? null : data["UserID"];
             return _db.TryExecute(SqliteDatabase.InsertSql("SebekaGubaeAbal", values.Keys.Select(k => k.Substring(1))), values);
         }
@@ -84,7 +80,7 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
         {
             var values = Values(BasicFields, data);
             values["@Id"] = data["Id"];
-            return _db.TryExecute(SqliteDatabase.UpdateSql("SebekaGubaeAbal", BasicFields), values);
+            return _db.TryExecute(SqliteDatabase.UpdateSql("SebekaGubaeAbal", BasicFields.Select(f => f[0])), values);
         }
 
         /// <summary>Sets the address of member data["Id"] and adds every phone row. True = saved.</summary>
@@ -108,19 +104,19 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
         /// <summary>Adds a member with basic data, address and phones. True = saved.</summary>
         public bool SavaSebekaGubaeAbalData(Dictionary<string, string> data, DataTable phones)
         {
-            return Write(null, Values(BasicFields.Concat(AddressFields), data), phones, false);
+            return Write(null, Values(BasicFields.Concat(AddressFields).ToArray(), data), phones, false);
         }
 
         /// <summary>Changes basic data and address of member data["Id"] and adds every phone row.</summary>
         public bool UpdateSeguAbalWithNewPhone(Dictionary<string, string> data, DataTable phones)
         {
-            return Write(data["Id"], Values(BasicFields.Concat(AddressFields), data), phones, false);
+            return Write(data["Id"], Values(BasicFields.Concat(AddressFields).ToArray(), data), phones, false);
         }
 
         /// <summary>As UpdateSeguAbalWithNewPhone, but phone rows with an Id are changed rather than added.</summary>
         public bool UpdateSeguAbalInformation(Dictionary<string, string> data, DataTable phones)
         {
-            return Write(data["Id"], Values(BasicFields.Concat(AddressFields), data), phones, true);
+            return Write(data["Id"], Values(BasicFields.Concat(AddressFields).ToArray(), data), phones, true);
         }
 
         /// <summary>Sets a member's description and photo; a null photo keeps the stored one. True = saved.</summary>
@@ -135,7 +131,7 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
         public DataTable LoadFamilyAbalat()
         {
             return _db.GetDataTable("SELECT f.Id, TRIM(Family_First_Name || ' ' || IFNULL(Family_Middle_Name, '') || ' ' || IFNULL(Family_Last_Name, '')) || " +
-                "' (' || " + FullName + " || ')' FROM SebekaGubaeAbalFamily f JOIN SebekaGubaeAbal a ON a.Id = f.Abal_Id ORDER BY f.Id");
+                "' (' || " + AbalName + " || ')' FROM SebekaGubaeAbalFamily f JOIN SebekaGubaeAbal a ON a.Id = f.Abal_Id ORDER BY f.Id");
         }
 
         /// <summary>One family member: [0] id, then FamilyFields in order ([1] member id ... [11] description); the birth date as a DateTime.</summary>
@@ -148,55 +144,20 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
         /// <summary>Adds a family member; the birth date comes as Ethiopian text. True = saved.</summary>
         public bool SaveFamilyData(Dictionary<string, string> data)
         {
-            return _db.TryExecute(SqliteDatabase.InsertSql("SebekaGubaeAbalFamily", FamilyFields.Select(f => f[0])), FamilyValues(data));
+            return _db.TryExecute(SqliteDatabase.InsertSql("SebekaGubaeAbalFamily", FamilyFields.Select(f => f[0])), Values(FamilyFields, data));
         }
 
         /// <summary>Changes the family member data["Id"]. True = updated.</summary>
         public bool UpdateSeguFamily(Dictionary<string, string> data)
         {
-            var values = FamilyValues(data);
+            var values = Values(FamilyFields, data);
             values["@Id"] = data["Id"];
             return _db.TryExecute(SqliteDatabase.UpdateSql("SebekaGubaeAbalFamily", FamilyFields.Select(f => f[0])), values);
         }
 
-        private static Dictionary<string, object> FamilyValues(Dictionary<string, string> data)
-        {
-            return Values(FamilyFields.Select(f => f[0]), FamilyFields.ToDictionary(f => f[0], f => data[f[1]]));
-        }
-
-        /// <summary>The "@Column" parameters of the columns from data; a date ("..._Date", Ethiopian text such as
-        /// "መስከረም 1, 2017") is stored as its Gregorian date.</summary>
-        private static Dictionary<string, object> Values(IEnumerable<string> columns, Dictionary<string, string> data)
-        {
-            return SqliteDatabase.Parameters(columns.SelectMany(c => new object[] { "@" + c,
-                c.EndsWith("_Date") && !string.IsNullOrEmpty(data[c])
-                    ? (object)DateTime.ParseExact(new DateConverter().ConvertToGregorian(data[c]), "M/d/yyyy", CultureInfo.InvariantCulture)
-                    : data[c] }).ToArray());
-        }
-
-        /// <summary>One transaction: the member row (added when id is null, else row id, which must exist) with the "@Column" values,
-        /// then its phones (Phone, PhoneTypeId, Id: a row with an Id is changed when phonesById, else added). False when the row
-        /// is missing or the database refuses a value; then nothing is written.</summary>
         private bool Write(string id, Dictionary<string, object> values, DataTable phones, bool phonesById)
         {
-            var columns = values.Keys.Select(k => k.Substring(1)).ToList();
-            return _db.InTransaction(run =>
-            {
-                if (id == null)
-                    id = run(SqliteDatabase.InsertSql("SebekaGubaeAbal", columns) + "; SELECT last_insert_rowid()", values).ToString();
-                else
-                {
-                    values["@Id"] = id;
-                    if (Convert.ToInt64(run(SqliteDatabase.UpdateSql("SebekaGubaeAbal", columns) + "; SELECT changes()", values)) == 0) return false;
-                }
-                foreach (DataRow phone in phones == null ? new DataRow[0] : phones.Select())
-                    run(phonesById && phone["Id"].ToString() != ""
-                        ? "UPDATE SebekaGubaeAbalPhone SET Phone = @Phone, Phone_Type_Id = @Type WHERE Id = @Id AND Abal_Id = @Abal"
-                        : "INSERT INTO SebekaGubaeAbalPhone (Abal_Id, Phone, Phone_Type_Id) VALUES (@Abal, @Phone, @Type)",
-                        SqliteDatabase.Parameters("@Abal", id, "@Phone", phone["Phone"].ToString(), "@Type", phone["PhoneTypeId"].ToString(),
-                            "@Id", phone["Id"].ToString()));
-                return true;
-            });
+            return AgelgayInformationController.Write(_db, "SebekaGubaeAbal", "SebekaGubaeAbalPhone", "Abal_Id", id, values, phones, phonesById, null);
         }
     }
 }
