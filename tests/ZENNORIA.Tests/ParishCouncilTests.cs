@@ -20,8 +20,8 @@ namespace ZENNORIA.Tests
         public async Task Member_IsRegistered_Searched_Selected_AndUpdated()
         {
             var c = await Upload.Open(Page);
-            string deacon = Insert("Maereg", "Maereg_Name, Maereg_Type", "ዲያቆን", "0"), doctor = Insert("Maereg", "Maereg_Name, Maereg_Type", "ዶክተር", "1");
-            string degree = Insert("AskualaTemhrtDereja", "Askuala_Temhrt_Dereja_Name", "ዲግሪ"), trade = Insert("Metedaderia", "Metedaderia_Name", "ንግድ");
+            string deacon = Insert("Maereg", "Maereg_Name, Maereg_Type", "መሪጌታ", "0"), doctor = Insert("Maereg", "Maereg_Name, Maereg_Type", "ኢንጂነር", "1");
+            string degree = Insert("AskualaTemhrtDereja", "Askuala_Temhrt_Dereja_Name", "ማስተርስ"), trade = Insert("Metedaderia", "Metedaderia_Name", "ሱቅ");
             await c.Get(Page);
             Assert.Equal("ስርዓት አስተዳዳሪ", Value(c.Html, "txtHRName"));
             await Send(c, Basic("ተስፋዬ", "ገብሬ", trade, ("cbxMenfesawiMaereg", deacon), ("cbxAlemawiMaereg", doctor), ("cbxSebekaGubaeAbalEducationLevel", degree)),
@@ -77,15 +77,15 @@ namespace ZENNORIA.Tests
         {
             var c = await Upload.Open(Page);
             string member = Insert("SebekaGubaeAbal", "Abal_First_Name", "ዮናስ"), other = Insert("SebekaGubaeAbal", "Abal_First_Name", "ሳራ");
-            string region = Insert("Region", "Region_Name", "ትግራይ");
-            string zone = Insert("Zone", "Zone_Name, Zone_Region", "ማዕከላዊ ዞን", region);
-            string woreda = Insert("Woreda", "Woreda_Name, Woreda_Region, Woreda_Zone", "አድዋ", region, zone);
+            string region = Insert("Region", "Region_Name", "ጋምቤላ");
+            string zone = Insert("Zone", "Zone_Name, Zone_Region", "አኝዋ", region);
+            string woreda = Insert("Woreda", "Woreda_Name, Woreda_Region, Woreda_Zone", "ጎግ", region, zone);
             await c.Get(Page);
             var form = Fields(("cbxSebkaGubaeFullNameForAddress", member), ("cbxCountry", "1"), ("cbxRegion", region));
             await Send(c, form);
             form[M + "cbxZone"] = zone;
             await Send(c, form);
-            Assert.Contains("<option value=\"" + woreda + "\">አድዋ</option>", c.Html);
+            Assert.Contains("<option value=\"" + woreda + "\">ጎግ</option>", c.Html);
             form = form.Concat(Fields(("cbxWoreda", woreda), ("txtKebele", "03"), ("txtHouseNumber", "1234"))).ToDictionary(f => f.Key, f => f.Value);
             await Send(c, form, ("cbxPhoneType", "1"), ("txtPhoneNumber", "0911000001"), ("btnAddPhoneAdress", "ጨምር"));
             await Send(c, form, ("cbxPhoneType", "2"), ("txtPhoneNumber", "0911000001"), ("btnAddPhoneAdress", "ጨምር"));
@@ -137,7 +137,7 @@ namespace ZENNORIA.Tests
         {
             var c = await Upload.Open(Page);
             string member = Insert("SebekaGubaeAbal", "Abal_First_Name, Abal_Middle_Name", "ተስፋዬ", "ገብሬ");
-            string wife = Insert("FamilyRelationship", "Family_Relation_Ship_Name", "ሚስት"), trade = Insert("Metedaderia", "Metedaderia_Name", "ስፌት");
+            string wife = Insert("FamilyRelationship", "Family_Relation_Ship_Name", "የትዳር አጋር"), trade = Insert("Metedaderia", "Metedaderia_Name", "ስፌት");
             await c.Get(Page);
             var form = Fields(("cbxFamilyFullName", member), ("cbxFamilyRelationship", wife), ("txtFamilyFirstName", "ማርታ"), ("txtFamilyMiddleName", ""),
                 ("rbxFamilyGender", "1"), ("txtFamilyBirthDate", "ጥር 10, 1985"), ("cbxFamilyMetedaderya", trade), ("txtFamilyDescription", "ባለቤት"));
