@@ -7,7 +7,6 @@ using System.Data;
 using System.Data.SqlClient;
 using ZENNORIA.Supporting_Tools;
 using ZENNORIA.Administrator;
-using ZENNORIAEntity.HumanResource;
 
 namespace ZENNORIA.AoutoSystems
 {

@@ -162,7 +162,12 @@ CREATE TABLE Wukilna (
     End_Date        TEXT,
     Description     TEXT,
     HR_UserID       INTEGER REFERENCES Agelgay(Id),
-    Boss_UserID     INTEGER REFERENCES Agelgay(Id)
+    Boss_UserID     INTEGER REFERENCES Agelgay(Id),
+    Boss_Confirmation      TEXT,       -- '1' when the boss has approved
+    Boss_Comment           TEXT,
+    Boss_Confirmation_Date DATETIME,
+    HR_Confirmation        TEXT,       -- '1' when HR has carried it out
+    HR_Confirmation_Date   DATETIME
 );
 
 -- Security: roles (TypeOfUser) and user accounts. Passwords are SecurityManager.CreatePasswordHash values.
@@ -239,4 +244,69 @@ CREATE TABLE Employee (
     Id             INTEGER PRIMARY KEY AUTOINCREMENT,
     Employee_Name  TEXT NOT NULL,
     Employee_Photo BLOB
+);
+
+-- allocations: duty services, annual leave, offices and residences, appointments
+CREATE TABLE MedebegnaAllocation (
+    Id               INTEGER PRIMARY KEY AUTOINCREMENT,
+    Medeb_Ayinet     TEXT,       -- 1 regular, 2 monthly feasts, 3 annual feasts, 4 other events
+    Agelgay_Id       INTEGER NOT NULL REFERENCES Agelgay(Id),
+    Start_Date       DATETIME,
+    End_Date         DATETIME,
+    Agelglot_Dirsha  TEXT,
+    Description      TEXT,
+    Registration_Date DATETIME DEFAULT CURRENT_TIMESTAMP
+);
+CREATE TABLE MedebegnaAllocationMedib (
+    Id               INTEGER PRIMARY KEY AUTOINCREMENT,
+    Allocation_Id    INTEGER NOT NULL REFERENCES MedebegnaAllocation(Id),
+    Agelglot_Medib_Id INTEGER NOT NULL REFERENCES AgelglotMedib(Id)
+);
+CREATE TABLE AnnualLeave (
+    Id                     INTEGER PRIMARY KEY AUTOINCREMENT,
+    Agelgay_Id             INTEGER NOT NULL REFERENCES Agelgay(Id),
+    Available_Days         INTEGER,    -- the balance before this leave
+    Start_Date             DATETIME,
+    End_Date               DATETIME,
+    Requested_Days         INTEGER,
+    Description            TEXT,
+    Boss_Confirmation      TEXT,       -- '1' when the boss has approved
+    Boss_Comment           TEXT,
+    Boss_Confirmation_Date DATETIME,
+    Boss_UserID            INTEGER REFERENCES Agelgay(Id),
+    HR_Confirmation        TEXT,       -- '1' when HR has carried it out
+    HR_Confirmation_Date   DATETIME,
+    HR_UserID              INTEGER REFERENCES Agelgay(Id),
+    Returned_Date          DATETIME    -- set when HR confirms the return
+);
+CREATE TABLE AnnualLeaveGeneration (
+    Id           INTEGER PRIMARY KEY AUTOINCREMENT,
+    Agelgay_Id   INTEGER NOT NULL REFERENCES Agelgay(Id),
+    Leave_Year   INTEGER NOT NULL,     -- Ethiopian year
+    Days         INTEGER NOT NULL,
+    Generated_By INTEGER,
+    Note         TEXT,
+    UNIQUE (Agelgay_Id, Leave_Year)
+);
+CREATE TABLE HouseAllocation (
+    Id              INTEGER PRIMARY KEY AUTOINCREMENT,
+    Medib_Ayinet    TEXT,              -- 1 residence, 2 office
+    Agelgay_Id      INTEGER NOT NULL REFERENCES Agelgay(Id),
+    House_Code      TEXT,
+    Description     TEXT,
+    Allocation_Date DATETIME DEFAULT CURRENT_TIMESTAMP
+);
+CREATE TABLE ShumetShiret (
+    Id            INTEGER PRIMARY KEY AUTOINCREMENT,
+    Shumet_Ayinet INTEGER NOT NULL REFERENCES AgelglotShumet(Id),
+    Agelgay_Id    INTEGER NOT NULL REFERENCES Agelgay(Id),
+    Start_Date    DATETIME,
+    End_Date      DATETIME,
+    Description   TEXT,
+    Boss_UserID   INTEGER REFERENCES Agelgay(Id)   -- the user who made the appointment
+);
+CREATE TABLE WukilnaAbnetTemhrt (
+    Id                     INTEGER PRIMARY KEY AUTOINCREMENT,
+    Wukilna_Id             INTEGER NOT NULL REFERENCES Wukilna(Id),
+    Abnet_Temhrt_Dereja_Id INTEGER NOT NULL REFERENCES AbnetTemhrtDereja(Id)
 );

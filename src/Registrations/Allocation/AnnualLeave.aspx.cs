@@ -356,7 +356,7 @@ namespace ZENNORIA.Registrations.Allocation
         #region Button Events
         protected void btnBack_Click(object sender, EventArgs e)
         {
-            Response.Redirect("AgelgayInformationRegistration.aspx");
+            Response.Redirect("~/Registrations/HumanResourceRegistration/AgelgayInformationRegistration.aspx");
         }
         protected void btnClose_Click(object sender, EventArgs e)
         {

@@ -1,6 +1,5 @@
 using ZENNORIA.Administrator;
 using ZENNORIA.AllocationControllers;
-using ZENNORIA.AllocationModels;
 using ZENNORIA.RegistrationControllers.AssetControllers;
 using ZENNORIA.RegistrationControllers.HumanResourceControllers;
 using ZENNORIA.Supporting_Tools;

@@ -876,13 +876,13 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
             if (cbxRegistrationType.SelectedValue == "1")
                 Response.Redirect("AgelgayInformationRegistration.aspx");
             else if (cbxRegistrationType.SelectedValue == "2")
-                Response.Redirect("AnnualLeave.aspx");
+                Response.Redirect("~/Registrations/Allocation/AnnualLeave.aspx");
             else if (cbxRegistrationType.SelectedValue == "3")
                 Response.Redirect("EdgetZiwuwur.aspx");
             else if (cbxRegistrationType.SelectedValue == "4")
-                Response.Redirect("Sinbet_Egeda_Mot_Tureta.aspx");
+                Response.Redirect("SinbetMot.aspx");
             else if (cbxRegistrationType.SelectedValue == "5")
-                Response.Redirect("SpecialRepresentations.aspx");
+                Response.Redirect("~/Registrations/Allocation/SpecialRepresentations.aspx");
             else
             {
                 RadNotification1.Text = "Sorry, Under Construction";

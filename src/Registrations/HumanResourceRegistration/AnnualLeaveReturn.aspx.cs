@@ -4,7 +4,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using ZENNORIA.RegistrationControllers.HumanResourceControllers;
-using ZENNORIA.BaseModel;
 using System.Drawing;
 using ZENNORIA.AllocationControllers;
 using System.Data;
