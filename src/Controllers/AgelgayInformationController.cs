@@ -370,10 +370,12 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
         /// <summary>The annual-leave balance: the days generated for the staff member less the days of his requests that the boss has not refused.</summary>
         public int GetAvailableDays(int agelgayId)
         {
-            return Convert.ToInt32(_db.ExecuteScalar("SELECT IFNULL((SELECT SUM(Days) FROM AnnualLeaveGeneration WHERE Agelgay_Id = @Id), 0) - " +
-                "IFNULL((SELECT SUM(Requested_Days) FROM AnnualLeave WHERE Agelgay_Id = @Id AND IFNULL(Boss_Confirmation, '1') = '1'), 0)",
-                SqliteDatabase.Parameters("@Id", agelgayId)));
+            return Convert.ToInt32(_db.ExecuteScalar("SELECT " + AvailableDays, SqliteDatabase.Parameters("@Id", agelgayId)));
         }
+
+        /// <summary>SQL for the annual-leave balance of the staff member @Id.</summary>
+        internal const string AvailableDays = "IFNULL((SELECT SUM(Days) FROM AnnualLeaveGeneration WHERE Agelgay_Id = @Id), 0) - " +
+            "IFNULL((SELECT SUM(Requested_Days) FROM AnnualLeave WHERE Agelgay_Id = @Id AND IFNULL(Boss_Confirmation, '1') = '1'), 0)";
 
         /// <summary>Staff who earn annual leave: [0] id, [1] employment date.</summary>
         public DataTable LoadAgelgayInformationForAnnualLeaveGeneration()

@@ -52,10 +52,10 @@ namespace ZENNORIA.AllocationControllers
         }
 
         /// <summary>The staff member's latest leave HR carried out, for the letter: [0] id, [1] name, [2] requested days, [3] start,
-        /// [4] end, [5] days left after it, [6] HR's name, [7] the boss's name.</summary>
+        /// [4] end, [5] days he has left, [6] HR's name, [7] the boss's name.</summary>
         public DataTable LoadEmployeeAnnualLeaveInformationForLetter(int employeeId)
         {
-            return _db.GetDataTable("SELECT l.Id, " + Name + ", l.Requested_Days, l.Start_Date, l.End_Date, l.Available_Days - l.Requested_Days, " +
+            return _db.GetDataTable("SELECT l.Id, " + Name + ", l.Requested_Days, l.Start_Date, l.End_Date, " + AgelgayInformationController.AvailableDays + ", " +
                 SpecialRepresentationsController.Name("h") + ", " + SpecialRepresentationsController.Name("b") + " FROM AnnualLeave l JOIN Agelgay a ON a.Id = l.Agelgay_Id " +
                 "LEFT JOIN Agelgay h ON h.Id = l.HR_UserID LEFT JOIN Agelgay b ON b.Id = l.Boss_UserID " +
                 "WHERE l.Agelgay_Id = @Id AND l.HR_Confirmation = '1' ORDER BY l.Id DESC LIMIT 1", SqliteDatabase.Parameters("@Id", employeeId));

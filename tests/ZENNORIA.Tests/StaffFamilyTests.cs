@@ -183,7 +183,7 @@ namespace ZENNORIA.Tests
         }
 
         /// <summary>Logs in and opens the page through the menu's link.</summary>
-        private static async Task<WebFormsClient> Open(string page)
+        internal static async Task<WebFormsClient> Open(string page)
         {
             var c = new WebFormsClient();
             await c.LogIn("admin", "admin123");
@@ -198,7 +198,7 @@ namespace ZENNORIA.Tests
             return href;
         }
 
-        private static Task<string> Post(WebFormsClient c, string page, Dictionary<string, string> form, params (string, string)[] more) =>
+        internal static Task<string> Post(WebFormsClient c, string page, Dictionary<string, string> form, params (string, string)[] more) =>
             c.PostBack(page, form.Select(f => (f.Key, f.Value)).Concat(more).ToArray());
 
         internal static Dictionary<string, string> Fields(params (string Id, string Value)[] fields) => fields.ToDictionary(f => M + f.Id, f => f.Value);
