@@ -21,7 +21,6 @@ namespace ZENNORIA.Certificates_and_Letters
         private TextBox textBox5;
         private TextBox textBox6;
         private TextBox textBox7;
-        private TextBox textBox8;
         private TextBox textBox9;
 
         public GenerateShumetLetterDesigner()
@@ -43,7 +42,6 @@ namespace ZENNORIA.Certificates_and_Letters
             this.textBox6 = new TextBox();
             this.reportFooterSection1 = new ReportFooterSection();
             this.textBox7 = new TextBox();
-            this.textBox8 = new TextBox();
             this.textBox9 = new TextBox();
             this.objectDataSource1 = new ObjectDataSource();
             ((ISupportInitialize)(this)).BeginInit();
@@ -114,7 +112,6 @@ namespace ZENNORIA.Certificates_and_Letters
             this.reportFooterSection1.Height = new Unit(0.8D, UnitType.Inch);
             this.reportFooterSection1.Items.AddRange(new ReportItemBase[] {
             this.textBox7,
-            this.textBox8,
             this.textBox9});
             this.reportFooterSection1.Name = "reportFooterSection1";
             // 
@@ -124,14 +121,6 @@ namespace ZENNORIA.Certificates_and_Letters
             this.textBox7.Size = new SizeU(new Unit(3D, UnitType.Inch), new Unit(0.3D, UnitType.Inch));
             this.textBox7.Style.Font.Bold = true;
             this.textBox7.Value = "";
-            // 
-            // textBox8
-            // 
-            this.textBox8.Location = new PointU(new Unit(3.5D, UnitType.Inch), new Unit(0D, UnitType.Inch));
-            this.textBox8.Name = "textBox8";
-            this.textBox8.Size = new SizeU(new Unit(3D, UnitType.Inch), new Unit(0.3D, UnitType.Inch));
-            this.textBox8.Style.Font.Bold = true;
-            this.textBox8.Value = "";
             // 
             // textBox9
             // 
