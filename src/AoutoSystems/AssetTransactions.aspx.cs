@@ -109,16 +109,16 @@ namespace ZENNORIA.AoutoSystems
                 DateTime dt1 = Convert.ToDateTime(DateTime.UtcNow.ToString(("d")));
                 if (j == 0)
                 {
-                    // The displayed year is the Gregorian year minus 8, independent of the year
+                    // The displayed year is the current Ethiopian year, independent of the year
                     // chosen in the list.
-                    int currentYearNumberInEthiopian = dt1.Year - 8;
+                    int currentYearNumberInEthiopian = year;
                     RadNotification1.Text = "የ " + currentYearNumberInEthiopian.ToString() + " ዓ.ም  እገልጋዮች ዓመት እረፍት ከዚህ በፊት ተሰልቷል! ";
                     RadNotification1.ContentIcon = "Deny";
                     RadNotification1.Show();
                 }
                 else
                 {
-                    int currentYearNumberInEthiopian = dt1.Year - 8;
+                    int currentYearNumberInEthiopian = year;
                     RadNotification1.Text = "የ " + currentYearNumberInEthiopian.ToString() + " ዓ.ም " + j.ToString() + " እገልጋዮች ዓመት እረፍት ተሰልቷል! ";
                     RadNotification1.ContentIcon = "Ok";
                     RadNotification1.Show();

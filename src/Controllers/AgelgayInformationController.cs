@@ -364,7 +364,7 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
         public string GetAgelgaySiraZerf(int agelgayId)
         {
             return Convert.ToString(_db.ExecuteScalar("SELECT IFNULL(z.Id, '') || '|' || IFNULL(z.Agelglot_Zerf_Name, '') FROM Agelgay a " +
-                "LEFT JOIN AgelglotZerf z ON z.Id = a.Agelgay_Yesira_Zerf WHERE a.Id = @Id", SqliteDatabase.Parameters("@Id", agelgayId))) ?? "|";
+                "LEFT JOIN AgelglotZerf z ON z.Id = a.Agelgay_Yesira_Zerf WHERE a.Id = @Id", SqliteDatabase.Parameters("@Id", agelgayId)));
         }
 
         /// <summary>The annual-leave balance: the days generated for the staff member less the days of his requests that the boss has not refused.</summary>

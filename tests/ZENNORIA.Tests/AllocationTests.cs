@@ -28,13 +28,12 @@ namespace ZENNORIA.Tests
             string[] years = Regex.Matches(c.Html, "<option[^>]*value=\"(\\d+)\"").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
             Assert.Equal(10, years.Length);
             await c.PostBack(Run, (M + "cbxYears", years[0]), (M + "txtNote", "2019"), (M + "btnCalculate", "አስላ"));
-            Assert.EndsWith("እገልጋዮች ዓመት እረፍት ተሰልቷል!", Note(c.Html));
-            Assert.DoesNotContain("ከዚህ በፊት", Note(c.Html));
+            Assert.Matches("^የ " + years[0] + " ዓ.ም [0-9]+ እገልጋዮች ዓመት እረፍት ተሰልቷል!$", Note(c.Html));
             Assert.Equal(new object[] { 30L, 20L, 15L }, new[] { senior, middle, junior }.Select(s => Db.Scalar(
                 "SELECT Days FROM AnnualLeaveGeneration WHERE Agelgay_Id = @p0 AND Leave_Year = @p1 AND Note = '2019'", s, int.Parse(years[0]))).ToArray());
 
             await c.PostBack(Run, (M + "cbxYears", years[0]), (M + "btnCalculate", "አስላ"));
-            Assert.EndsWith("ዓ.ም  እገልጋዮች ዓመት እረፍት ከዚህ በፊት ተሰልቷል!", Note(c.Html));
+            Assert.Equal("የ " + years[0] + " ዓ.ም  እገልጋዮች ዓመት እረፍት ከዚህ በፊት ተሰልቷል!", Note(c.Html));
             await c.PostBack(Run, (M + "cbxYears", years[1]), (M + "btnCalculate", "አስላ"));
             Assert.Equal("ይቅርታ የመረጡት  ዓ.ም ላይ ገና አልተደረሰም!", Note(c.Html));
             Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM AnnualLeaveGeneration WHERE Agelgay_Id = @p0", senior));
@@ -102,6 +101,7 @@ namespace ZENNORIA.Tests
 
             await c.PostBack(Return, ("__EVENTTARGET", M + "lbxOnAnnualLeaveList"), (M + "lbxOnAnnualLeaveList", id));
             Assert.Equal("ተፈቅዷል", Value(c.Html, "txtBossDecision"));
+            Assert.Equal(new[] { "ቤተሰብ", "የካቲት 22, 2017" }, new[] { Value(c.Html, "txtNote"), Value(c.Html, "txtLeavingDate") });
             await c.PostBack(Return, (M + "lbxOnAnnualLeaveList", id), (M + "btnUnconfirnedConfirm", "መመለሱን አረጋግጥ"));
             Assert.Equal("በትክክል ተረጋገጦ ተፈጸሟል", Note(c.Html));
             Assert.Equal(DateTime.UtcNow.Date.ToString("yyyy-MM-dd"), Db.Scalar("SELECT date(Returned_Date) FROM AnnualLeave WHERE Id = @p0", id));

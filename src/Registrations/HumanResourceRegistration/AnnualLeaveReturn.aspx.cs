@@ -345,8 +345,8 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
                     if (table.Rows[0].ItemArray[2].ToString() != "") txtNumberOfRequestedDays.Text = table.Rows[0].ItemArray[2].ToString();
                     else txtNumberOfRequestedDays.Text = string.Empty;
 
-                    if (table.Rows[0].ItemArray[3].ToString() != "") txtLeavingDate.Text = table.Rows[0].ItemArray[3].ToString();
-                    else txtLeavingDate.Text = string.Empty;
+                    if (table.Rows[0].ItemArray[3].ToString() != "") txtNote.Text = table.Rows[0].ItemArray[3].ToString();
+                    else txtNote.Text = string.Empty;
 
                     if (table.Rows[0].ItemArray[4].ToString() != "") txtLeavingDate.Text = ChangeToEthiopian(table.Rows[0].ItemArray[4].ToString());
                     else txtLeavingDate.Text = string.Empty;
