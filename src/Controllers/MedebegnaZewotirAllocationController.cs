@@ -47,6 +47,7 @@ namespace ZENNORIA.AllocationControllers
             return WriteWithRows(_db, "MedebegnaAllocation", data["Id"], Values(data), "MedebegnaAllocationMedib", "Allocation_Id", "Agelglot_Medib_Id", services);
         }
 
+        /// <summary>Deletes the allocation's service rows.</summary>
         public void RemoveFromAllocations(int allocationId)
         {
             _db.ExecuteNonQuery("DELETE FROM MedebegnaAllocationMedib WHERE Allocation_Id = @Id", SqliteDatabase.Parameters("@Id", allocationId));

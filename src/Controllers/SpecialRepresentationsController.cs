@@ -72,6 +72,7 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
             return LoadAbnetDataForWUkilina(representationId);
         }
 
+        /// <summary>Deletes the representation's training rows.</summary>
         public void RemoveAbnetTemhrtoch(int representationId)
         {
             _db.ExecuteNonQuery("DELETE FROM WukilnaAbnetTemhrt WHERE Wukilna_Id = @Id", SqliteDatabase.Parameters("@Id", representationId));
