@@ -254,6 +254,35 @@ namespace ZENNORIA.Tests
         }
 
         [Fact]
+        public async Task RegistrationAndReferencePages_ShowTheStoredZonesAndWoredas_AndAnUpdateKeepsThem()
+        {
+            var c = await Upload.Open(Registration);
+            string region = Insert("Region", "Region_Name", "አፋር");
+            string zone = Insert("Zone", "Zone_Name, Zone_Region", "ዞን ሁለት", region);
+            string woreda = Insert("Woreda", "Woreda_Name, Woreda_Zone", "አብዓላ", zone);
+            string staff = Insert("Agelgay", "Agelgay_First_Name, Agelgay_Middle_Name, Agelgay_Yetwuld_Hager, Agelgay_Yetwuld_Kelil, Agelgay_Yetwuld_Zone, " +
+                "Agelgay_Yetwuld_Woreda, Agelgay_Menoria_Hager, Agelgay_Menoria_Kelil, Agelgay_Menoria_Zone, Agelgay_Menoria_Woreda",
+                "ዓሊ", "መሐመድ", "1", region, zone, woreda, "1", region, zone, woreda);
+            await c.Get(Registration);
+            await Send(c, Registration, Fields(("lbxAdressInformation", staff)));
+            await Send(c, Registration, Fields(("lbxAdressInformation", staff), ("btnUpdateAdressData", "አሻሽል")));
+            Assert.Equal(Updated, Note(c.Html));
+            Assert.Equal(new object[] { zone, woreda, zone, woreda }, Rows("SELECT CAST(Agelgay_Yetwuld_Zone AS TEXT), CAST(Agelgay_Yetwuld_Woreda AS TEXT), " +
+                "CAST(Agelgay_Menoria_Zone AS TEXT), CAST(Agelgay_Menoria_Woreda AS TEXT) FROM Agelgay WHERE Id = @p0", staff).Single());
+
+            const string ReferencePage = "Registrations/HumanResourceRegistration/AgelgayReferenceInformation.aspx";
+            string reference = Insert("AgelgayReference", "Agelgay_Id, Reference_First_Name, Reference_Middle_Name, Reference_Birth_Date, Reference_Menoria_Hager, " +
+                "Reference_Menoria_Kelil, Reference_Menoria_Zone, Reference_Menoria_Woreda", staff, "ሙሳ", "ዓሊ", new DateTime(1970, 1, 1), "1", region, zone, woreda);
+            await c.Get(ReferencePage);
+            await Send(c, ReferencePage, Fields(("lbxReferenceInformation", reference)));
+            await Send(c, ReferencePage, Fields(("lbxReferenceInformation", reference), ("txtReferenceFirstName", "ሙሳ"), ("txtReferenceMiddleName", "ዓሊ"),
+                ("btnUpdateReferenceInformation", "አሻሽል")));
+            Assert.Equal(Updated, Note(c.Html));
+            Assert.Equal(new object[] { zone, woreda }, Rows("SELECT CAST(Reference_Menoria_Zone AS TEXT), CAST(Reference_Menoria_Woreda AS TEXT) " +
+                "FROM AgelgayReference WHERE Id = @p0", reference).Single());
+        }
+
+        [Fact]
         public async Task AllInOne_WithoutNameOrSelection_IsRefused()
         {
             var c = await Upload.Open(AllInOne);

@@ -1195,10 +1195,12 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
                 cbxAgelgayBirthRegion.SelectedValue = dt.Rows[0].ItemArray[14].ToString();
             else
                 cbxAgelgayBirthRegion.ClearSelection();
+            if (cbxAgelgayBirthRegion.SelectedValue != "") FillBirthZoneFromSelectedRegion(Convert.ToInt32(cbxAgelgayBirthRegion.SelectedValue));
             if (dt.Rows[0].ItemArray[15].ToString() != "")
                 cbxAgelgayBirthZone.SelectedValue = dt.Rows[0].ItemArray[15].ToString();
             else
                 cbxAgelgayBirthZone.ClearSelection();
+            if (cbxAgelgayBirthZone.SelectedValue != "") FillBirthWoredaFromSelectedZone(Convert.ToInt32(cbxAgelgayBirthZone.SelectedValue));
             if (dt.Rows[0].ItemArray[16].ToString() != "")
                 cbxAgelgayBirthWoreda.SelectedValue = dt.Rows[0].ItemArray[16].ToString();
             else
@@ -1215,10 +1217,12 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
                 cbxAgelgayLivingRegion.SelectedValue = dt.Rows[0].ItemArray[19].ToString();
             else
                 cbxAgelgayLivingRegion.ClearSelection();
+            if (cbxAgelgayLivingRegion.SelectedValue != "") FillLivingZoneFromSelectedRegion(Convert.ToInt32(cbxAgelgayLivingRegion.SelectedValue));
             if (dt.Rows[0].ItemArray[20].ToString() != "")
                 cbxAgelgayLivingZone.SelectedValue = dt.Rows[0].ItemArray[20].ToString();
             else
                 cbxAgelgayLivingZone.ClearSelection();
+            if (cbxAgelgayLivingZone.SelectedValue != "") FillLivingWoredaFromSelectedZone(Convert.ToInt32(cbxAgelgayLivingZone.SelectedValue));
             if (dt.Rows[0].ItemArray[21].ToString() != "")
                 cbxAgelgayLivingWoreda.SelectedValue = dt.Rows[0].ItemArray[21].ToString();
             else

@@ -571,15 +571,20 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
                     this.cbxReferenceCountry.SelectedValue = dt.Rows[0].ItemArray[11].ToString();
                 else this.cbxReferenceCountry.ClearSelection();
 
-                // Region, zone and woreda are selected by value only, and the zone and woreda
-                // lists are not reloaded here. A match is found only among the items currently
-                // loaded in each list.
+                // Region, zone and woreda are selected by value; the zone and woreda lists are
+                // refilled from the selected region and zone first.
                 if (dt.Rows[0].ItemArray[12].ToString() != "")
+                {
                     this.cbxReferenceLivingRegion.SelectedValue = dt.Rows[0].ItemArray[12].ToString();
+                    FillReferenceZoneFromSelectedRegion(Convert.ToInt32(cbxReferenceLivingRegion.SelectedValue));
+                }
                 else this.cbxReferenceLivingRegion.ClearSelection();
 
                 if (dt.Rows[0].ItemArray[13].ToString() != "")
+                {
                     this.cbxReferenceZone.SelectedValue = dt.Rows[0].ItemArray[13].ToString();
+                    FillReferenceWoredaFromSelectedZone(Convert.ToInt32(cbxReferenceZone.SelectedValue));
+                }
                 else this.cbxReferenceZone.ClearSelection();
 
                 if (dt.Rows[0].ItemArray[14].ToString() != "")
