@@ -211,7 +211,8 @@ CREATE TABLE AgelgayFamily (
     Family_Birth_Date     DATETIME,
     Family_Temehrt_Dereja INTEGER REFERENCES AskualaTemhrtDereja(Id),
     Family_Metedaderia    INTEGER REFERENCES Metedaderia(Id),
-    Family_Description    TEXT
+    Family_Description    TEXT,
+    Registration_Date     DATETIME DEFAULT CURRENT_TIMESTAMP
 );
 CREATE TABLE AgelgayReference (
     Id                         INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -232,7 +233,8 @@ CREATE TABLE AgelgayReference (
     Reference_Menoria_Kebele   TEXT,
     Reference_Menoria_House_No TEXT,
     Reference_Description      TEXT,
-    Reference_Phone            TEXT
+    Reference_Phone            TEXT,
+    Registration_Date          DATETIME DEFAULT CURRENT_TIMESTAMP
 );
 -- The Employee page's own list of names with a photo (Handler1.ashx serves employee 41's).
 CREATE TABLE Employee (

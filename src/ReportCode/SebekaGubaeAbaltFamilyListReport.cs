@@ -5,7 +5,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Data;
 using Telerik.Web.UI;
-using ZENNORIA.Tools.ControlGenerator;
 using ZENNORIA.Supporting_Tools;
 using ZENNORIA.Global.DatabaseController;
 using ZENNORIA.Report;

@@ -75,6 +75,7 @@ namespace ZENNORIA.Reports
             // uses UtcNow, so near midnight the two can fall on different days.
             fundingRepot.ReportParameters["reportDate"].Value = ChangeToEthiopian(DateTime.Now.ToString("d"));
             rvrFamilyList.Report = fundingRepot;
+            ttForReport.Show();
         }
     }
 }

@@ -5,8 +5,6 @@ using System.Web.UI.WebControls;
 using ZENNORIA.Administrator;
 using ZENNORIA.Reports.HRReports;
 using ZENNORIA.Supporting_Tools;
-using DAL;
-using ZENNORIA.DataAccess;
 using ZENNORIA.RegistrationController;
 using Telerik.Reporting;
 using Telerik.Web.UI;
@@ -397,7 +395,7 @@ namespace ZENNORIA.Reports
 
             else if (cbxInformatonType.SelectedValue == "4")
             {
-                Response.Redirect("AgelgayReferenceListReport.aspx");
+                Response.Redirect("Ethiopian_ReferenceLetterReport.aspx");
             }
         }
     }

@@ -78,7 +78,7 @@ namespace ZENNORIA.Reports
            
             // The printed report date is today's date in the Ethiopian calendar, taken from server
             // local time.
-            reportObj.ReportParameters["reportDate"].Value = ChangeToEthiopian(DateTime.Now.ToString("d"));
+            reportObj.ReportParameters["ReportDate"].Value = ChangeToEthiopian(DateTime.Now.ToString("d"));
 
             rvrAnnualLeaveList.Report = reportObj;
             ttForReport.Show();

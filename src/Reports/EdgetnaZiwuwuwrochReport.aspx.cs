@@ -49,9 +49,7 @@ namespace ZENNORIA.Reports
             }
             if (this.txtEndDate.Text != "")
             {
-                // A filled end box is stored under "lastDate", but an empty one sets "endDate".
-                // The two branches write different parameter names.
-                report.ReportParameters["lastDate"].Value = this.txtEndDate.Text;
+                report.ReportParameters["endDate"].Value = this.txtEndDate.Text;
             }
             else
             {

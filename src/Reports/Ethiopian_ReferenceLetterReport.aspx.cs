@@ -6,8 +6,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using ZENNORIA.Supporting_Tools;
-using SBCCalendar;
-using ZENNORIAController.controllers;
 
 namespace ZENNORIA.Reports
 {
@@ -60,7 +58,7 @@ namespace ZENNORIA.Reports
                 ELrptDesigner.ReportParameters["startDate"].Value = "ሰኔ 1, 1900";
 
             if (txtEndDate.Text != "")
-                ELrptDesigner.ReportParameters["lastDate"].Value = txtEndDate.Text;
+                ELrptDesigner.ReportParameters["endDate"].Value = txtEndDate.Text;
             else
                 ELrptDesigner.ReportParameters["endDate"].Value = ChangeToEthiopian(DateTime.Now.ToString("d"));
             ELrptDesigner.ReportParameters["ReportDate"].Value = ChangeToEthiopian(DateTime.Now.ToString("d"));

@@ -69,7 +69,7 @@ namespace ZENNORIA.Reports
             transactionReport.ReportParameters["endDate"].Value = ChangeToEthiopian(DateTime.UtcNow.ToString("d"));
 
             // The report date is always today in UTC, whatever range was chosen.
-            transactionReport.ReportParameters["reportDate"].Value = ChangeToEthiopian(DateTime.UtcNow.ToString("d"));
+            transactionReport.ReportParameters["ReportDate"].Value = ChangeToEthiopian(DateTime.UtcNow.ToString("d"));
             rvrWuklinaList.Report = transactionReport;
         }
     }
