@@ -14,7 +14,7 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
     {
         private readonly SqliteDatabase _db = new SqliteDatabase();
 
-        private const string FullName = "TRIM(Agelgay_First_Name || ' ' || IFNULL(Agelgay_Middle_Name, '') || ' ' || IFNULL(Agelgay_Last_Name, ''))";
+        internal const string FullName = "TRIM(Agelgay_First_Name || ' ' || IFNULL(Agelgay_Middle_Name, '') || ' ' || IFNULL(Agelgay_Last_Name, ''))";
 
         /// <summary>All staff: [0] id, [1] full name.</summary>
         public DataTable LoadAgelgayInformation()
@@ -49,7 +49,7 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
 
         /// <summary>Columns given as Ethiopian date text.</summary>
         private static readonly HashSet<string> DateColumns = new HashSet<string> { "Agelgay_Yetwulid_Zemen", "Agelgay_Yekitir_Ken",
-            "Family_Birth_Date", "Reference_Birth_Date" };
+            "Family_Birth_Date", "Reference_Birth_Date", "Edget_Date", "Start_Date", "End_Date", "Record_Date", "Abal_Birth_Date", "Registration_Date" };
 
         /// <summary>Family members (table AgelgayFamily): column and dictionary key, in the order LoadFamilyInformation(int) returns them from [1].</summary>
         private static readonly string[][] FamilyFields =
@@ -176,6 +176,20 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
                 SqliteDatabase.Parameters("@Id", employeeId));
         }
 
+        /// <summary>A staff member's full name ("" when there is none).</summary>
+        public string GetFullNameById(int employeeId)
+        {
+            return Convert.ToString(_db.ExecuteScalar("SELECT " + FullName + " FROM Agelgay WHERE Id = @Id", SqliteDatabase.Parameters("@Id", employeeId)));
+        }
+
+        /// <summary>Lifts suspension smetId of staff member agelgayId, recording the lifting user (staff id) and today. True = lifted.</summary>
+        public bool UpdateEgedaInfo(int agelgayId, int smetId, int userId)
+        {
+            return _db.TryExecute("UPDATE Sinbet_Egeda_Mot_Tureta SET Returned = '1', Returned_Date = @Today, Returned_By = @User " +
+                "WHERE Id = @Id AND Agelgay_Id = @Agelgay AND Type = '3' AND Returned IS NULL",
+                SqliteDatabase.Parameters("@Today", DateTime.Today, "@User", userId, "@Id", smetId, "@Agelgay", agelgayId));
+        }
+
         /// <summary>The staff member's trainings: [0] link id, [1] training (AbnetTemhrtDereja) id.</summary>
         public DataTable LoadAbnetData(int employeeId)
         {
@@ -186,9 +200,15 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
         /// <summary>The staff member's phones as the phone grid binds them: PhoneType (name), Phone, PhoneTypeId, Id.</summary>
         public DataTable LoadAdressData(int employeeId)
         {
-            return _db.GetDataTable("SELECT t.Phone_Type_Name AS PhoneType, p.Phone AS Phone, p.Phone_Type_Id AS PhoneTypeId, p.Id AS Id " +
-                "FROM AgelgayPhone p LEFT JOIN PhoneType t ON t.Id = p.Phone_Type_Id WHERE p.Agelgay_Id = @Id ORDER BY p.Id",
-                SqliteDatabase.Parameters("@Id", employeeId));
+            return Phones(_db, "AgelgayPhone", "Agelgay_Id", employeeId);
+        }
+
+        /// <summary>The phones in phoneTable whose ownerColumn is ownerId, as the phone grids bind them: PhoneType (name), Phone, PhoneTypeId, Id.</summary>
+        internal static DataTable Phones(SqliteDatabase db, string phoneTable, string ownerColumn, int ownerId)
+        {
+            return db.GetDataTable("SELECT t.Phone_Type_Name AS PhoneType, p.Phone AS Phone, p.Phone_Type_Id AS PhoneTypeId, p.Id AS Id " +
+                "FROM " + phoneTable + " p LEFT JOIN PhoneType t ON t.Id = p.Phone_Type_Id WHERE p." + ownerColumn + " = @Id ORDER BY p.Id",
+                SqliteDatabase.Parameters("@Id", ownerId));
         }
 
         public void RemoveAbnetTemhrtoch(int employeeId)
@@ -263,6 +283,13 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
             return Write(data["Id"], WithPhoto(Values(AllFields, data), photo), phones, true, trainings);
         }
 
+        /// <summary>The id of the staff member with this full name; 0 when there is none.</summary>
+        public int GetIdByFullName(string fullName)
+        {
+            return Convert.ToInt32(_db.ExecuteScalar("SELECT Id FROM Agelgay WHERE " + FullName + " = @Name ORDER BY Id LIMIT 1",
+                SqliteDatabase.Parameters("@Name", fullName)) ?? 0);
+        }
+
         private DataTable ListOf(string table, string prefix)
         {
             return _db.GetDataTable("SELECT t.Id, TRIM(" + prefix + "_First_Name || ' ' || IFNULL(" + prefix + "_Middle_Name, '') || ' ' || IFNULL(" +
@@ -288,12 +315,25 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
         }
 
         /// <summary>The parameters of a row; a date given as Ethiopian text ("መስከረም 1, 2017") is stored as its Gregorian date.</summary>
-        private static Dictionary<string, object> Values(string[][] fields, Dictionary<string, string> data)
+        internal static Dictionary<string, object> Values(string[][] fields, Dictionary<string, string> data)
         {
             return SqliteDatabase.Parameters(fields.SelectMany(f => new object[] { "@" + f[0],
-                DateColumns.Contains(f[0]) && !string.IsNullOrEmpty(data[f[1]])
-                    ? (object)DateTime.ParseExact(new DateConverter().ConvertToGregorian(data[f[1]]), "M/d/yyyy", CultureInfo.InvariantCulture)
-                    : data[f[1]] }).ToArray());
+                DateColumns.Contains(f[0]) ? Gregorian(data[f[1]]) : data[f[1]] }).ToArray());
+        }
+
+        /// <summary>Turns the columns' "MM/dd/yyyy" text (SQLite's strftime('%m/%d/%Y', ...)) into Ethiopian date text, for a certificate.</summary>
+        internal static void ToEthiopian(DataTable table, params string[] columns)
+        {
+            foreach (DataRow row in table.Rows)
+                foreach (string column in columns.Where(c => row[c] is string))
+                    row[column] = new DateConverter().ConvertToEthiopian2((string)row[column]);
+        }
+
+        /// <summary>Ethiopian date text ("መስከረም 1, 2017") as its Gregorian DateTime; empty text stays empty.</summary>
+        internal static object Gregorian(string ethiopian)
+        {
+            return string.IsNullOrEmpty(ethiopian) ? (object)ethiopian
+                : DateTime.ParseExact(new DateConverter().ConvertToGregorian(ethiopian), "M/d/yyyy", CultureInfo.InvariantCulture);
         }
 
         private DataTable Search(string where, params object[] parameters)
@@ -302,7 +342,7 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
         }
 
         /// <summary>Fields whose column and dictionary key are the same.</summary>
-        private static string[][] Same(params string[] columns)
+        internal static string[][] Same(params string[] columns)
         {
             return columns.Select(c => new[] { c, c }).ToArray();
         }
@@ -313,34 +353,94 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
             return values;
         }
 
-        /// <summary>
-        /// One transaction: the Agelgay row (added when id is null, else row id, which must exist) with the "@Column" values,
-        /// then its phones (Phone, PhoneTypeId, Id: a row with an Id is changed when phonesById, else added) and its
-        /// trainings (Name_Id). False when the row is missing or the database refuses a value; then nothing is written.
-        /// </summary>
+        /// <summary>Write of the Agelgay row with its phones (AgelgayPhone) and its trainings (Name_Id).</summary>
         private bool Write(string id, Dictionary<string, object> values, DataTable phones, bool phonesById, DataTable trainings)
         {
+            return Write(_db, "Agelgay", "AgelgayPhone", "Agelgay_Id", id, values, phones, phonesById, (run, rowId) =>
+            {
+                foreach (DataRow training in trainings == null ? new DataRow[0] : trainings.Select())
+                    run("INSERT INTO AgelgayAbnetTemhrt (Agelgay_Id, Abnet_Temhrt_Dereja_Id) VALUES (@Agelgay, @Training)",
+                        SqliteDatabase.Parameters("@Agelgay", rowId, "@Training", training["Name_Id"].ToString()));
+            });
+        }
+
+        /// <summary>
+        /// One transaction: the row of table (added when id is null, else row id, which must exist) with the "@Column" values,
+        /// then its phones in phoneTable, whose ownerColumn holds the row id (Phone, PhoneTypeId, Id: a row with an Id is changed
+        /// when phonesById, else added), then more(run, row id) if given. False when the row is missing or the database refuses
+        /// a value; then nothing is written.
+        /// </summary>
+        internal static bool Write(SqliteDatabase db, string table, string phoneTable, string ownerColumn, string id, Dictionary<string, object> values,
+            DataTable phones, bool phonesById, Action<Func<string, IDictionary<string, object>, object>, string> more)
+        {
             var columns = values.Keys.Select(k => k.Substring(1)).ToList();
-            return _db.InTransaction(run =>
+            return db.InTransaction(run =>
             {
                 if (id == null)
-                    id = run(SqliteDatabase.InsertSql("Agelgay", columns) + "; SELECT last_insert_rowid()", values).ToString();
+                    id = run(SqliteDatabase.InsertSql(table, columns) + "; SELECT last_insert_rowid()", values).ToString();
                 else
                 {
                     values["@Id"] = id;
-                    if (Convert.ToInt64(run(SqliteDatabase.UpdateSql("Agelgay", columns) + "; SELECT changes()", values)) == 0) return false;
+                    if (Convert.ToInt64(run(SqliteDatabase.UpdateSql(table, columns) + "; SELECT changes()", values)) == 0) return false;
                 }
                 foreach (DataRow phone in phones == null ? new DataRow[0] : phones.Select())
                     run(phonesById && phone["Id"].ToString() != ""
-                        ? "UPDATE AgelgayPhone SET Phone = @Phone, Phone_Type_Id = @Type WHERE Id = @Id AND Agelgay_Id = @Agelgay"
-                        : "INSERT INTO AgelgayPhone (Agelgay_Id, Phone, Phone_Type_Id) VALUES (@Agelgay, @Phone, @Type)",
-                        SqliteDatabase.Parameters("@Agelgay", id, "@Phone", phone["Phone"].ToString(), "@Type", phone["PhoneTypeId"].ToString(),
+                        ? "UPDATE " + phoneTable + " SET Phone = @Phone, Phone_Type_Id = @Type WHERE Id = @Id AND " + ownerColumn + " = @Owner"
+                        : "INSERT INTO " + phoneTable + " (" + ownerColumn + ", Phone, Phone_Type_Id) VALUES (@Owner, @Phone, @Type)",
+                        SqliteDatabase.Parameters("@Owner", id, "@Phone", phone["Phone"].ToString(), "@Type", phone["PhoneTypeId"].ToString(),
                             "@Id", phone["Id"].ToString()));
-                foreach (DataRow training in trainings == null ? new DataRow[0] : trainings.Select())
-                    run("INSERT INTO AgelgayAbnetTemhrt (Agelgay_Id, Abnet_Temhrt_Dereja_Id) VALUES (@Agelgay, @Training)",
-                        SqliteDatabase.Parameters("@Agelgay", id, "@Training", training["Name_Id"].ToString()));
+                if (more != null) more(run, id);
                 return true;
             });
+        }
+
+        /// <summary>Staff in service (an employment date is recorded): [0] id, [1] full name.</summary>
+        public DataTable LoadActiveAgelgayInformation()
+        {
+            return _db.GetDataTable("SELECT Id, " + FullName + " FROM Agelgay WHERE Agelgay_Yekitir_Ken IS NOT NULL ORDER BY Id");
+        }
+
+        /// <summary>The staff member's work section as "id|name" ("|" when none is recorded).</summary>
+        public string GetAgelgaySiraZerf(int agelgayId)
+        {
+            return Convert.ToString(_db.ExecuteScalar("SELECT IFNULL(z.Id, '') || '|' || IFNULL(z.Agelglot_Zerf_Name, '') FROM Agelgay a " +
+                "LEFT JOIN AgelglotZerf z ON z.Id = a.Agelgay_Yesira_Zerf WHERE a.Id = @Id", SqliteDatabase.Parameters("@Id", agelgayId)));
+        }
+
+        /// <summary>The annual-leave balance: the days generated for the staff member less the days of his requests that the boss has not refused.</summary>
+        public int GetAvailableDays(int agelgayId)
+        {
+            return Convert.ToInt32(_db.ExecuteScalar("SELECT " + AvailableDays, SqliteDatabase.Parameters("@Id", agelgayId)));
+        }
+
+        /// <summary>SQL for the annual-leave balance of the staff member @Id.</summary>
+        internal const string AvailableDays = "IFNULL((SELECT SUM(Days) FROM AnnualLeaveGeneration WHERE Agelgay_Id = @Id), 0) - " +
+            "IFNULL((SELECT SUM(Requested_Days) FROM AnnualLeave WHERE Agelgay_Id = @Id AND IFNULL(Boss_Confirmation, '1') = '1'), 0)";
+
+        /// <summary>Staff who earn annual leave: [0] id, [1] employment date.</summary>
+        public DataTable LoadAgelgayInformationForAnnualLeaveGeneration()
+        {
+            return _db.GetDataTable("SELECT Id, Agelgay_Yekitir_Ken FROM Agelgay WHERE Agelgay_Yekitir_Ken IS NOT NULL ORDER BY Id");
+        }
+
+        /// <summary>Gives the staff member his days for the current Ethiopian year, generated by userId. False when he already has them.</summary>
+        public bool UpdateAnnualLeaveDays(int agelgayId, int days, int userId, string note)
+        {
+            return _db.TryExecute("INSERT INTO AnnualLeaveGeneration (Agelgay_Id, Leave_Year, Days, Generated_By, Note) VALUES (@Id, @Year, @Days, @User, @Note)",
+                SqliteDatabase.Parameters("@Id", agelgayId, "@Year", EthiopianYear(DateTime.UtcNow), "@Days", days, "@User", userId, "@Note", note));
+        }
+
+        /// <summary>True when the staff member has had his days for the Ethiopian year that contains date.</summary>
+        public bool IsAnnualLeaveGenerated(int agelgayId, DateTime date)
+        {
+            return Convert.ToInt64(_db.ExecuteScalar("SELECT COUNT(*) FROM AnnualLeaveGeneration WHERE Agelgay_Id = @Id AND Leave_Year = @Year",
+                SqliteDatabase.Parameters("@Id", agelgayId, "@Year", EthiopianYear(date)))) > 0;
+        }
+
+        /// <summary>The Ethiopian year of a date (DateConverter gives "Month d, yyyy").</summary>
+        internal static int EthiopianYear(DateTime date)
+        {
+            return int.Parse(new DateConverter().ConvertToEthiopian2(date.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture)).Split(',')[1]);
         }
     }
 }

@@ -55,6 +55,22 @@ namespace ZENNORIA.Tests
         }
 
         [Fact]
+        public async Task FamilyMember_DescriptionStaysAsTyped_OnUpdate()
+        {
+            var c = await Open(FamilyPage);
+            string staff = Insert("Agelgay", "Agelgay_First_Name", "ተክሌ");
+            string id = Insert("AgelgayFamily", "Agelgay_Id, Family_First_Name, Family_Last_Name, Family_Relationship, Family_Birth_Date, Family_Description",
+                staff, "ሩት", "ሀይሉ", Insert("FamilyRelationship", "Family_Relation_Ship_Name", "እህት"), new DateTime(2000, 5, 1), "ነጋዴ");
+            await c.Get(FamilyPage);
+            var pick = (M + "lbxFamilyInformation", id);
+            await c.PostBack(FamilyPage, ("__EVENTTARGET", M + "lbxFamilyInformation"), pick);
+            var shown = new[] { "txtFamilyFirstName", "txtFamilyLastName", "dpFamBirthDate", "txtFamilyDescription" }.Select(f => (M + f, Value(c.Html, f)));
+            await c.PostBack(FamilyPage, shown.Append(pick).Append((M + "btnUpdateFamily", "አሻሽል")).ToArray());
+            Assert.Equal("በትክክል ተሻሽሏል", Note(c.Html));
+            Assert.Equal("ነጋዴ", Rows("SELECT Family_Description FROM AgelgayFamily WHERE Id = @p0", id).Single()[0]);
+        }
+
+        [Fact]
         public async Task FamilyMember_WithoutFirstName_IsRefused()
         {
             var c = await Open(FamilyPage);
@@ -183,7 +199,7 @@ namespace ZENNORIA.Tests
         }
 
         /// <summary>Logs in and opens the page through the menu's link.</summary>
-        private static async Task<WebFormsClient> Open(string page)
+        internal static async Task<WebFormsClient> Open(string page)
         {
             var c = new WebFormsClient();
             await c.LogIn("admin", "admin123");
@@ -198,7 +214,7 @@ namespace ZENNORIA.Tests
             return href;
         }
 
-        private static Task<string> Post(WebFormsClient c, string page, Dictionary<string, string> form, params (string, string)[] more) =>
+        internal static Task<string> Post(WebFormsClient c, string page, Dictionary<string, string> form, params (string, string)[] more) =>
             c.PostBack(page, form.Select(f => (f.Key, f.Value)).Concat(more).ToArray());
 
         internal static Dictionary<string, string> Fields(params (string Id, string Value)[] fields) => fields.ToDictionary(f => M + f.Id, f => f.Value);
@@ -217,13 +233,16 @@ namespace ZENNORIA.Tests
 
         internal static List<object[]> Rows(string sql, params object[] values) => Db.Rows(sql, values);
 
-        /// <summary>A browser on a page with an asp:FileUpload: it posts the form as multipart/form-data, the file as imgUpload.</summary>
+        /// <summary>A browser on a page with an asp:FileUpload: it posts the form as multipart/form-data, the file as FileField.</summary>
         internal sealed class Upload
         {
             private readonly HttpClient _http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer(), UseProxy = false })
             { BaseAddress = new Uri(SiteFixture.BaseUrl) };
 
             public string Html { get; private set; } = "";
+
+            /// <summary>The id of the page's asp:FileUpload the file goes to.</summary>
+            public string FileField { get; set; } = "imgUpload";
 
             public static async Task<Upload> Open(string page)
             {
@@ -245,7 +264,7 @@ namespace ZENNORIA.Tests
                 var content = new MultipartFormDataContent();
                 foreach (var f in form) content.Add(new StringContent(f.Value), "\"" + f.Key + "\"");
                 if (file != null)
-                    content.Add(new ByteArrayContent(file) { Headers = { ContentType = new MediaTypeHeaderValue("image/jpeg") } }, "\"" + M + "imgUpload\"", "\"photo.jpg\"");
+                    content.Add(new ByteArrayContent(file) { Headers = { ContentType = new MediaTypeHeaderValue("image/jpeg") } }, "\"" + M + FileField + "\"", "\"photo.jpg\"");
                 var response = await _http.PostAsync(path, content);
                 Html = await response.Content.ReadAsStringAsync();
                 Assert.True(response.IsSuccessStatusCode, (int)response.StatusCode + " " + path + "\n" + Html);
