@@ -159,5 +159,11 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
         {
             return AgelgayInformationController.Write(_db, "SebekaGubaeAbal", "SebekaGubaeAbalPhone", "Abal_Id", id, values, phones, phonesById, null);
         }
+
+        /// <summary>The member's phones: [0] phone number.</summary>
+        public DataTable GetPhoneAddress(int memberId)
+        {
+            return _db.GetDataTable("SELECT Phone FROM SebekaGubaeAbalPhone WHERE Abal_Id = @Id ORDER BY Id", SqliteDatabase.Parameters("@Id", memberId));
+        }
     }
 }
