@@ -139,7 +139,7 @@ namespace ZENNORIA.Tests
         {
             var s = Seed();
             string inSector = Staff("በዘርፍ", s.B, null), otherSector = Staff("ከዘርፍ ውጭ", s.A, null);
-            foreach (var (id, day) in new[] { (inSector, "1961-03-09 23:59:00"), (inSector, "1961-03-10"), (otherSector, "1961-03-20"), (inSector, "1961-03-21") })
+            foreach (var (id, day) in new[] { (inSector, "1961-03-09 23:59:00"), (inSector, "1961-03-10"), (otherSector, "1961-03-20 18:00:00"), (inSector, "1961-03-21") })
                 Insert("Sinbet_Egeda_Mot_Tureta", "Agelgay_Id, Type, Start_Date, HR_Confirmation", id, "6", day, "1");
             var all = new DeathListReport().GetDeathListReport(0, Eth("1961-03-10"), Eth("1961-03-20"));
             Assert.Equal(new[] { Eth("1961-03-10"), Eth("1961-03-20") }, all.Select(r => r.DeathDate));
