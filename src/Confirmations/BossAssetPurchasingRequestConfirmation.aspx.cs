@@ -5,14 +5,9 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Drawing;
 using System.Data;
-using ZENNORIA.RegistrationControllers.GeneralControllers;
-using ZENNORIA.RegistrationControllers.UserControllers;
 using System.Data.SqlClient;
-using ZENNORIA.UserRolls;
 using ZENNORIA.RegistrationControllers.AssetControllers;
 
-using ZENNORIA.InformationConfiguration;
-using ZENNORIA.RegistrationControllers.EmployeeControllers;
 using ZENNORIA.Supporting_Tools;
 namespace ZENNORIA.Confirmations
 {

@@ -4,14 +4,10 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Data;
 using ZENNORIA.FinancialControllers;
-using ZENNORIA.FinancialWorkers;
 using ZENNORIA.Supporting_Tools;
-using ZENNORIA.FinancialTransactionContollers;
-using ZENNORIA.FinancialTransactionControllers;
 using Telerik.Reporting;
 using Telerik.Reporting.Processing;
 using ZENNORIA.Administrator;
-using ZENNORIA.CommitteeWorker;
 using ZENNORIA.Certificates_and_Letters;
 using Telerik.Web.UI;
 

@@ -342,5 +342,13 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
                 return true;
             });
         }
+
+        // TEMP-MERGE: the same member arrives with the HR registrations (i8b/i9); drop this copy after merging main.
+        /// <summary>The Gregorian date of an Ethiopian date text ("መስከረም 1, 2017"); null for null or "".</summary>
+        internal static object Gregorian(string ethiopianDate)
+        {
+            return string.IsNullOrEmpty(ethiopianDate) ? null
+                : (object)DateTime.ParseExact(new DateConverter().ConvertToGregorian(ethiopianDate), "M/d/yyyy", CultureInfo.InvariantCulture);
+        }
     }
 }

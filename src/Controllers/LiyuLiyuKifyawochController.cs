@@ -36,5 +36,17 @@ namespace ZENNORIA.FinancialControllers
 
         /// <summary>Changes the payment data["Id"]. True = updated.</summary>
         public bool UpdateKifyaData(Dictionary<string, string> data) { return Update(data); }
+
+        /// <summary>Finance carries out the approved withdrawal wochiId on the Ethiopian date. True = done now.</summary>
+        public bool AssureWochiProcess(int wochiId, int userId, string confirmationDate)
+        {
+            return new LiyuliyuWochiwochController().FinanceDecision("1", wochiId, userId, confirmationDate);
+        }
+
+        /// <summary>Finance cancels the approved withdrawal wochiId on the Ethiopian date. True = cancelled now.</summary>
+        public bool CancelWochiProcess(int wochiId, int userId, string confirmationDate)
+        {
+            return new LiyuliyuWochiwochController().FinanceDecision("0", wochiId, userId, confirmationDate);
+        }
     }
 }

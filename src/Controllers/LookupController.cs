@@ -4,6 +4,7 @@ using System.Data;
 using System.Globalization;
 using System.Linq;
 using ZENNORIA.Global.DatabaseController.DataAccessLayer;
+using ZENNORIA.RegistrationControllers.HumanResourceControllers;
 using ZENNORIA.Supporting_Tools;
 
 namespace ZENNORIA.Global.DatabaseController
@@ -63,6 +64,23 @@ namespace ZENNORIA.Global.DatabaseController
         {
             return SqliteDatabase.Parameters(_columns.SelectMany(c => new object[] { "@" + c, c == DateColumn && !string.IsNullOrEmpty(data[c])
                 ? (object)DateTime.ParseExact(new DateConverter().ConvertToGregorian(data[c]), "M/d/yyyy", CultureInfo.InvariantCulture) : data[c] }).ToArray());
+        }
+
+        /// <summary>Sets columns of row id only while the condition holds (e.g. "Boss_Confirmation IS NULL": a request is decided
+        /// once); columnsAndValues are column/value pairs. True = the row changed.</summary>
+        protected bool UpdateWhere(string condition, object id, params object[] columnsAndValues)
+        {
+            var values = SqliteDatabase.Parameters(columnsAndValues.Select((v, i) => i % 2 == 0 ? "@" + v : v).ToArray());
+            values["@Id"] = id;
+            return Db.TryExecute(SqliteDatabase.UpdateSql(_table, columnsAndValues.Where((c, i) => i % 2 == 0).Cast<string>()) + " AND " + condition, values);
+        }
+
+        /// <summary>The boss's decision from a confirmation page's keys Id, Confirmation_Type ('1' approved), Boss_Comment,
+        /// Confirmation_Date (Ethiopian text) and UserID, on a request not decided yet. True = decided now.</summary>
+        protected bool BossDecision(Dictionary<string, string> data)
+        {
+            return data.ContainsKey("Id") && UpdateWhere("Boss_Confirmation IS NULL", data["Id"], "Boss_Confirmation", data["Confirmation_Type"], "Boss_Comment",
+                data["Boss_Comment"], "Boss_Confirmation_Date", AgelgayInformationController.Gregorian(data["Confirmation_Date"]), "Boss_UserID", data["UserID"]);
         }
     }
 }
