@@ -645,16 +645,16 @@ namespace ZENNORIA.Confirmations
                 if (AssetTransactionInformation.Rows[0].ItemArray[20].ToString() == "1") txtBossDecision.Text = "ተፈቅዷል";
                 else txtBossDecision.Text = "አልተፈቀደም";
 
-                if (AssetTransactionInformation.Rows[0].ItemArray[8].ToString() == "1") txtCustomerName.Text = AssetTransactionInformation.Rows[0].ItemArray[8].ToString();
+                if (AssetTransactionInformation.Rows[0].ItemArray[8].ToString() != "") txtCustomerName.Text = AssetTransactionInformation.Rows[0].ItemArray[8].ToString();
                 else txtCustomerName.Text = string.Empty;
 
-                if (AssetTransactionInformation.Rows[0].ItemArray[2].ToString() == "1") txtQuseType.Text = AssetTransactionInformation.Rows[0].ItemArray[2].ToString();
+                if (AssetTransactionInformation.Rows[0].ItemArray[2].ToString() != "") txtQuseType.Text = AssetTransactionInformation.Rows[0].ItemArray[2].ToString();
                 else txtQuseType.Text = string.Empty;
 
-                if (AssetTransactionInformation.Rows[0].ItemArray[3].ToString() == "1") txtQuseName.Text = AssetTransactionInformation.Rows[0].ItemArray[3].ToString();
+                if (AssetTransactionInformation.Rows[0].ItemArray[3].ToString() != "") txtQuseName.Text = AssetTransactionInformation.Rows[0].ItemArray[3].ToString();
                 else txtQuseName.Text = string.Empty;
 
-                if (AssetTransactionInformation.Rows[0].ItemArray[18].ToString() == "1") txtRequestedDate.Text = ChangeToEthiopian(AssetTransactionInformation.Rows[0].ItemArray[18].ToString());
+                if (AssetTransactionInformation.Rows[0].ItemArray[17].ToString() != "") txtRequestedDate.Text = ChangeToEthiopian(AssetTransactionInformation.Rows[0].ItemArray[17].ToString());
                 else txtRequestedDate.Text = string.Empty;
 
 
@@ -664,25 +664,27 @@ namespace ZENNORIA.Confirmations
 
                 if (PriceInformationData.Rows.Count > 0)
                 {
-                    if (AssetTransactionInformation.Rows[0].ItemArray[1].ToString() == "1") txtDailyRentPrice.Text = PriceInformationData.Rows[0].ItemArray[1].ToString();
+                    if (PriceInformationData.Rows[0].ItemArray[1].ToString() != "") txtDailyRentPrice.Text = PriceInformationData.Rows[0].ItemArray[1].ToString();
                     else txtDailyRentPrice.Text = string.Empty;
 
-                    if (AssetTransactionInformation.Rows[0].ItemArray[2].ToString() == "1") txtMonthlyRentPrice.Text = PriceInformationData.Rows[0].ItemArray[2].ToString();
+                    if (PriceInformationData.Rows[0].ItemArray[2].ToString() != "") txtMonthlyRentPrice.Text = PriceInformationData.Rows[0].ItemArray[2].ToString();
                     else txtMonthlyRentPrice.Text = string.Empty;
 
-                    if (AssetTransactionInformation.Rows[0].ItemArray[0].ToString() == "1") txtSallingPrice.Text = PriceInformationData.Rows[0].ItemArray[0].ToString();
+                    if (PriceInformationData.Rows[0].ItemArray[0].ToString() != "") txtSallingPrice.Text = PriceInformationData.Rows[0].ItemArray[0].ToString();
                     else txtSallingPrice.Text = string.Empty;
                 }
                 if (AssetTransactionInformation.Rows[0].ItemArray[2].ToString() != "ኪራይ ቤቶች")
                 {
                     RenderFixedAssetCcomponentsNon();
                     //quantity
-                    if (AssetTransactionInformation.Rows[0].ItemArray[7].ToString() == "1") txtQuseQuantity.Text = AssetTransactionInformation.Rows[0].ItemArray[5].ToString();
+                    if (AssetTransactionInformation.Rows[0].ItemArray[5].ToString() != "") txtQuseQuantity.Text = AssetTransactionInformation.Rows[0].ItemArray[5].ToString();
                     else txtQuseQuantity.Text = string.Empty;
 
                     //returning date
-                    if (AssetTransactionInformation.Rows[0].ItemArray[7].ToString() == "1") txtReturningDate.Text = ChangeToEthiopian(AssetTransactionInformation.Rows[0].ItemArray[7].ToString());
+                    if (AssetTransactionInformation.Rows[0].ItemArray[7].ToString() != "") txtReturningDate.Text = ChangeToEthiopian(AssetTransactionInformation.Rows[0].ItemArray[7].ToString());
                     else txtReturningDate.Text = string.Empty;
+                    if (AssetTransactionInformation.Rows[0].ItemArray[6].ToString() != "") txtStartDate.Text = ChangeToEthiopian(AssetTransactionInformation.Rows[0].ItemArray[6].ToString());
+                    else txtStartDate.Text = string.Empty;
 
                     //calculate the pure days while start date and returning date are filled
                     if (!string.IsNullOrEmpty(txtStartDate.Text) & !string.IsNullOrEmpty(txtReturningDate.Text))
