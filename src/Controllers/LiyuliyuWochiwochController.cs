@@ -72,7 +72,7 @@ namespace ZENNORIA.FinancialControllers
 
         /// <summary>The boss approves ('1') or refuses a request not decided yet (keys Id, Confirmation_Type, Boss_Comment,
         /// Confirmation_Date, UserID). True = decided now.</summary>
-        public bool SendBossWochiConfirmationData(Dictionary<string, string> data) { return BossDecision(data); }
+        public bool SendBossWochiConfirmationData(Dictionary<string, string> data) { return Decision("Boss", "1 = 1", data); }
 
         /// <summary>Sets finance's decision ('1' carried out, '0' cancelled) on an approved request not carried out yet. True = set.</summary>
         internal bool FinanceDecision(string decision, int id, int userId, string confirmationDate)

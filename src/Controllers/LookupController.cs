@@ -75,12 +75,16 @@ namespace ZENNORIA.Global.DatabaseController
             return Db.TryExecute(SqliteDatabase.UpdateSql(_table, columnsAndValues.Where((c, i) => i % 2 == 0).Cast<string>()) + " AND " + condition, values);
         }
 
-        /// <summary>The boss's decision from a confirmation page's keys Id, Confirmation_Type ('1' approved), Boss_Comment,
-        /// Confirmation_Date (Ethiopian text) and UserID, on a request not decided yet. True = decided now.</summary>
-        protected bool BossDecision(Dictionary<string, string> data)
+        /// <summary>A decision of the stage ("Boss", "Finance") from a confirmation page's keys Id, Confirmation_Type ('1' yes),
+        /// {stage}_Comment, Confirmation_Date (Ethiopian text) and UserID, on a row the stage has not decided yet and that meets the
+        /// condition. True = decided now.</summary>
+        protected bool Decision(string stage, string condition, Dictionary<string, string> data)
         {
-            return data.ContainsKey("Id") && UpdateWhere("Boss_Confirmation IS NULL", data["Id"], "Boss_Confirmation", data["Confirmation_Type"], "Boss_Comment",
-                data["Boss_Comment"], "Boss_Confirmation_Date", AgelgayInformationController.Gregorian(data["Confirmation_Date"]), "Boss_UserID", data["UserID"]);
+            string date;
+            data.TryGetValue("Confirmation_Date", out date);
+            return data.ContainsKey("Id") && UpdateWhere(stage + "_Confirmation IS NULL AND " + condition, data["Id"], stage + "_Confirmation",
+                data["Confirmation_Type"], stage + "_Comment", data[stage + "_Comment"], stage + "_Confirmation_Date", AgelgayInformationController.Gregorian(date),
+                stage + "_UserID", data["UserID"]);
         }
     }
 }

@@ -17,7 +17,7 @@ namespace ZENNORIA.Tests
         private const string Payments = "Finances/Kifyaworch.aspx", Offerings = "Finances/Mebea.aspx";
         private const string Withdrawals = "Registrations/Finances/LiyuliyuWochiwoch.aspx";
         private const string Saved = "በትክክል ተመዝግቧል", Updated = "በትክክል ተሻሽሏል", Incomplete = "አልተመዘገበም! መረጃው አልተሟላም";
-        private static string Admin => Rows("SELECT CAST(Agelgay_ID AS TEXT) FROM Users WHERE UserName = 'admin'").Single()[0].ToString();
+        internal static string Admin => Rows("SELECT CAST(Agelgay_ID AS TEXT) FROM Users WHERE UserName = 'admin'").Single()[0].ToString();
 
         [Fact]
         public async Task SpecialPayment_IsRecorded_Selected_AndUpdated()
