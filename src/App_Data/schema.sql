@@ -162,7 +162,12 @@ CREATE TABLE Wukilna (
     End_Date        TEXT,
     Description     TEXT,
     HR_UserID       INTEGER REFERENCES Agelgay(Id),
-    Boss_UserID     INTEGER REFERENCES Agelgay(Id)
+    Boss_UserID     INTEGER REFERENCES Agelgay(Id),
+    Boss_Confirmation      TEXT,       -- '1' when the boss has approved
+    Boss_Comment           TEXT,
+    Boss_Confirmation_Date DATETIME,
+    HR_Confirmation        TEXT,       -- '1' when HR has carried it out
+    HR_Confirmation_Date   DATETIME
 );
 
 -- Security: roles (TypeOfUser) and user accounts. Passwords are SecurityManager.CreatePasswordHash values.
@@ -277,4 +282,330 @@ CREATE TABLE LiyuLiyuWochiwoch (
     Finance_Confirmation      TEXT,      -- '1' carried out, '0' cancelled, NULL waiting
     Finance_Confirmation_Date DATETIME,
     Finance_UserID            INTEGER REFERENCES Agelgay(Id)
+);
+
+-- Baptism and marriage registers (EletKirstinaInformation, GabchaRegistration); dates are Gregorian. The boss
+-- confirmation pages fill the Boss_ columns (Boss_Confirmation '1' = confirmed); the certificates need it.
+CREATE TABLE EletKirstina (
+    Id                        INTEGER PRIMARY KEY AUTOINCREMENT,
+    Father_Full_Name          TEXT,
+    Mother_Full_Name          TEXT,
+    Baby_Full_Name            TEXT NOT NULL,
+    Baby_Kirstna_Sim          TEXT,
+    Baby_Gender               TEXT,       -- '0' female, '1' male
+    Baby_Birth_Date           DATETIME,
+    Baby_Kirstna_Date         DATETIME,
+    Kirstna_Abat_Sim          TEXT,
+    Kirstna_Yanesut_Kahin_Sim TEXT,
+    Kirstna_Description       TEXT,
+    Registration_Date         DATETIME,
+    Registered_By             INTEGER REFERENCES Users(Id),
+    Baby_Photo                BLOB,
+    Boss_Confirmation         TEXT,
+    Boss_Confirmed_By         INTEGER REFERENCES Users(Id),
+    Boss_Confirmation_Date    DATETIME
+);
+CREATE TABLE Gabcha (
+    Id                                   INTEGER PRIMARY KEY AUTOINCREMENT,
+    Mushiraw_Menfesawi_Mareg             INTEGER REFERENCES Maereg(Id),
+    Mushiraw_Alemawi_Mareg               INTEGER REFERENCES Maereg(Id),
+    Mushiraw_Full_Name                   TEXT NOT NULL,
+    Mushiraw_Phone                       TEXT,
+    Mushirit_Alemawi_Mareg               INTEGER REFERENCES Maereg(Id),
+    Mushirit_Full_Name                   TEXT NOT NULL,
+    Mushirit_Phone                       TEXT,
+    Gabcha_Date                          DATETIME,
+    Gabchaw_Yetekenawenebet_Betechrstian TEXT,
+    Gabchawun_Yakenawenut_Kahin          TEXT,
+    Mushiraw_Misikir1_Full_Name          TEXT,
+    Mushiraw_Misikir1_Phone              TEXT,
+    Mushiraw_Misikir2_Full_Name          TEXT,
+    Mushiraw_Misikir2_Phone              TEXT,
+    Mushiraw_Misikir3_Full_Name          TEXT,
+    Mushiraw_Misikir3_Phone              TEXT,
+    Mushirit_Misikir1_Full_Name          TEXT,
+    Mushirit_Misikir1_Phone              TEXT,
+    Mushirit_Misikir2_Full_Name          TEXT,
+    Mushirit_Misikir2_Phone              TEXT,
+    Mushirit_Misikir3_Full_Name          TEXT,
+    Mushirit_Misikir3_Phone              TEXT,
+    Mushiraw_Photo                       BLOB,
+    Mushirit_Photo                       BLOB,
+    Gabcha_Description                   TEXT,
+    Registered_By                        INTEGER REFERENCES Users(Id),
+    Boss_Confirmation                    TEXT,
+    Boss_Confirmed_By                    INTEGER REFERENCES Users(Id),
+    Boss_Confirmation_Date               DATETIME,
+    Mushiraw_Nationality                 TEXT,       -- '1' Ethiopian, '2' American, '3' English
+    Mushirit_Nationality                 TEXT
+);
+
+-- Promotions/transfers and dismissal, suspension, death, retirement (issue 9)
+-- Promotion (Change_Type 1) or transfer (2) of a staff member; the boss decides (Boss_Confirmation '1' = approved),
+-- then HR carries it out (HR_Confirmation '1'). *_UserID are the staff (Agelgay) ids of the deciding accounts.
+CREATE TABLE EdgetZiwuwur (
+    Id                     INTEGER PRIMARY KEY AUTOINCREMENT,
+    Agelgay_Id             INTEGER NOT NULL REFERENCES Agelgay(Id),
+    Change_Type            TEXT,
+    Current_Sira_Zerf      INTEGER REFERENCES AgelglotZerf(Id),
+    Next_Sira_Zerf         INTEGER NOT NULL REFERENCES AgelglotZerf(Id),
+    Changing_Reason        TEXT,
+    Current_Salary         NUMERIC,
+    New_Salary             NUMERIC,
+    Description            TEXT,
+    Edget_Date             DATETIME,
+    Boss_Confirmation      TEXT,
+    Boss_Comment           TEXT,
+    Boss_Confirmation_Date DATETIME,
+    Boss_UserID            INTEGER REFERENCES Agelgay(Id),
+    HR_Confirmation        TEXT,
+    HR_Confirmation_Date   DATETIME,
+    HR_UserID              INTEGER REFERENCES Agelgay(Id)
+);
+-- Type 3 suspension (until End_Date), 4 dismissal, 5 retirement, 6 death; confirmed as above.
+-- A suspension is lifted (Returned '1') from the return pages by Returned_By (staff id) on Returned_Date.
+CREATE TABLE Sinbet_Egeda_Mot_Tureta (
+    Id                     INTEGER PRIMARY KEY AUTOINCREMENT,
+    Agelgay_Id             INTEGER NOT NULL REFERENCES Agelgay(Id),
+    Type                   TEXT NOT NULL,
+    Reason                 TEXT,
+    Start_Date             DATETIME,
+    End_Date               DATETIME,
+    Note                   TEXT,
+    Record_Date            DATETIME,
+    Boss_Confirmation      TEXT,
+    Boss_Comment           TEXT,
+    Boss_Confirmation_Date DATETIME,
+    Boss_UserID            INTEGER REFERENCES Agelgay(Id),
+    HR_Confirmation        TEXT,
+    HR_Confirmation_Date   DATETIME,
+    HR_UserID              INTEGER REFERENCES Agelgay(Id),
+    Returned               TEXT,
+    Returned_Date          DATETIME,
+    Returned_By            INTEGER REFERENCES Agelgay(Id)
+);
+
+-- assets (issue 10): items (Quse), houses, holdings (Yizota), prices, purchase requests and transactions.
+-- Columns are named as the pages' dictionary keys; dates are stored Gregorian. The status columns after the page's
+-- columns are set by the confirmation pages (boss, finance, store keeper, returns).
+INSERT INTO QuseTypeName (Id, Quse_Type_Name, Quse_Type_Description) VALUES (1, 'ኪራይ ቤቶች', 'Houses: the asset pages branch on type 1');
+CREATE TABLE Quse (
+    Id                  INTEGER PRIMARY KEY AUTOINCREMENT,
+    Quse_Type           INTEGER NOT NULL REFERENCES QuseTypeName(Id),
+    Quse_Source         TEXT,
+    Name                TEXT NOT NULL,
+    Quse_Unique_Number  TEXT,
+    Quantity            INTEGER NOT NULL,
+    Quality             TEXT,
+    Reciept_Date        DATETIME,
+    Fabrication_Date    DATETIME,
+    Fabrication_Company TEXT,
+    Description         TEXT,
+    Store_Keeper        INTEGER REFERENCES Agelgay(Id)
+);
+CREATE TABLE House (
+    Id                INTEGER PRIMARY KEY AUTOINCREMENT,
+    House_Type        INTEGER NOT NULL,
+    House_Unique_Name TEXT NOT NULL,
+    House_Area        TEXT,
+    House_Status      TEXT,
+    Location          TEXT,
+    Description       TEXT,
+    Store_Keeper_Name INTEGER REFERENCES Agelgay(Id),
+    Registration_Date DATETIME
+);
+CREATE TABLE Yizota (
+    Id                 INTEGER PRIMARY KEY AUTOINCREMENT,
+    Yizota_Type        TEXT NOT NULL,
+    Yizota_Areae       TEXT,
+    Yizota_Country     TEXT,
+    Yizota_Region      INTEGER,
+    Yizota_Zone        INTEGER,
+    Yizota_Woreda      INTEGER,
+    Yizota_Kebele      TEXT,
+    Yizota_Owing_Date  DATETIME,
+    Yizota_Description TEXT,
+    Registration_Date  DATETIME,
+    Store_Keeper_Name  INTEGER REFERENCES Agelgay(Id)
+);
+CREATE TABLE AssetPrice (
+    Id                      INTEGER PRIMARY KEY AUTOINCREMENT,
+    Asset_Type_Name         INTEGER REFERENCES QuseTypeName(Id),
+    House_Id                INTEGER REFERENCES House(Id),
+    Quse_Id                 INTEGER REFERENCES Quse(Id),
+    Saling_Price            REAL,
+    Renting_Price_Per_Day   REAL,
+    Renting_Price_Per_Month REAL,
+    Renting_Price_Per_Year  REAL,
+    Description             TEXT,
+    Price_Estimation_Date   DATETIME,
+    UserID                  INTEGER REFERENCES Agelgay(Id),
+    Asset_Name              TEXT,
+    Asset_Code              TEXT
+);
+CREATE TABLE AssetPurchaseRequest (
+    Id                     INTEGER PRIMARY KEY AUTOINCREMENT,
+    Asset_Type             INTEGER NOT NULL REFERENCES QuseTypeName(Id),
+    Quantity               INTEGER NOT NULL,
+    Reason                 TEXT,
+    Requested_Date         DATETIME,
+    Description            TEXT,
+    Asset_Name             TEXT,
+    UserID                 INTEGER REFERENCES Agelgay(Id),
+    Store_Keeper           INTEGER REFERENCES Agelgay(Id),
+    Boss_Confirmation      INTEGER,
+    Boss_Comment           TEXT,
+    Boss_Confirmation_Date DATETIME,
+    Boss_UserID            INTEGER REFERENCES Agelgay(Id),
+    Purchase_Confirmation  INTEGER,
+    Purchase_Date          DATETIME,
+    Purchase_UserID        INTEGER REFERENCES Agelgay(Id)
+);
+CREATE TABLE AssetTransaction (
+    Id                         INTEGER PRIMARY KEY AUTOINCREMENT,
+    Transaction_Type           INTEGER NOT NULL,
+    Quse_Type                  INTEGER NOT NULL REFERENCES QuseTypeName(Id),
+    Quse_Name                  TEXT,
+    Quse_Code                  TEXT,
+    Quantity                   INTEGER,
+    Start_Date                 DATETIME,
+    Returning_Date             DATETIME,
+    Full_Name                  TEXT NOT NULL,
+    Gender                     TEXT,
+    Country                    TEXT,
+    Region                     INTEGER,
+    Zone                       INTEGER,
+    Woreda                     INTEGER,
+    Kebele                     TEXT,
+    House_Number               TEXT,
+    Phone_Data                 TEXT,
+    Requested_Date             DATETIME,
+    Description                TEXT,
+    Recievier_Storekeeper_Name INTEGER REFERENCES Agelgay(Id),
+    Boss_Confirmation          INTEGER,
+    Boss_Comment               TEXT,
+    Boss_Confirmation_Date     DATETIME,
+    Boss_UserID                INTEGER REFERENCES Agelgay(Id),
+    Finance_Confirmation       INTEGER,
+    Finance_Comment            TEXT,
+    Finance_Confirmation_Date  DATETIME,
+    Finance_UserID             INTEGER REFERENCES Agelgay(Id),
+    Returned_Quantity          INTEGER,
+    Remaining_Quantity         INTEGER,
+    Returned_Date              DATETIME,
+    Returning_Comment          TEXT,
+    Returner_UserID            INTEGER REFERENCES Agelgay(Id)
+);
+
+-- Parish-council members (SebekaGubaeAbalat): columns in the order LoadSebekaGubaeAbal reads them; the reports
+-- (ReportCode/SebekaGubaeAbalatListReport, SebekaGubaeAbaltFamilyListReport) also read the registration dates.
+CREATE TABLE SebekaGubaeAbal (
+    Id                    INTEGER PRIMARY KEY AUTOINCREMENT,
+    Abal_Menfesawi_Maereg INTEGER REFERENCES Maereg(Id),
+    Abal_Alemawi_Maereg   INTEGER REFERENCES Maereg(Id),
+    Abal_First_Name       TEXT NOT NULL,
+    Abal_Middle_Name      TEXT,
+    Abal_Last_Name        TEXT,
+    Abal_Niseha_Abat_Sim  TEXT,
+    Abal_Kirstina_Sim     TEXT,
+    Abal_Gender           TEXT,
+    Abal_Birth_Date       DATETIME,
+    Abal_Education_Level  INTEGER REFERENCES AskualaTemhrtDereja(Id),
+    Abal_Metedaderia      INTEGER REFERENCES Metedaderia(Id),
+    Abal_Living_Country   TEXT,
+    Abal_Living_Region    INTEGER REFERENCES Region(Id),
+    Abal_Living_Zone      INTEGER,
+    Abal_Living_Woreda    INTEGER,
+    Abal_Living_House_No  TEXT,
+    Abal_Living_Kebele    TEXT,
+    Abal_Description      TEXT,
+    Registered_By         INTEGER REFERENCES Agelgay(Id),
+    Abal_Photo            BLOB,
+    Registration_Date     DATETIME
+);
+CREATE TABLE SebekaGubaeAbalPhone (
+    Id            INTEGER PRIMARY KEY AUTOINCREMENT,
+    Abal_Id       INTEGER NOT NULL REFERENCES SebekaGubaeAbal(Id),
+    Phone         TEXT NOT NULL,
+    Phone_Type_Id INTEGER REFERENCES PhoneType(Id)
+);
+CREATE TABLE SebekaGubaeAbalFamily (
+    Id                     INTEGER PRIMARY KEY AUTOINCREMENT,
+    Abal_Id                INTEGER NOT NULL REFERENCES SebekaGubaeAbal(Id),
+    Family_Relationship    INTEGER NOT NULL REFERENCES FamilyRelationship(Id),
+    Family_First_Name      TEXT NOT NULL,
+    Family_Middle_Name     TEXT,
+    Family_Last_Name       TEXT,
+    Family_Kirstina_Sim    TEXT,
+    Family_Gender          TEXT,
+    Family_Birth_Date      DATETIME,
+    Family_Education_Level INTEGER REFERENCES AskualaTemhrtDereja(Id),
+    Family_Metedaderia     INTEGER REFERENCES Metedaderia(Id),
+    Family_Description     TEXT,
+    Registration_Date      DATETIME DEFAULT CURRENT_TIMESTAMP
+);
+
+-- allocations: duty services, annual leave, offices and residences, appointments
+CREATE TABLE MedebegnaAllocation (
+    Id               INTEGER PRIMARY KEY AUTOINCREMENT,
+    Medeb_Ayinet     TEXT,       -- 1 regular, 2 monthly feasts, 3 annual feasts, 4 other events
+    Agelgay_Id       INTEGER NOT NULL REFERENCES Agelgay(Id),
+    Start_Date       DATETIME,
+    End_Date         DATETIME,
+    Agelglot_Dirsha  TEXT,
+    Description      TEXT,
+    Registration_Date DATETIME DEFAULT CURRENT_TIMESTAMP
+);
+CREATE TABLE MedebegnaAllocationMedib (
+    Id               INTEGER PRIMARY KEY AUTOINCREMENT,
+    Allocation_Id    INTEGER NOT NULL REFERENCES MedebegnaAllocation(Id),
+    Agelglot_Medib_Id INTEGER NOT NULL REFERENCES AgelglotMedib(Id)
+);
+CREATE TABLE AnnualLeave (
+    Id                     INTEGER PRIMARY KEY AUTOINCREMENT,
+    Agelgay_Id             INTEGER NOT NULL REFERENCES Agelgay(Id),
+    Available_Days         INTEGER,    -- the balance before this leave
+    Start_Date             DATETIME,
+    End_Date               DATETIME,
+    Requested_Days         INTEGER,
+    Description            TEXT,
+    Boss_Confirmation      TEXT,       -- '1' when the boss has approved
+    Boss_Comment           TEXT,
+    Boss_Confirmation_Date DATETIME,
+    Boss_UserID            INTEGER REFERENCES Agelgay(Id),
+    HR_Confirmation        TEXT,       -- '1' when HR has carried it out
+    HR_Confirmation_Date   DATETIME,
+    HR_UserID              INTEGER REFERENCES Agelgay(Id),
+    Returned_Date          DATETIME    -- set when HR confirms the return
+);
+CREATE TABLE AnnualLeaveGeneration (
+    Id           INTEGER PRIMARY KEY AUTOINCREMENT,
+    Agelgay_Id   INTEGER NOT NULL REFERENCES Agelgay(Id),
+    Leave_Year   INTEGER NOT NULL,     -- Ethiopian year
+    Days         INTEGER NOT NULL,
+    Generated_By INTEGER,
+    Note         TEXT,
+    UNIQUE (Agelgay_Id, Leave_Year)
+);
+CREATE TABLE HouseAllocation (
+    Id              INTEGER PRIMARY KEY AUTOINCREMENT,
+    Medib_Ayinet    TEXT,              -- 1 residence, 2 office
+    Agelgay_Id      INTEGER NOT NULL REFERENCES Agelgay(Id),
+    House_Code      TEXT,
+    Description     TEXT,
+    Allocation_Date DATETIME DEFAULT CURRENT_TIMESTAMP
+);
+CREATE TABLE ShumetShiret (
+    Id            INTEGER PRIMARY KEY AUTOINCREMENT,
+    Shumet_Ayinet INTEGER NOT NULL REFERENCES AgelglotShumet(Id),
+    Agelgay_Id    INTEGER NOT NULL REFERENCES Agelgay(Id),
+    Start_Date    DATETIME,
+    End_Date      DATETIME,
+    Description   TEXT,
+    Boss_UserID   INTEGER REFERENCES Agelgay(Id)   -- the user who made the appointment
+);
+CREATE TABLE WukilnaAbnetTemhrt (
+    Id                     INTEGER PRIMARY KEY AUTOINCREMENT,
+    Wukilna_Id             INTEGER NOT NULL REFERENCES Wukilna(Id),
+    Abnet_Temhrt_Dereja_Id INTEGER NOT NULL REFERENCES AbnetTemhrtDereja(Id)
 );

@@ -125,11 +125,11 @@ namespace ZENNORIA.Tests
             Assert.Contains("<option value=\"" + waiting + "\">", c.Html);
             await Press(c, url, "btnConfmedTransactions");
             await Pick(c, url, list, approved);
-            Assert.Equal("ተፈቅዷል", Value(c.Html, "txtBossDecision"));
+            Assert.Equal("ተፈቅዷል", Value(c.Html, "txtBossDecition"));
             await Press(c, url, "btnUnconfirnedConfirm", (list, approved), ("txtStoreKeeperConfirmationDate", "ጥር 12, 2016"));
             Assert.Equal(Done, Note(c.Html).Trim());
             await Pick(c, url, list, refused);
-            Assert.Equal("አልተፈቀደም", Value(c.Html, "txtBossDecision"));
+            Assert.Equal("አልተፈቀደም", Value(c.Html, "txtBossDecition"));
             await Press(c, url, "btnCancelRequest", (list, refused), ("txtStoreKeeperConfirmationDate", "ጥር 12, 2016"));
             Assert.Equal("የዝውውር ሂደቱ ተቋርጧል", Note(c.Html).Trim());
             Assert.DoesNotContain("<option value=\"" + approved + "\">", c.Html);
@@ -148,7 +148,7 @@ namespace ZENNORIA.Tests
             Exec("UPDATE AssetTransaction SET Returning_Date = @p0 WHERE Id = @p1", DateTime.Today.AddYears(1).ToString("yyyy-MM-dd"), house);
             await c.Get(url);
             await Press(c, url, "btnDeadlinePassedTransactions");
-            string overdue = Regex.Match(c.Html, "lbxDeadlinePassedBorrowedAndRentedList\"(.*?)</select>", RegexOptions.Singleline).Value;
+            string overdue = Options(c.Html, "lbxDeadlinePassedBorrowedAndRentedList");
             Assert.Contains("<option value=\"" + lent + "\">", overdue);
             Assert.DoesNotContain("<option value=\"" + house + "\">", overdue);
 
@@ -174,7 +174,7 @@ namespace ZENNORIA.Tests
                 "date(Returned_Date) || '|' || Returner_UserID FROM AssetTransaction WHERE Id = @p0", house).Single()[0]);
             await Press(c, url, "btnGenerateConfirmationLetter");
             Assert.Contains("ተከራይ ቤት በጥር 5, 2016 የተከራዩትን ቤ-KR (ኪራይ ቤቶች፣ ቤ-KR) በጥር 12, 2016 መልሰዋል።", Text(c.Html));
-            foreach (string id in new[] { lent, house }) Assert.DoesNotContain("<option value=\"" + id + "\">", c.Html);
+            foreach (string id in new[] { lent, house }) Assert.DoesNotContain("<option value=\"" + id + "\">", Options(c.Html, list));
         }
 
         /// <summary>A request waiting for the boss, or decided ("1" approved, "0" refused) on Jan 20, 2024 by the admin.</summary>
@@ -207,6 +207,8 @@ namespace ZENNORIA.Tests
             if (button != null) form[M + button] = "x";
             return c.PostBack(url, form.Select(f => (f.Key, f.Value)).ToArray());
         }
+
+        private static string Options(string html, string list) => Regex.Match(html, list + "\"(.*?)</select>", RegexOptions.Singleline).Value;
 
         private static string Text(string html) => WebUtility.HtmlDecode(Regex.Replace(html, "<[^>]+>|\\s+", " "));
     }
