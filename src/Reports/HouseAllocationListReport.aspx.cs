@@ -3,7 +3,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using ZENNORIA.Supporting_Tools;
-using ZENNORIA.RegistrationControllers.EntityControllers;
 
 namespace ZENNORIA.Reports
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ZENNORIAOperation;
 using ZENNORIA.RegistrationController;
 using ZENNORIA.RegistrationControllers.HumanResourceControllers;
 using ZENNORIA.Supporting_Tools;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using ZENNORIA.RegistrationControllers.AdminControllers;
 using ZENNORIA.Supporting_Tools;
 using System.Globalization;
 using ZENNORIA.Report;

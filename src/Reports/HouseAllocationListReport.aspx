@@ -1,0 +1,33 @@
+<%@ Page Title="የቢሮና የቤት ምደባ ዝርዝር" Language="C#" MasterPageFile="~/MasterPage.master" AutoEventWireup="true" CodeBehind="HouseAllocationListReport.aspx.cs" Inherits="ZENNORIA.Reports.HouseAllocationListReport" %>
+<%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
+<%@ Register Assembly="Telerik.Reporting" Namespace="Telerik.ReportViewer.WebForms" TagPrefix="telerik" %>
+<asp:Content ID="HouseAllocationListReportContent" ContentPlaceHolderID="MainContent" runat="server">
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server">
+        <ContentTemplate>
+            <asp:Panel ID="Panel1" runat="server">
+                <table>
+                    <tr><td><asp:Label ID="Label2" runat="server" Text="የምደባ አይነት" /></td>
+                        <td><telerik:RadComboBox ID="cbxMedibType" runat="server">
+                            <Items>
+                                <telerik:RadComboBoxItem Text="ሁሉም" Value="0" />
+                                <telerik:RadComboBoxItem Text="ቢሮና ልዩ ልዩ አገልግሎቶች" Value="1" />
+                                <telerik:RadComboBoxItem Text="ማረፊያ ቤት" Value="2" />
+                            </Items>
+                        </telerik:RadComboBox></td></tr>
+                    <tr><td><asp:Label ID="lblStartDate" runat="server" Text="ከ" /></td>
+                        <td><asp:TextBox ID="txtStartDate" runat="server" placeholder="ሰኔ 1, 1900" />
+                            <asp:Image ID="imgStartDate" runat="server" AlternateText="ቀን" /></td></tr>
+                    <tr><td><asp:Label ID="lblReturningDate" runat="server" Text="እስከ" /></td>
+                        <td><asp:TextBox ID="txtEndDate" runat="server" placeholder="ሚያዝያ 12, 1975" />
+                            <asp:Image ID="imgReturningDate" runat="server" AlternateText="ቀን" /></td></tr>
+                </table>
+                <asp:Button ID="btnGenerateReport" runat="server" Text="ሪፖርት አውጣ" OnClick="btnGenerateReport_Click" />
+                <asp:Button ID="btnClear" runat="server" Text="አጽዳ" OnClick="btnClear_Click" />
+            </asp:Panel>
+            <telerik:RadToolTip ID="ttForReport" runat="server" Title="የቢሮና የቤት ምደባ ዝርዝር">
+                <telerik:ReportViewer ID="rvrEmployeeList" runat="server" />
+            </telerik:RadToolTip>
+            <telerik:RadNotification ID="RadNotification1" runat="server" />
+        </ContentTemplate>
+    </asp:UpdatePanel>
+</asp:Content>
