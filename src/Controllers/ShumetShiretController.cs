@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using ZENNORIA.Global.DatabaseController.DataAccessLayer;
@@ -53,6 +54,22 @@ namespace ZENNORIA.AllocationControllers
             return SqliteDatabase.Parameters("@Shumet_Ayinet", data["Shumet_Ayinet"], "@Agelgay_Id", data["Agelgay_Sim"],
                 "@Start_Date", AgelgayInformationController.Gregorian(data["Start_Date"]), "@End_Date", AgelgayInformationController.Gregorian(data["End_Date"]),
                 "@Description", data["Description"], "@Boss_UserID", data["UserID"]);
+        }
+
+        /// <summary>Appointments starting in the range (inclusive, by day): [0] position, [1] holder, [2] who appointed him, [3] start, [4] end, [5] the holder's phones.</summary>
+        public DataTable ShumetShiretListReport(DateTime start, DateTime end)
+        {
+            return ShumetShiretListReport(0, start, end);
+        }
+
+        /// <summary>The same for one position (AgelglotShumet id); 0 all.</summary>
+        public DataTable ShumetShiretListReport(int typeId, DateTime start, DateTime end)
+        {
+            return _db.GetDataTable("SELECT p.Agelglot_Shumet_Name, " + SpecialRepresentationsController.Name("a") + ", " + SpecialRepresentationsController.Name("b") +
+                ", s.Start_Date, s.End_Date, (SELECT GROUP_CONCAT(Phone, ', ') FROM AgelgayPhone WHERE Agelgay_Id = s.Agelgay_Id) FROM ShumetShiret s " +
+                "JOIN AgelglotShumet p ON p.Id = s.Shumet_Ayinet JOIN Agelgay a ON a.Id = s.Agelgay_Id LEFT JOIN Agelgay b ON b.Id = s.Boss_UserID " +
+                "WHERE date(s.Start_Date) BETWEEN @Start AND @End AND (@Type = 0 OR s.Shumet_Ayinet = @Type) ORDER BY s.Id",
+                ZENNORIA.Report.HouseListReportsController.Range(start, end, "@Type", typeId));
         }
     }
 }

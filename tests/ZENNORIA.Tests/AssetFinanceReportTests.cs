@@ -138,6 +138,59 @@ namespace ZENNORIA.Tests
         }
 
         [Fact]
+        public async Task StaffAllocationList_ByService()
+        {
+            string mass = Insert("AgelglotMedib", "Agelglot_Medib_Name", "ቅዳሴ 50"), choir = Insert("AgelglotMedib", "Agelglot_Medib_Name", "መዝሙር 50");
+            Allocation(Staff("መደበኛ አገልጋይ"), "1", "1950-02-01", mass, choir);
+            Allocation(Staff("ወርሃዊ አገልጋይ"), "2", "1950-03-01", choir);
+            Allocation(Staff("ሌላ ዓመት አገልጋይ"), "1", "1951-03-01", mass);
+            const string page = "Reports/AgelglotAllocationListReport.aspx";
+            var c = await Open(page);
+            Assert.Contains("<option value=\"" + mass + "\">ቅዳሴ 50</option>", c.Html);
+            Assert.Equal(new[] { "መደበኛ አገልጋይ", "ወርሃዊ አገልጋይ" }, Listed(await Report(c, page, ("cbxAgelglotName", choir))).Select(r => r[0]));
+            Assert.Equal(new[] { "መደበኛ አገልጋይ", "መደበኛ", "ቅዳሴ 50, መዝሙር 50", "ጠዋት", Eth("1950-02-01"), Eth("1950-02-28"), Eth("1950-01-20") },
+                Listed(await Report(c, page, ("cbxAgelglotName", mass))).Single());
+            Assert.Equal(2, Listed(await Report(c, page, ("cbxAgelglotName", "0"))).Count);
+        }
+
+        [Fact]
+        public async Task HouseAndOfficeAllocationList_ByTheHousesType()
+        {
+            Insert("House", "House_Type, House_Unique_Name, Location, Registration_Date", 1, "ቢሮ-50", "ቅጽር ግቢ", "1949-01-01");
+            Insert("House", "House_Type, House_Unique_Name, Registration_Date", 2, "ማረፊያ-50", "1949-01-01");
+            foreach (var (name, house, day) in new[] { ("ቢሮ ያለው", "ቢሮ-50", "1950-02-02"), ("ቤት ያለው", "ማረፊያ-50", "1950-03-03"), ("ቀድሞ ያለው", "ቢሮ-50", "1949-03-03") })
+                Insert("HouseAllocation", "Medib_Ayinet, Agelgay_Id, House_Code, Allocation_Date", "2", Staff(name), house, day);
+            const string page = "Reports/HouseAllocationListReport.aspx";
+            var c = await Open(page);
+            Assert.Equal(new[] { "ቢሮ ያለው", "ቤት ያለው" }, Listed(await Report(c, page, ("cbxMedibType", "0"))).Select(r => r[0]));
+            Assert.Equal(new[] { "ቢሮ ያለው", "ቢሮና ልዩ ልዩ አገልግሎቶች", "ቢሮ-50", "ቅጽር ግቢ", Eth("1950-02-02") }, Listed(await Report(c, page, ("cbxMedibType", "1"))).Single());
+            Assert.Equal(new[] { "ቤት ያለው", "ማረፊያ ቤት" }, Listed(await Report(c, page, ("cbxMedibType", "2"))).Single().Take(2));
+        }
+
+        [Fact]
+        public async Task AppointmentList_ByType()
+        {
+            string boss = Staff("ሿሚ"), head = Insert("AgelglotShumet", "Agelglot_Shumet_Name", "አስተዳዳሪ 50"), clerk = Insert("AgelglotShumet", "Agelglot_Shumet_Name", "ጸሐፊ 50");
+            string holder = Staff("ተሿሚ አንድ");
+            Insert("AgelgayPhone", "Agelgay_Id, Phone", holder, "0912");
+            Insert("ShumetShiret", "Shumet_Ayinet, Agelgay_Id, Start_Date, End_Date, Boss_UserID", head, holder, "1950-02-02", "1952-02-02", boss);
+            Insert("ShumetShiret", "Shumet_Ayinet, Agelgay_Id, Start_Date, End_Date", clerk, Staff("ተሿሚ ሁለት"), "1950-04-04", "1950-09-09");
+            Insert("ShumetShiret", "Shumet_Ayinet, Agelgay_Id, Start_Date", clerk, Staff("ተሿሚ ሦስት"), "1953-04-04");
+            const string page = "Reports/AllocationReports/ShumetShiret.aspx";
+            var c = await Open(page);
+            Assert.Contains("<option value=\"" + head + "\">አስተዳዳሪ 50</option>", c.Html);
+            Assert.Equal(new[] { "ተሿሚ አንድ", "ተሿሚ ሁለት" }, Listed(await Report(c, page, ("cbxShumetType", "0"))).Select(r => r[1]));
+            Assert.Equal(new[] { "አስተዳዳሪ 50", "ተሿሚ አንድ", Eth("1950-02-02"), Eth("1952-02-02"), "ሿሚ", "0912" }, Listed(await Report(c, page, ("cbxShumetType", head))).Single());
+        }
+
+        private static void Allocation(string staff, string kind, string start, params string[] services)
+        {
+            string id = Insert("MedebegnaAllocation", "Medeb_Ayinet, Agelgay_Id, Start_Date, End_Date, Agelglot_Dirsha, Registration_Date", kind, staff, start, "1950-02-28", "ጠዋት", "1950-01-20");
+            foreach (string service in services)
+                Insert("MedebegnaAllocationMedib", "Allocation_Id, Agelglot_Medib_Id", id, service);
+        }
+
+        [Fact]
         public void Loaders_TakeBothBoundsInclusively_AndTypeZeroForAllTypes()
         {
             string type = Insert("KifyaNames", "Kifya_Type__Name", "ወሰን 52"), other = Insert("KifyaNames", "Kifya_Type__Name", "ሌላ ወሰን 52");
