@@ -492,47 +492,50 @@ CREATE TABLE AssetTransaction (
     Returner_UserID            INTEGER REFERENCES Agelgay(Id)
 );
 
--- Promotions/transfers and dismissal, suspension, death, retirement (issue 9)
--- Promotion (Change_Type 1) or transfer (2) of a staff member; the boss decides (Boss_Confirmation '1' = approved),
--- then HR carries it out (HR_Confirmation '1'). *_UserID are the staff (Agelgay) ids of the deciding accounts.
-CREATE TABLE EdgetZiwuwur (
-    Id                     INTEGER PRIMARY KEY AUTOINCREMENT,
-    Agelgay_Id             INTEGER NOT NULL REFERENCES Agelgay(Id),
-    Change_Type            TEXT,
-    Current_Sira_Zerf      INTEGER REFERENCES AgelglotZerf(Id),
-    Next_Sira_Zerf         INTEGER NOT NULL REFERENCES AgelglotZerf(Id),
-    Changing_Reason        TEXT,
-    Current_Salary         NUMERIC,
-    New_Salary             NUMERIC,
-    Description            TEXT,
-    Edget_Date             DATETIME,
-    Boss_Confirmation      TEXT,
-    Boss_Comment           TEXT,
-    Boss_Confirmation_Date DATETIME,
-    Boss_UserID            INTEGER REFERENCES Agelgay(Id),
-    HR_Confirmation        TEXT,
-    HR_Confirmation_Date   DATETIME,
-    HR_UserID              INTEGER REFERENCES Agelgay(Id)
+-- Parish-council members (SebekaGubaeAbalat): columns in the order LoadSebekaGubaeAbal reads them; the reports
+-- (ReportCode/SebekaGubaeAbalatListReport, SebekaGubaeAbaltFamilyListReport) also read the registration dates.
+CREATE TABLE SebekaGubaeAbal (
+    Id                    INTEGER PRIMARY KEY AUTOINCREMENT,
+    Abal_Menfesawi_Maereg INTEGER REFERENCES Maereg(Id),
+    Abal_Alemawi_Maereg   INTEGER REFERENCES Maereg(Id),
+    Abal_First_Name       TEXT NOT NULL,
+    Abal_Middle_Name      TEXT,
+    Abal_Last_Name        TEXT,
+    Abal_Niseha_Abat_Sim  TEXT,
+    Abal_Kirstina_Sim     TEXT,
+    Abal_Gender           TEXT,
+    Abal_Birth_Date       DATETIME,
+    Abal_Education_Level  INTEGER REFERENCES AskualaTemhrtDereja(Id),
+    Abal_Metedaderia      INTEGER REFERENCES Metedaderia(Id),
+    Abal_Living_Country   TEXT,
+    Abal_Living_Region    INTEGER REFERENCES Region(Id),
+    Abal_Living_Zone      INTEGER,
+    Abal_Living_Woreda    INTEGER,
+    Abal_Living_House_No  TEXT,
+    Abal_Living_Kebele    TEXT,
+    Abal_Description      TEXT,
+    Registered_By         INTEGER REFERENCES Agelgay(Id),
+    Abal_Photo            BLOB,
+    Registration_Date     DATETIME
 );
--- Type 3 suspension (until End_Date), 4 dismissal, 5 retirement, 6 death; confirmed as above.
--- A suspension is lifted (Returned '1') from the return pages by Returned_By (staff id) on Returned_Date.
-CREATE TABLE Sinbet_Egeda_Mot_Tureta (
+CREATE TABLE SebekaGubaeAbalPhone (
+    Id            INTEGER PRIMARY KEY AUTOINCREMENT,
+    Abal_Id       INTEGER NOT NULL REFERENCES SebekaGubaeAbal(Id),
+    Phone         TEXT NOT NULL,
+    Phone_Type_Id INTEGER REFERENCES PhoneType(Id)
+);
+CREATE TABLE SebekaGubaeAbalFamily (
     Id                     INTEGER PRIMARY KEY AUTOINCREMENT,
-    Agelgay_Id             INTEGER NOT NULL REFERENCES Agelgay(Id),
-    Type                   TEXT NOT NULL,
-    Reason                 TEXT,
-    Start_Date             DATETIME,
-    End_Date               DATETIME,
-    Note                   TEXT,
-    Record_Date            DATETIME,
-    Boss_Confirmation      TEXT,
-    Boss_Comment           TEXT,
-    Boss_Confirmation_Date DATETIME,
-    Boss_UserID            INTEGER REFERENCES Agelgay(Id),
-    HR_Confirmation        TEXT,
-    HR_Confirmation_Date   DATETIME,
-    HR_UserID              INTEGER REFERENCES Agelgay(Id),
-    Returned               TEXT,
-    Returned_Date          DATETIME,
-    Returned_By            INTEGER REFERENCES Agelgay(Id)
+    Abal_Id                INTEGER NOT NULL REFERENCES SebekaGubaeAbal(Id),
+    Family_Relationship    INTEGER NOT NULL REFERENCES FamilyRelationship(Id),
+    Family_First_Name      TEXT NOT NULL,
+    Family_Middle_Name     TEXT,
+    Family_Last_Name       TEXT,
+    Family_Kirstina_Sim    TEXT,
+    Family_Gender          TEXT,
+    Family_Birth_Date      DATETIME,
+    Family_Education_Level INTEGER REFERENCES AskualaTemhrtDereja(Id),
+    Family_Metedaderia     INTEGER REFERENCES Metedaderia(Id),
+    Family_Description     TEXT,
+    Registration_Date      DATETIME DEFAULT CURRENT_TIMESTAMP
 );
