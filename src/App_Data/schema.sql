@@ -539,3 +539,8 @@ CREATE TABLE SebekaGubaeAbalFamily (
     Family_Description     TEXT,
     Registration_Date      DATETIME DEFAULT CURRENT_TIMESTAMP
 );
+
+-- Promotion/transfer and dismissal/suspension/retirement/death confirmations (issues 13, 14): HR carrying out a case sets
+-- the staff member's activeness status (AllEmployeeInformation's codes: 1 at work, 2 on annual leave, 3 suspended,
+-- 4 dismissed, 5 retired, 6 dead, 7 representing); NULL until a case sets it.
+ALTER TABLE Agelgay ADD COLUMN Agelgay_Activiness_Status INTEGER;

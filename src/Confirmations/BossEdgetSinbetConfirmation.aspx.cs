@@ -56,7 +56,7 @@ namespace ZENNORIA.Confirmations
                 // btnClear_Click can empty it.
                 txtBossConfirmationDate.Text = ChangeToEthiopian(DateTime.UtcNow.ToString("d"));
                 // Throws if the session has no UserFullName, so the page expects a logged-in user.
-                lblBossName.Text = Session["UserFullName"].ToString();
+                txtBossName.Text = Session["UserFullName"].ToString();
             }
         }
     
@@ -265,11 +265,9 @@ namespace ZENNORIA.Confirmations
 
             DataTable dt = kfPermController.LoadSibetMotEgedaTuretaInformationForBoss();
 
-            // The list is cleared only when rows exist; with no rows, entries from an earlier fill
-            // stay, including one just confirmed.
+            lbxBossUnconfirmedAnnualLeaveList.Items.Clear();
             if (dt.Rows.Count > 0)
             {
-                lbxBossUnconfirmedAnnualLeaveList.Items.Clear();
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     ListItem itm = new ListItem();

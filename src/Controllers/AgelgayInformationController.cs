@@ -393,5 +393,18 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
                 return true;
             });
         }
+
+        /// <summary>Sets the staff member's activeness status (1 at work ... 3 suspended, 4 dismissed, 5 retired, 6 dead, 7 representing).</summary>
+        public void SetAgelgayActivinessStatus(int agelgayId, int statusType)
+        {
+            _db.ExecuteNonQuery("UPDATE Agelgay SET Agelgay_Activiness_Status = @Status WHERE Id = @Id", SqliteDatabase.Parameters("@Status", statusType, "@Id", agelgayId));
+        }
+
+        /// <summary>Moves the staff member to work sector siraZerfId with salary newSalary.</summary>
+        public void SetSiraZerfSalary(int agelgayId, int siraZerfId, decimal newSalary)
+        {
+            _db.ExecuteNonQuery("UPDATE Agelgay SET Agelgay_Yesira_Zerf = @Zerf, Agelgay_Demoz = @Salary WHERE Id = @Id",
+                SqliteDatabase.Parameters("@Zerf", siraZerfId, "@Salary", newSalary, "@Id", agelgayId));
+        }
     }
 }

@@ -107,5 +107,62 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
             return _db.GetDataTable("SELECT s.Id, " + string.Format(Name, "Agelgay_Id") + " FROM Sinbet_Egeda_Mot_Tureta s WHERE " + InForce + " AND " +
                 where + " ORDER BY s.Id");
         }
+
+        /// <summary>Cases the boss has not decided: [0] case id, [1] staff id.</summary>
+        public DataTable LoadSibetMotEgedaTuretaInformationForBoss()
+        {
+            return Cases("Boss_Confirmation IS NULL");
+        }
+
+        /// <summary>One case for the boss, as LoadSibetMotEgedaTuretaInformation(int): [0] id, [1] staff id, [2] type, [3] reason,
+        /// [4] start date, [5] end date, [6] note, [7] record date.</summary>
+        public DataTable LoadSibetMotEgedaTuretaInformationForBoss(int id)
+        {
+            return LoadSibetMotEgedaTuretaInformation(id);
+        }
+
+        /// <summary>One case still waiting for the boss, for HR's read-only list: columns as LoadSibetMotEgedaTuretaInformation(int).</summary>
+        public DataTable LoadBossUnConfirmedSibetMotEgedaTuretaInformation(int id)
+        {
+            return LoadSibetMotEgedaTuretaInformation(id);
+        }
+
+        /// <summary>The boss's decision (keys Id, UserID, Boss_Comment, Confirmation_Type '1' approved, Confirmation_Date) on a case
+        /// not decided yet. True = decided now.</summary>
+        public bool SendBossConfirmationData(Dictionary<string, string> data)
+        {
+            return EdgetZiwuwurController.BossDecision(_db, "Sinbet_Egeda_Mot_Tureta", data);
+        }
+
+        /// <summary>Cases the boss has decided that HR has not carried out or cancelled yet: [0] case id, [1] staff id.</summary>
+        public DataTable LoadBossCOnfirmedSibetMotEgedaTuretaInformation()
+        {
+            return Cases("Boss_Confirmation IS NOT NULL AND HR_Confirmation IS NULL");
+        }
+
+        /// <summary>One case: [0]-[7] as LoadSibetMotEgedaTuretaInformation(int), [8] boss decision date, [9] boss comment,
+        /// [10] boss approval ('1'), [11] staff name.</summary>
+        public DataTable LoadBossCOnfirmedSibetMotEgedaTuretaInformation(int id)
+        {
+            return _db.GetDataTable("SELECT s.Id, " + string.Join(", ", Fields.Select(f => "s." + f[0])) + ", s.Boss_Confirmation_Date, s.Boss_Comment, " +
+                "s.Boss_Confirmation, " + string.Format(Name, "Agelgay_Id") + " FROM Sinbet_Egeda_Mot_Tureta s WHERE s.Id = @Id", SqliteDatabase.Parameters("@Id", id));
+        }
+
+        /// <summary>HR carries out case id, which the boss approved, on hrConfirmationDate (Ethiopian text). True = done.</summary>
+        public bool AssureSMEData(string userId, string hrConfirmationDate, int id)
+        {
+            return EdgetZiwuwurController.HRDecision(_db, "Sinbet_Egeda_Mot_Tureta", "1", id, userId, hrConfirmationDate);
+        }
+
+        /// <summary>HR cancels case id, which the boss decided, on hrConfirmationDate (Ethiopian text). True = cancelled.</summary>
+        public bool CancelSMETRequest(string hrConfirmationDate, int id)
+        {
+            return EdgetZiwuwurController.HRDecision(_db, "Sinbet_Egeda_Mot_Tureta", "0", id, null, hrConfirmationDate);
+        }
+
+        private DataTable Cases(string condition)
+        {
+            return _db.GetDataTable("SELECT Id, Agelgay_Id FROM Sinbet_Egeda_Mot_Tureta WHERE " + condition + " ORDER BY Id");
+        }
     }
 }
