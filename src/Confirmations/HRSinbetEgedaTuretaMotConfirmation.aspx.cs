@@ -1045,11 +1045,11 @@ namespace ZENNORIA.Confirmations
                         txtTypeW.Text = "እገዳ(ለተወሰነ ጊዜ)";
 
                         if (smetData.Rows[0].ItemArray[4].ToString() != "")
-                            txtStartingDateW.Text = txtType.Text = smetData.Rows[0].ItemArray[4].ToString();
+                            txtStartingDateW.Text = ChangeToEthiopian(smetData.Rows[0].ItemArray[4].ToString());
                         else txtStartingDateW.Text = string.Empty;
 
                         if (smetData.Rows[0].ItemArray[5].ToString() != "")
-                            txtReturningDateW.Text = txtType.Text = smetData.Rows[0].ItemArray[5].ToString();
+                            txtReturningDateW.Text = ChangeToEthiopian(smetData.Rows[0].ItemArray[5].ToString());
                         else txtReturningDateW.Text = string.Empty;
 
                         RenderEgedaW();
@@ -1059,7 +1059,7 @@ namespace ZENNORIA.Confirmations
                         txtTypeW.Text = "ስንብት";
 
                         if (smetData.Rows[0].ItemArray[4].ToString() != "")
-                            txtStartingDateW.Text = txtType.Text = smetData.Rows[0].ItemArray[4].ToString();
+                            txtStartingDateW.Text = ChangeToEthiopian(smetData.Rows[0].ItemArray[4].ToString());
                         else txtStartingDateW.Text = string.Empty;
 
                         RenderSenbitW();
@@ -1069,7 +1069,7 @@ namespace ZENNORIA.Confirmations
                         txtTypeW.Text = "ጡረታ";
 
                         if (smetData.Rows[0].ItemArray[4].ToString() != "")
-                            txtStartingDateW.Text = txtType.Text = smetData.Rows[0].ItemArray[4].ToString();
+                            txtStartingDateW.Text = ChangeToEthiopian(smetData.Rows[0].ItemArray[4].ToString());
                         else txtStartingDateW.Text = string.Empty;
 
                         RenderTuretaW();
@@ -1079,7 +1079,7 @@ namespace ZENNORIA.Confirmations
                         txtTypeW.Text = "ሞት";
 
                         if (smetData.Rows[0].ItemArray[4].ToString() != "")
-                            txtStartingDateW.Text = txtType.Text = smetData.Rows[0].ItemArray[4].ToString();
+                            txtStartingDateW.Text = ChangeToEthiopian(smetData.Rows[0].ItemArray[4].ToString());
                         else txtStartingDateW.Text = string.Empty;
 
                         RenderMoteW();

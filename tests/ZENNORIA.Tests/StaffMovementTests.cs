@@ -197,7 +197,7 @@ namespace ZENNORIA.Tests
             c.PostBack(page, form.Select(f => (f.Key, f.Value)).Concat(more).ToArray());
 
         /// <summary>The text of the report viewer's letter, its tags and runs of white space made single spaces.</summary>
-        private static string Letter(string html, string viewer) =>
+        internal static string Letter(string html, string viewer) =>
             Regex.Replace(Regex.Match(html, "id=\"ctl00_MainContent_" + viewer + "\">(.*?)</div>\\s*</div>", RegexOptions.Singleline).Groups[1].Value,
                 "(<[^>]+>|\\s)+", " ").Trim();
     }
