@@ -876,13 +876,13 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
             if (cbxRegistrationType.SelectedValue == "1")
                 Response.Redirect("AgelgayInformationRegistration.aspx");
             else if (cbxRegistrationType.SelectedValue == "2")
-                Response.Redirect("AnnualLeave.aspx");
+                Response.Redirect("~/Registrations/Allocation/AnnualLeave.aspx");
             else if (cbxRegistrationType.SelectedValue == "3")
                 Response.Redirect("EdgetZiwuwur.aspx");
             else if (cbxRegistrationType.SelectedValue == "4")
-                Response.Redirect("Sinbet_Egeda_Mot_Tureta.aspx");
+                Response.Redirect("SinbetMot.aspx");
             else if (cbxRegistrationType.SelectedValue == "5")
-                Response.Redirect("SpecialRepresentations.aspx");
+                Response.Redirect("~/Registrations/Allocation/SpecialRepresentations.aspx");
             else
             {
                 RadNotification1.Text = "Sorry, Under Construction";
@@ -1195,10 +1195,12 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
                 cbxAgelgayBirthRegion.SelectedValue = dt.Rows[0].ItemArray[14].ToString();
             else
                 cbxAgelgayBirthRegion.ClearSelection();
+            if (cbxAgelgayBirthRegion.SelectedValue != "") FillBirthZoneFromSelectedRegion(Convert.ToInt32(cbxAgelgayBirthRegion.SelectedValue));
             if (dt.Rows[0].ItemArray[15].ToString() != "")
                 cbxAgelgayBirthZone.SelectedValue = dt.Rows[0].ItemArray[15].ToString();
             else
                 cbxAgelgayBirthZone.ClearSelection();
+            if (cbxAgelgayBirthZone.SelectedValue != "") FillBirthWoredaFromSelectedZone(Convert.ToInt32(cbxAgelgayBirthZone.SelectedValue));
             if (dt.Rows[0].ItemArray[16].ToString() != "")
                 cbxAgelgayBirthWoreda.SelectedValue = dt.Rows[0].ItemArray[16].ToString();
             else
@@ -1215,10 +1217,12 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
                 cbxAgelgayLivingRegion.SelectedValue = dt.Rows[0].ItemArray[19].ToString();
             else
                 cbxAgelgayLivingRegion.ClearSelection();
+            if (cbxAgelgayLivingRegion.SelectedValue != "") FillLivingZoneFromSelectedRegion(Convert.ToInt32(cbxAgelgayLivingRegion.SelectedValue));
             if (dt.Rows[0].ItemArray[20].ToString() != "")
                 cbxAgelgayLivingZone.SelectedValue = dt.Rows[0].ItemArray[20].ToString();
             else
                 cbxAgelgayLivingZone.ClearSelection();
+            if (cbxAgelgayLivingZone.SelectedValue != "") FillLivingWoredaFromSelectedZone(Convert.ToInt32(cbxAgelgayLivingZone.SelectedValue));
             if (dt.Rows[0].ItemArray[21].ToString() != "")
                 cbxAgelgayLivingWoreda.SelectedValue = dt.Rows[0].ItemArray[21].ToString();
             else
