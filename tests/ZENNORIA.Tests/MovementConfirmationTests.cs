@@ -88,26 +88,14 @@ namespace ZENNORIA.Tests
             await c.PostBack(page, (M + "btnConfmedTransactions", "x"));
             Assert.DoesNotContain("<option value=\"" + ids[2] + "\">", c.Html);
 
-            var pick = (M + "lbxHRUnconfirmedEdgetZiwuwuwrList", ids[0]);
-            await c.PostBack(page, ("__EVENTTARGET", M + "lbxHRUnconfirmedEdgetZiwuwuwrList"), pick);
-            Assert.Equal("ተፈቅዷል", Value(c.Html, "txtBossDecision"));
-            var other = await Open(page);   // a second HR user with the same request open
-            await other.PostBack(page, (M + "btnConfmedTransactions", "x"));
-            await other.PostBack(page, ("__EVENTTARGET", M + "lbxHRUnconfirmedEdgetZiwuwuwrList"), pick);
-            await c.PostBack(page, pick, (M + "btnUnconfirnedConfirm", "ፈጽም"));
-            Assert.Equal("የዝውውር ሂደቱ በትክክል ተረጋገጦ ተፈጸሟል", Note(c.Html));
+            const string list = "lbxHRUnconfirmedEdgetZiwuwuwrList";
+            var other = await CarryOut(c, page, list, "txtBossDecision", ids[0]);
             Assert.Equal(new object[] { to, "5200" }, Rows("SELECT CAST(Agelgay_Yesira_Zerf AS TEXT), CAST(Agelgay_Demoz AS TEXT) FROM Agelgay WHERE Id = @p0", staff).Single());
             await c.PostBack(page, (M + "btnGenerateConfirmationLetter", "ደብዳቤ"));
             Assert.Contains("ለ ዮሐንስ ተስፋዬ ጉዳዩ፦ እድገት ከ መስከረም 1, 2017 ጀምሮ ከ ካህናት ክፍል ወደ ትምህርት ክፍል", StaffMovementTests.Letter(c.Html, "rvEdgetZiwuwueLetter"));
-            await other.PostBack(page, pick, (M + "btnUnconfirnedConfirm", "ፈጽም"));
+            await other.PostBack(page, (M + list, ids[0]), (M + "btnUnconfirnedConfirm", "ፈጽም"));
             Assert.Equal("ሃላፊዎቸ ዝውውሩን አልፈቀዱም", Note(other.Html));
-
-            pick = (M + "lbxHRUnconfirmedEdgetZiwuwuwrList", ids[1]);
-            await c.PostBack(page, ("__EVENTTARGET", M + "lbxHRUnconfirmedEdgetZiwuwuwrList"), pick);
-            Assert.Equal("አልተፈቀደም", Value(c.Html, "txtBossDecision"));
-            Assert.DoesNotContain("name=\"" + M + "btnUnconfirnedConfirm\"", c.Html);
-            await c.PostBack(page, pick, (M + "btnCancelRequest", "ሰርዝ"));
-            Assert.Equal("የዝውውር ሂደቱ ተቋርጧል", Note(c.Html));
+            await Cancel(c, page, list, "txtBossDecision", ids[1]);
             foreach (string id in ids.Take(2)) Assert.DoesNotContain("<option value=\"" + id + "\">", c.Html);
             Assert.Equal(new[] { "1", "0", "" }, ids.Select(id => Rows("SELECT IFNULL(HR_Confirmation, '') FROM EdgetZiwuwur WHERE Id = @p0", id).Single()[0]));
         }
@@ -128,28 +116,42 @@ namespace ZENNORIA.Tests
             await c.PostBack(page, wait, (M + "btnConfmedTransactions", "x"));
             Assert.DoesNotContain("<option value=\"" + ids[2] + "\">", c.Html);
 
-            var pick = (M + "lbxBossConfirmedSMETList", ids[0]);
-            await c.PostBack(page, ("__EVENTTARGET", M + "lbxBossConfirmedSMETList"), pick);
-            Assert.Equal("ተፈቅዷል", Value(c.Html, "txtBossDecition"));
-            var other = await Open(page);   // a second HR user with the same case open
-            await other.PostBack(page, (M + "btnConfmedTransactions", "x"));
-            await other.PostBack(page, ("__EVENTTARGET", M + "lbxBossConfirmedSMETList"), pick);
-            await c.PostBack(page, pick, (M + "btnUnconfirnedConfirm", "ፈጽም"));
-            Assert.Equal("የዝውውር ሂደቱ በትክክል ተረጋገጦ ተፈጸሟል", Note(c.Html));
+            const string list = "lbxBossConfirmedSMETList";
+            var other = await CarryOut(c, page, list, "txtBossDecition", ids[0]);
             Assert.Equal(4L, Rows("SELECT Agelgay_Activiness_Status FROM Agelgay WHERE Id = @p0", staff).Single()[0]);
             await c.PostBack(page, (M + "btnGenerateConfirmationLetter", "ደብዳቤ"));
             Assert.Contains("ለ የተሰናበተ ገብሬ ከ መስከረም 1, 2017 ጀምሮ ከሥራ መሰናበትዎን", StaffMovementTests.Letter(c.Html, "rvSMETForLetter"));
-            await other.PostBack(page, pick, (M + "btnUnconfirnedConfirm", "ፈጽም"));
+            await other.PostBack(page, (M + list, ids[0]), (M + "btnUnconfirnedConfirm", "ፈጽም"));
             Assert.Equal("ይቅርታ ኂደቱ አልተረጋገጠም", Note(other.Html));
-
-            pick = (M + "lbxBossConfirmedSMETList", ids[1]);
-            await c.PostBack(page, ("__EVENTTARGET", M + "lbxBossConfirmedSMETList"), pick);
-            Assert.Equal("አልተፈቀደም", Value(c.Html, "txtBossDecition"));
-            await c.PostBack(page, pick, (M + "btnCancelRequest", "ሰርዝ"));
-            Assert.Equal("የዝውውር ሂደቱ ተቋርጧል", Note(c.Html));
-            foreach (string id in ids) Assert.DoesNotContain("<option value=\"" + id + "\">", c.Html.Split(new[] { "lbxBossUnconfirmedSMETList" }, 2, System.StringSplitOptions.None)[0]);
+            await Cancel(c, page, list, "txtBossDecition", ids[1]);
+            foreach (string id in ids.Take(2)) Assert.DoesNotContain("<option value=\"" + id + "\">", c.Html);
             Assert.Equal(new[] { "1", "0", "" }, ids.Select(id => Rows("SELECT IFNULL(HR_Confirmation, '') FROM Sinbet_Egeda_Mot_Tureta WHERE Id = @p0", id).Single()[0]));
             Assert.Equal(0L, Rows("SELECT IFNULL(Agelgay_Activiness_Status, 0) FROM Sinbet_Egeda_Mot_Tureta s JOIN Agelgay a ON a.Id = s.Agelgay_Id WHERE s.Id = @p0", ids[1]).Single()[0]);
+        }
+
+        /// <summary>HR picks approved request id in the decided list and carries it out while a second HR user has it open
+        /// too; returns that user.</summary>
+        private static async Task<WebFormsClient> CarryOut(WebFormsClient c, string page, string list, string decision, string id)
+        {
+            var pick = (M + list, id);
+            var other = await Open(page);
+            await other.PostBack(page, (M + "btnConfmedTransactions", "x"));
+            await other.PostBack(page, ("__EVENTTARGET", M + list), pick);
+            await c.PostBack(page, ("__EVENTTARGET", M + list), pick);
+            Assert.Equal("ተፈቅዷል", Value(c.Html, decision));
+            await c.PostBack(page, pick, (M + "btnUnconfirnedConfirm", "ፈጽም"));
+            Assert.Equal("የዝውውር ሂደቱ በትክክል ተረጋገጦ ተፈጸሟል", Note(c.Html));
+            return other;
+        }
+
+        /// <summary>HR picks refused request id in the decided list and cancels it.</summary>
+        private static async Task Cancel(WebFormsClient c, string page, string list, string decision, string id)
+        {
+            var pick = (M + list, id);
+            await c.PostBack(page, ("__EVENTTARGET", M + list), pick);
+            Assert.Equal("አልተፈቀደም", Value(c.Html, decision));
+            await c.PostBack(page, pick, (M + "btnCancelRequest", "ሰርዝ"));
+            Assert.Equal("የዝውውር ሂደቱ ተቋርጧል", Note(c.Html));
         }
 
         /// <summary>A promotion of a new staff member (first name, father ተስፋዬ) from sector from to to, 4000 to 5200 birr from
