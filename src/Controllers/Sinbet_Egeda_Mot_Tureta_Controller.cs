@@ -66,10 +66,10 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
                 " FROM Sinbet_Egeda_Mot_Tureta s WHERE s.Agelgay_Id = @Id ORDER BY s.Id DESC LIMIT 1", SqliteDatabase.Parameters("@Id", employeeId));
         }
 
-        /// <summary>Suspensions in force (not lifted): [0] case id, [1] staff name.</summary>
+        /// <summary>Suspensions not lifted whose end date has come: [0] case id, [1] staff name.</summary>
         public DataTable LoadSuspentionMemebersDeadLineOn()
         {
-            return Suspensions("s.Returned IS NULL");
+            return Suspensions("s.Returned IS NULL AND date(s.End_Date) <= date('now', 'localtime')");
         }
 
         /// <summary>Suspensions in force whose end date has not passed: [0] case id, [1] staff name.</summary>

@@ -135,9 +135,11 @@ namespace ZENNORIA.Tests
                 var c = await Open(Dir + page);
                 string staff = Insert("Agelgay", "Agelgay_First_Name", "የታገደ " + page.Length);
                 Insert("AgelgayPhone", "Agelgay_Id, Phone", staff, "0911000" + page.Length);
-                string id = Suspension(staff, "2024-09-11", "2030-01-01", "1");
+                string id = Suspension(staff, "2024-09-11", "2024-10-11", "1");
+                string running = Suspension(staff, "2024-09-11", "2030-01-01", "1");
                 await c.Get(Dir + page);
                 Assert.Contains("<option value=\"" + id + "\">የታገደ " + page.Length + "</option>", c.Html);
+                Assert.DoesNotContain("<option value=\"" + running + "\">", c.Html);
                 var pick = (M + "lbxTemporarlySuspentiomMembersList", id);
                 await c.PostBack(Dir + page, ("__EVENTTARGET", M + "lbxTemporarlySuspentiomMembersList"), pick);
                 Assert.Equal("0911000" + page.Length, Value(c.Html, "txtPhoneNumber"));
