@@ -332,3 +332,6 @@ CREATE TABLE Gabcha (
     Mushiraw_Nationality                 TEXT,       -- '1' Ethiopian, '2' American, '3' English
     Mushirit_Nationality                 TEXT
 );
+
+-- boss and HR confirmations (Confirmations/): the first administrator's own staff row is no recruitment waiting for them.
+UPDATE Agelgay SET Boss_Confirmation = '1', HR_Confirmation = '1' WHERE Id = 1;

@@ -355,5 +355,76 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
                 return true;
             });
         }
+
+        /// <summary>Recruitments waiting for the boss (staff rows he has not decided): [0] id, [1] full name.</summary>
+        public DataTable LoadBossUnconfirmedRecuriments()
+        {
+            return _db.GetDataTable("SELECT Id, " + FullName + " FROM Agelgay WHERE Boss_Confirmation IS NULL ORDER BY Id");
+        }
+
+        /// <summary>One recruitment: the LoaAgelgayInformation columns ([3]-[5] names, [7] gender, [8] birth date, [10] employment
+        /// date, [11] service sector id, [12] salary, [24] description).</summary>
+        public DataTable LoadBossUnconfirmedRecuriments(int employeeId)
+        {
+            return LoaAgelgayInformation(employeeId);
+        }
+
+        /// <summary>Stores the boss's decision on the recruitment data["Id"] (Confirmation_Type '1' approved), his comment, name and
+        /// date (Ethiopian text). False when it was already decided.</summary>
+        public bool SendBossRecurementConfirmationData(Dictionary<string, string> data)
+        {
+            return Decide(_db, "Agelgay", "Boss_Confirmation", data["Id"], "@Boss_Confirmation", data["Confirmation_Type"], "@Boss_Comment", data["Boss_Comment"],
+                "@Boss_Confirmation_Date", data["Confirmation_Date"], "@Boss_Name", data["Boss_Name"]);
+        }
+
+        /// <summary>Recruitments the boss has decided and HR has not carried out or cancelled: [0] id, [1] full name.</summary>
+        public DataTable LoadHRUnconfirmedRecuriments()
+        {
+            return _db.GetDataTable("SELECT Id, " + FullName + " FROM Agelgay WHERE Boss_Confirmation IS NOT NULL AND HR_Confirmation IS NULL ORDER BY Id");
+        }
+
+        /// <summary>A recruitment waiting for the boss: the LoaAgelgayInformation columns.</summary>
+        public DataTable LoaBossUnConfirmedAgelgayInformation(int employeeId)
+        {
+            return LoaAgelgayInformation(employeeId);
+        }
+
+        /// <summary>A recruitment the boss has decided: the LoaAgelgayInformation columns, [25] his decision ('1' approved),
+        /// [26] his comment, [27] his date.</summary>
+        public DataTable LoaHRUnconfirmedAgelgayInformation(int employeeId)
+        {
+            return LoaAgelgayInformation(employeeId);
+        }
+
+        /// <summary>HR carries the recruitment out (HR_Confirmation '1') on the Ethiopian date. False when HR has already handled it.</summary>
+        public bool AssureRecurement(string userId, int employeeId, string hrConfirmationDate)
+        {
+            return Decide(_db, "Agelgay", "HR_Confirmation", employeeId, "@HR_Confirmation", "1", "@HR_Confirmation_Date", hrConfirmationDate,
+                "@HR_Confirmed_By", AccountOf(_db, userId));
+        }
+
+        /// <summary>HR cancels the recruitment (HR_Confirmation '0') on the Ethiopian date. False when HR has already handled it.</summary>
+        public bool CancelRecurementRequest(string userId, int employeeId, string hrConfirmationDate)
+        {
+            return Decide(_db, "Agelgay", "HR_Confirmation", employeeId, "@HR_Confirmation", "0", "@HR_Confirmation_Date", hrConfirmationDate,
+                "@HR_Confirmed_By", AccountOf(_db, userId));
+        }
+
+        /// <summary>The Users id of the account of staff member agelgayId (Session UserID), or null.</summary>
+        internal static object AccountOf(SqliteDatabase db, string agelgayId)
+        {
+            return db.ExecuteScalar("SELECT Id FROM Users WHERE Agelgay_ID = @Id ORDER BY Id LIMIT 1", SqliteDatabase.Parameters("@Id", agelgayId));
+        }
+
+        /// <summary>A decision on request id of the table: sets the "@Column" values (a *_Date value comes as Ethiopian text and is
+        /// stored as its Gregorian date) only while the state column is still empty, so a request is decided once. True = stored.</summary>
+        internal static bool Decide(SqliteDatabase db, string table, string state, object id, params object[] namesAndValues)
+        {
+            var values = SqliteDatabase.Parameters(namesAndValues.Select((v, i) => i % 2 == 1 && ((string)namesAndValues[i - 1]).EndsWith("_Date")
+                ? Gregorian((string)v) : v).ToArray());
+            var columns = values.Keys.Select(k => k.Substring(1)).ToList();
+            values["@Id"] = id;
+            return db.TryExecute(SqliteDatabase.UpdateSql(table, columns) + " AND " + state + " IS NULL", values);
+        }
     }
 }

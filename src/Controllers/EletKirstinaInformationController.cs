@@ -90,5 +90,19 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
             return _db.GetDataTable("SELECT Id, Baby_Full_Name || IFNULL(' (' || Baby_Kirstna_Sim || ')', '') FROM EletKirstina" + where + " ORDER BY Id",
                 SqliteDatabase.Parameters(parameters));
         }
+
+        /// <summary>Baptisms waiting for the boss's confirmation: [0] id, [1] as LoadKirstnaInformation.</summary>
+        public DataTable LoadKirstnaInformationFForBoss()
+        {
+            return List(" WHERE Boss_Confirmation IS NULL");
+        }
+
+        /// <summary>Stores the boss's decision on baptism id ('1' confirmed), by the account of staff member userId, on the Ethiopian
+        /// date. False when it was already decided.</summary>
+        public bool SendBossConfirmationData(int id, string userId, string confirmationType, string confirmationDate)
+        {
+            return AgelgayInformationController.Decide(_db, "EletKirstina", "Boss_Confirmation", id, "@Boss_Confirmation", confirmationType,
+                "@Boss_Confirmed_By", AgelgayInformationController.AccountOf(_db, userId), "@Boss_Confirmation_Date", confirmationDate);
+        }
     }
 }

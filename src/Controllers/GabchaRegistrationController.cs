@@ -163,5 +163,19 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
             return _db.GetDataTable("SELECT Id, Mushiraw_Full_Name || ' እና ' || Mushirit_Full_Name FROM Gabcha" + where + " ORDER BY Id",
                 SqliteDatabase.Parameters(parameters));
         }
+
+        /// <summary>Marriages waiting for the boss's confirmation: [0] id, [1] groom and bride.</summary>
+        public DataTable LoadGabchaInformationFForBoss()
+        {
+            return List(" WHERE Boss_Confirmation IS NULL");
+        }
+
+        /// <summary>Stores the boss's decision on marriage id ('1' confirmed), by the account of staff member userId, on the Ethiopian
+        /// date. False when it was already decided.</summary>
+        public bool SendBossConfirmationData(int id, string userId, string confirmationType, string confirmationDate)
+        {
+            return AgelgayInformationController.Decide(_db, "Gabcha", "Boss_Confirmation", id, "@Boss_Confirmation", confirmationType,
+                "@Boss_Confirmed_By", AgelgayInformationController.AccountOf(_db, userId), "@Boss_Confirmation_Date", confirmationDate);
+        }
     }
 }

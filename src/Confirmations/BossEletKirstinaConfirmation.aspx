@@ -1,0 +1,35 @@
+<%@ Page Title="የክርስትና ምዝገባ ማረጋገጫ" Language="C#" MasterPageFile="~/MasterPage.master" AutoEventWireup="true" CodeBehind="BossEletKirstinaConfirmation.aspx.cs" Inherits="ZENNORIA.Confirmations.BossEletKirstinaConfirmation" %>
+<%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
+<asp:Content ID="BossEletKirstinaConfirmationContent" ContentPlaceHolderID="MainContent" runat="server">
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server">
+        <ContentTemplate>
+            <asp:Panel ID="Panel1" runat="server" GroupingText="ኃላፊው ያላረጋገጧቸው የክርስትና ምዝገባዎች">
+                <asp:Label ID="lblNotification" runat="server" /><br />
+                <asp:ListBox ID="lbxEletKirstinaInformation" runat="server" Rows="8" AutoPostBack="true" OnSelectedIndexChanged="lbxUnConfirmedTransactions_SelectedIndexChanged" />
+                <table>
+                    <tr><td><asp:Label ID="lblBabyName" runat="server" Text="የሕፃኑ/ኗ ስም" /></td>
+                        <td><asp:TextBox ID="txtBabyName" runat="server" /></td></tr>
+                    <tr><td><asp:Label ID="lblBabyKirstinaSim" runat="server" Text="የክርስትና ስም" /></td>
+                        <td><asp:TextBox ID="txtBabyKirstinaSim" runat="server" /></td></tr>
+                    <tr><td><asp:Label ID="lblRequestDate" runat="server" Text="የተመዘገበበት ቀን" /></td>
+                        <td><asp:TextBox ID="txtRequestDate" runat="server" /></td></tr>
+                    <tr><td><asp:Label ID="lblHRName" runat="server" Text="መዝጋቢ" /></td>
+                        <td><asp:TextBox ID="txtHRName" runat="server" /></td></tr>
+                    <tr><td><asp:Label ID="lblBossName" runat="server" Text="የኃላፊው ስም" /></td>
+                        <td><asp:TextBox ID="txtBossName" runat="server" /></td></tr>
+                    <tr><td><asp:Label ID="lblBossConfirmationDate" runat="server" Text="የተወሰነበት ቀን" /></td>
+                        <td><asp:TextBox ID="txtBossConfirmationDate" runat="server" placeholder="ሚያዝያ 12, 2017" />
+                            <asp:Image ID="image4" runat="server" AlternateText="ቀን" /></td></tr>
+                    <tr><td>ውሳኔ</td>
+                        <td><asp:RadioButtonList ID="rbxConfirmationType" runat="server" RepeatDirection="Horizontal" AutoPostBack="true" OnSelectedIndexChanged="rbxConfirmationType_SelectedIndexChanged">
+                            <asp:ListItem Text="ተፈቅዷል" Value="1" />
+                            <asp:ListItem Text="አልተፈቀደም" Value="0" />
+                        </asp:RadioButtonList></td></tr>
+                </table>
+                <asp:Button ID="btnClear" runat="server" Text="አጽዳ" OnClick="btnClear_Click" />
+                <asp:Button ID="btnConfirm" runat="server" Text="ወስን" OnClick="btnConfirm_Click" />
+            </asp:Panel>
+            <telerik:RadNotification ID="RadNotification1" runat="server" />
+        </ContentTemplate>
+    </asp:UpdatePanel>
+</asp:Content>
