@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Xunit;
 using static ZENNORIA.Tests.StaffFamilyTests;
@@ -17,23 +18,77 @@ namespace ZENNORIA.Tests
         [Fact]
         public async Task Boss_ConfirmsOneBaptism_AndRefusesAnother()
         {
-            var ids = await BossDecides("Confirmations/BossEletKirstinaConfirmation.aspx", "lbxEletKirstinaInformation", false, () => new[] {
+            var ids = await BossDecides("Confirmations/BossEletKirstinaConfirmation.aspx", "lbxEletKirstinaInformation", false, "ወለተ ሥላሴ", () => new[] {
                 Insert("EletKirstina", "Baby_Full_Name, Baby_Kirstna_Sim", "ሩት ዳዊት", "ወለተ ሥላሴ"), Insert("EletKirstina", "Baby_Full_Name", "ኤርምያስ ዳዊት") });
-            Assert.Equal(new[] { "1", "0" }, Decisions("EletKirstina", "Boss_Confirmed_By", ids));
+            Assert.Equal(new[] { "1", "0" }, Decisions("Boss", "EletKirstina", "Boss_Confirmed_By", 1L, ids));
         }
 
         [Fact]
         public async Task Boss_ConfirmsOneMarriage_AndRefusesAnother()
         {
-            var ids = await BossDecides("Confirmations/BossGabchaConfirmation.aspx", "lbxGabchaRegistration", false, () => new[] {
+            var ids = await BossDecides("Confirmations/BossGabchaConfirmation.aspx", "lbxGabchaRegistration", false, "ሳሙኤል በቀለ እና ሄለን ታደሰ", () => new[] {
                 Insert("Gabcha", "Mushiraw_Full_Name, Mushirit_Full_Name", "ሳሙኤል በቀለ", "ሄለን ታደሰ"),
                 Insert("Gabcha", "Mushiraw_Full_Name, Mushirit_Full_Name", "ዮናስ ገብሩ", "ማርታ አበበ") });
-            Assert.Equal(new[] { "1", "0" }, Decisions("Gabcha", "Boss_Confirmed_By", ids));
+            Assert.Equal(new[] { "1", "0" }, Decisions("Boss", "Gabcha", "Boss_Confirmed_By", 1L, ids));
+        }
+
+        [Fact]
+        public async Task Boss_ApprovesOneRecruitment_AndRefusesAnotherWithAComment()
+        {
+            string zerf = Insert("AgelglotZerf", "Agelglot_Zerf_Name", "የቅዳሴ አገልግሎት");
+            var ids = await BossDecides("Confirmations/BossRecurimentConfirmation.aspx", "lbxBossUnconfirmedRecurimentList", true, "የቅዳሴ አገልግሎት", () => new[] {
+                Recruit("ገብረ ሚካኤል", zerf, null), Recruit("ወልደ ሩፋኤል", zerf, null) });
+            Assert.Equal(new[] { "1", "0" }, Decisions("Boss", "Agelgay", "Boss_Name", "ስርዓት አስተዳዳሪ", ids));
+        }
+
+        [Fact]
+        public async Task HR_CarriesOutAnApprovedRecruitment_PrintsItsLetter_AndCancelsARefusedOne()
+        {
+            string zerf = Insert("AgelglotZerf", "Agelglot_Zerf_Name", "የመዝሙር አገልግሎት");
+            string approved = Recruit("ዘካርያስ ሙሴ", zerf, "1"), refused = Recruit("ናሆም ሙሴ", zerf, "0"), waiting = Recruit("ኤልያስ ሙሴ", zerf, null);
+            await HrDecides("Confirmations/HRRecurimentConfirmation.aspx", "lbxHRUnconfirmedRecurimentList", "lbxBossUnconfirmedList", "txtAgelgayNameW",
+                approved, refused, waiting, "ኤልያስ ሙሴ", "rvRecurementLetter", "ለ ዘካርያስ ሙሴ");
+            Assert.Equal(new[] { "1", "0" }, Decisions("HR", "Agelgay", "HR_Confirmed_By", 1L, approved, refused));
+        }
+
+        /// <summary>A staff member registered for recruitment (sector zerf, salary 4000, employed on 2024-09-11) with the boss's
+        /// decision (null: waiting).</summary>
+        private static string Recruit(string name, string zerf, string boss) =>
+            Insert("Agelgay", "Agelgay_First_Name, Agelgay_Yesira_Zerf, Agelgay_Demoz, Agelgay_Yekitir_Ken, Boss_Confirmation, Boss_Name, Boss_Confirmation_Date",
+                name, zerf, 4000, "2024-09-11 00:00:00", boss, boss == null ? null : "ኃይሌ ገብሩ", boss == null ? null : "2024-12-01 00:00:00");
+
+        /// <summary>HR's page lists the approved and the refused request (not the waiting one); HR carries out the approved one and
+        /// prints its letter (the viewer shows letterText), cancels the refused one; both leave the list; the waiting one is shown
+        /// in the waiting list.</summary>
+        private static async Task HrDecides(string page, string list, string waitingList, string waitingBox, string approved, string refused,
+            string waiting, string waitingName, string viewer, string letterText)
+        {
+            var c = await Open(page);
+            await Post(c, page, ("btnConfmedTransactions", "የተወሰነባቸው"));
+            Assert.Contains(Option(approved), c.Html);
+            Assert.Contains(Option(refused), c.Html);
+            Assert.DoesNotContain(Option(waiting), c.Html);
+            await Post(c, page, (list, approved));
+            Assert.Equal("ተፈቅዷል", Value(c.Html, "txtBossConfirmationType") + Value(c.Html, "txtBossDecision"));
+            await Post(c, page, (list, approved), ("btnUnconfirnedConfirm", "ፈጽም"));
+            Assert.Equal("የዝውውር ሂደቱ በትክክል ተረጋገጦ ተፈጸሟል", Note(c.Html));
+            await Post(c, page, ("btnGenerateConfirmationLetter", "ደብዳቤ"));
+            Assert.Contains(letterText, Regex.Replace(Regex.Match(c.Html, "id=\"ctl00_MainContent_" + viewer + "\">(.*?)</div>\\s*</div>",
+                RegexOptions.Singleline).Groups[1].Value, "<[^>]+>|\\s+", " "));
+            await Post(c, page, (list, refused));
+            Assert.Contains("disabled", Regex.Match(c.Html, "<input[^>]*name=\"" + Regex.Escape(M) + "btnUnconfirnedConfirm\"[^>]*>").Value);
+            await Post(c, page, (list, refused), ("btnCancelRequest", "ሰርዝ"));
+            Assert.Equal("የዝውውር ሂደቱ ተቋርጧል", Note(c.Html));
+            Assert.DoesNotContain(Option(approved), c.Html);
+            Assert.DoesNotContain(Option(refused), c.Html);
+            await Post(c, page, ("btnWaitingTransactions", "በመጠባበቅ ላይ"));
+            await Post(c, page, (waitingList, waiting));
+            Assert.Equal(waitingName, Value(c.Html, waitingBox).Trim());
         }
 
         /// <summary>Two requests a and b (made by seed) wait on the boss page: he approves a and refuses b (a refusal needs a comment
         /// where the page has a comment box); both leave the list; a second browser still showing a can't decide it again.</summary>
-        private static async Task<string[]> BossDecides(string page, string list, bool comment, Func<string[]> seed)
+        private static async Task<string[]> BossDecides(string page, string list, bool comment, string shown, Func<string[]> seed)
         {
             var c = await Open(page);
             var stale = await Open(page);
@@ -43,6 +98,8 @@ namespace ZENNORIA.Tests
             await stale.Get(page);
             Assert.Contains(Option(a), c.Html);
             Assert.Contains(Option(b), c.Html);
+            await Post(c, page, (list, a));
+            Assert.Contains(shown, c.Html);
             await Decide(c, page, list, a, "1", "");
             Assert.Equal(Sent, Note(c.Html));
             if (comment)
@@ -67,11 +124,11 @@ namespace ZENNORIA.Tests
             await Post(c, page, (list, id), ("rbxConfirmationType", type), ("txtBossComment", comment), ("btnConfirm", "ወስን"));
         }
 
-        /// <summary>The boss decisions of rows a and b, after checking that both were stored by the admin's account (userColumn) today.</summary>
-        private static string[] Decisions(string table, string userColumn, string[] ids)
+        /// <summary>The boss's or HR's (who) decisions on rows a and b, after checking that both were stored by the admin (userColumn) today.</summary>
+        private static string[] Decisions(string who, string table, string userColumn, object user, params string[] ids)
         {
-            var rows = Rows("SELECT Boss_Confirmation, " + userColumn + ", date(Boss_Confirmation_Date) FROM " + table + " WHERE Id IN (@p0, @p1) ORDER BY Id", ids[0], ids[1]);
-            foreach (var row in rows) Assert.Equal(new object[] { 1L, Today }, row.Skip(1));
+            var rows = Rows("SELECT " + who + "_Confirmation, " + userColumn + ", date(" + who + "_Confirmation_Date) FROM " + table + " WHERE Id IN (@p0, @p1) ORDER BY Id", ids[0], ids[1]);
+            foreach (var row in rows) Assert.Equal(new[] { user, Today }, row.Skip(1));
             return rows.Select(r => (string)r[0]).ToArray();
         }
 
