@@ -320,7 +320,7 @@ namespace ZENNORIA.Confirmations
                 RadNotification1.Text = "የዝውውር ሂደቱ ተቋርጧል";
                 RadNotification1.ContentIcon = "Ok";
                 RadNotification1.Show();
-                FillBossunConfirmedAnnualLeaveConfirmationListBox();
+                FillBossConfirmedAnnualLeaveConfirmationListBox();
                 RenderBossConfirmedComponentsNon();
                 ClearComponents();
                 // After a cancel, the list and fields are reset. Hiding the button stops a second

@@ -308,15 +308,13 @@ namespace ZENNORIA.Confirmations
         protected void btnCancelRequest_Click(object sender, EventArgs e)
         {
             SpecialRepresentationsController ec = new SpecialRepresentationsController();
-            // The request ID comes from the confirmed list, but the list refreshed afterwards is
-            // the waiting list. The confirmed list and its detail fields are left as they were.
             if (ec.CancelWukilnaRequest(Convert.ToInt32(lbxHRConfirmedWukilinaList.SelectedValue), txtHRConfirmationDate.Text))
             {
                 RadNotification1.Text = "የዝውውር ሂደቱ ተቋርጧል";
                 RadNotification1.ContentIcon = "Ok";
                 RadNotification1.Show();
-                FillBossUnconfirmedWukilnaConfirmationListBox();
-                RenderBossUnConfirmedComponentsNon();
+                FillBossConfirmedWukilnaConfirmationListBox();
+                RenderBossConfirmedComponentsNon();
             }
         }
 

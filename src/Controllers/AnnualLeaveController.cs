@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using ZENNORIA.Global.DatabaseController.DataAccessLayer;
@@ -105,6 +106,71 @@ namespace ZENNORIA.AllocationControllers
             return SqliteDatabase.Parameters("@Agelgay_Id", leave["Aglegay_Id"], "@Available_Days", leave["Available_Days"],
                 "@Start_Date", AgelgayInformationController.Gregorian(leave["Start_Date"]), "@End_Date", AgelgayInformationController.Gregorian(leave["End_Date"]),
                 "@Requested_Days", requestedDays, "@Description", leave["Describtion"]);
+        }
+
+        /// <summary>Requests waiting for the boss: [0] id, [1] staff id, [2] requested days.</summary>
+        public DataTable LoadBossUnconfirmedAnnualLeaveForBoss()
+        {
+            return _db.GetDataTable("SELECT Id, Agelgay_Id, Requested_Days FROM AnnualLeave WHERE Boss_Confirmation IS NULL ORDER BY Id");
+        }
+
+        /// <summary>One request: [0] id, [1] staff id, [2] requested days, [3] start date, [4] end date, [5] description.</summary>
+        public DataTable LoadAnnualLeaveForBoss(int leaveId)
+        {
+            return _db.GetDataTable("SELECT Id, Agelgay_Id, Requested_Days, Start_Date, End_Date, Description FROM AnnualLeave WHERE Id = @Id",
+                SqliteDatabase.Parameters("@Id", leaveId));
+        }
+
+        /// <summary>Stores the boss's decision on request data["Id"] (Confirmation_Type '1' approved), his comment and date (Ethiopian
+        /// text), by data["UserID"]. False when it was already decided.</summary>
+        public bool SendBossAnnuaLeaveConfirmationData(Dictionary<string, string> data)
+        {
+            return AgelgayInformationController.Decide(_db, "AnnualLeave", "Boss_Confirmation", data["Id"], "@Boss_Confirmation", data["Confirmation_Type"],
+                "@Boss_Comment", data["Boss_Comment"], "@Boss_Confirmation_Date", data["Confirmation_Date"], "@Boss_UserID", data["UserID"]);
+        }
+
+        /// <summary>Requests the boss has decided and HR has not carried out or cancelled: [0] id, [1] staff id, [2] requested days.</summary>
+        public DataTable LoadBossConfirmedAnnualLeave()
+        {
+            return _db.GetDataTable("SELECT Id, Agelgay_Id, Requested_Days FROM AnnualLeave WHERE Boss_Confirmation IS NOT NULL AND HR_Confirmation IS NULL ORDER BY Id");
+        }
+
+        /// <summary>One decided request: [0] id, [1] staff name, [2] requested days, [3] start, [4] end, [5] description, [6] boss date,
+        /// [7] boss comment, [8] boss decision ('1' approved), [9] staff id.</summary>
+        public DataTable LoadBossConfirmedAnnualLeave(int leaveId)
+        {
+            return _db.GetDataTable("SELECT l.Id, " + Name + ", l.Requested_Days, l.Start_Date, l.End_Date, l.Description, l.Boss_Confirmation_Date, " +
+                "l.Boss_Comment, l.Boss_Confirmation, l.Agelgay_Id FROM AnnualLeave l JOIN Agelgay a ON a.Id = l.Agelgay_Id WHERE l.Id = @Id",
+                SqliteDatabase.Parameters("@Id", leaveId));
+        }
+
+        /// <summary>The staff id of request leaveId (0 when there is none).</summary>
+        public int GetAgeIdByALId(int leaveId)
+        {
+            return Convert.ToInt32(_db.ExecuteScalar("SELECT Agelgay_Id FROM AnnualLeave WHERE Id = @Id", SqliteDatabase.Parameters("@Id", leaveId)));
+        }
+
+        /// <summary>HR carries out request data["Id"] (HR_Confirmation '1') on data["HR_Confirmation_Date"] (Ethiopian text), by
+        /// data["UserID"]; the staff member agelgayId's balance counts his requests (GetAvailableDays), so nothing else changes.
+        /// False when HR has already handled it.</summary>
+        public bool AssureAnnualLeave(Dictionary<string, string> data, int agelgayId)
+        {
+            return HRDecision(data, "1");
+        }
+
+        /// <summary>HR cancels request data["Id"] (HR_Confirmation '0'), with the keys of AssureAnnualLeave. False when HR has already handled it.</summary>
+        public bool CancelAnnualLeaveRequest(Dictionary<string, string> data)
+        {
+            return HRDecision(data, "0");
+        }
+
+        private bool HRDecision(Dictionary<string, string> data, string decision)
+        {
+            string id, date;
+            data.TryGetValue("Id", out id);
+            data.TryGetValue("HR_Confirmation_Date", out date);
+            return AgelgayInformationController.Decide(_db, "AnnualLeave", "HR_Confirmation", id, "@HR_Confirmation", decision,
+                "@HR_Confirmation_Date", date, "@HR_UserID", data["UserID"]);
         }
     }
 }

@@ -89,5 +89,49 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
         {
             return "TRIM(" + alias + ".Agelgay_First_Name || ' ' || IFNULL(" + alias + ".Agelgay_Middle_Name, '') || ' ' || IFNULL(" + alias + ".Agelgay_Last_Name, ''))";
         }
+
+        /// <summary>Representations waiting for the boss: [0] id, [1] the staff member's name, [2] the represented person's.</summary>
+        public DataTable LoadBossUnconfirmedWukilnaList()
+        {
+            return List("w.Boss_Confirmation IS NULL");
+        }
+
+        /// <summary>Representations the boss has decided and HR has not carried out or cancelled: [0] id, [1] the staff member's
+        /// name, [2] the represented person's.</summary>
+        public DataTable LoadBossConfirmedWukilnaList()
+        {
+            return List("w.Boss_Confirmation IS NOT NULL AND w.HR_Confirmation IS NULL");
+        }
+
+        /// <summary>Stores the boss's decision on representation data["Id"] (Confirmation_Type '1' approved), his comment and date
+        /// (Ethiopian text), by data["UserID"]. False when it was already decided.</summary>
+        public bool SendBossWukilnaConfirmationData(Dictionary<string, string> data)
+        {
+            string id;
+            data.TryGetValue("Id", out id);
+            return AgelgayInformationController.Decide(_db, "Wukilna", "Boss_Confirmation", id, "@Boss_Confirmation", data["Confirmation_Type"],
+                "@Boss_Comment", data["Boss_Comment"], "@Boss_Confirmation_Date", data["Confirmation_Date"], "@Boss_UserID", data["UserID"]);
+        }
+
+        /// <summary>HR carries out representation id of staff member agelgayId (HR_Confirmation '1') on the Ethiopian date, by userId.
+        /// False when HR has already handled it.</summary>
+        public bool AssureWukilnaProcess(string userId, int id, string hrConfirmationDate, int agelgayId)
+        {
+            return AgelgayInformationController.Decide(_db, "Wukilna", "HR_Confirmation", id, "@HR_Confirmation", "1",
+                "@HR_Confirmation_Date", hrConfirmationDate, "@HR_UserID", userId);
+        }
+
+        /// <summary>HR cancels representation id (HR_Confirmation '0') on the Ethiopian date. False when HR has already handled it.</summary>
+        public bool CancelWukilnaRequest(int id, string hrConfirmationDate)
+        {
+            return AgelgayInformationController.Decide(_db, "Wukilna", "HR_Confirmation", id, "@HR_Confirmation", "0",
+                "@HR_Confirmation_Date", hrConfirmationDate);
+        }
+
+        private DataTable List(string where)
+        {
+            return _db.GetDataTable("SELECT w.Id, " + Name("t") + ", TRIM(IFNULL(w.First_Name, '') || ' ' || IFNULL(w.Middle_Name, '') || ' ' || " +
+                "IFNULL(w.last_Name, '')) FROM Wukilna w JOIN Agelgay t ON t.Id = w.Tewokay_Id WHERE " + where + " ORDER BY w.Id");
+        }
     }
 }

@@ -44,12 +44,74 @@ namespace ZENNORIA.Tests
         [Fact]
         public async Task HR_CarriesOutAnApprovedRecruitment_PrintsItsLetter_AndCancelsARefusedOne()
         {
-            string zerf = Insert("AgelglotZerf", "Agelglot_Zerf_Name", "የመዝሙር አገልግሎት");
-            string approved = Recruit("ዘካርያስ ሙሴ", zerf, "1"), refused = Recruit("ናሆም ሙሴ", zerf, "0"), waiting = Recruit("ኤልያስ ሙሴ", zerf, null);
-            await HrDecides("Confirmations/HRRecurimentConfirmation.aspx", "lbxHRUnconfirmedRecurimentList", "lbxBossUnconfirmedList", "txtAgelgayNameW",
-                approved, refused, waiting, "ኤልያስ ሙሴ", "rvRecurementLetter", "ለ ዘካርያስ ሙሴ");
-            Assert.Equal(new[] { "1", "0" }, Decisions("HR", "Agelgay", "HR_Confirmed_By", 1L, approved, refused));
+            var ids = await HrDecides("Confirmations/HRRecurimentConfirmation.aspx", "lbxHRUnconfirmedRecurimentList", "lbxBossUnconfirmedList", "txtAgelgayNameW",
+                "ኤልያስ ሙሴ", "rvRecurementLetter", "ለ ዘካርያስ ሙሴ", () =>
+            {
+                string zerf = Insert("AgelglotZerf", "Agelglot_Zerf_Name", "የመዝሙር አገልግሎት");
+                return new[] { Recruit("ዘካርያስ ሙሴ", zerf, "1"), Recruit("ናሆም ሙሴ", zerf, "0"), Recruit("ኤልያስ ሙሴ", zerf, null) };
+            });
+            Assert.Equal(new[] { "1", "0" }, Decisions("HR", "Agelgay", "HR_Confirmed_By", 1L, ids));
         }
+
+        [Fact]
+        public async Task Boss_ApprovesOneAnnualLeave_AndRefusesAnotherWithAComment()
+        {
+            var ids = await BossDecides("Confirmations/BossAnnualLeaveConfirmation.aspx", "lbxBossUnconfirmedAnnualLeaveList", true, "ጥር 1, 2017", () =>
+            {
+                string staff = Insert("Agelgay", "Agelgay_First_Name, Agelgay_Middle_Name", "ዕረፍት", "ጠያቂ");
+                return new[] { Leave(staff, null), Leave(staff, null) };
+            });
+            Assert.Equal(new[] { "1", "0" }, Decisions("Boss", "AnnualLeave", "Boss_UserID", 1L, ids));
+        }
+
+        [Fact]
+        public async Task HR_CarriesOutAnApprovedAnnualLeave_PrintsItsLetter_AndCancelsARefusedOne()
+        {
+            var ids = await HrDecides("Confirmations/HRAnnualLeaveConfirmation.aspx", "lbxBossConfirmedAnnualLeaveList", "lbxBossUnconfirmedAnualLeaveList",
+                "txtAgelgayNameW", "ፈቃዱ አስፈጻሚ", "rvAnnualLeaveLetter", "ለ ፈቃዱ አስፈጻሚ", () =>
+            {
+                string staff = Insert("Agelgay", "Agelgay_First_Name, Agelgay_Middle_Name", "ፈቃዱ", "አስፈጻሚ");
+                Insert("AnnualLeaveGeneration", "Agelgay_Id, Leave_Year, Days", staff, 2017, 20);
+                return new[] { Leave(staff, "1"), Leave(staff, "0"), Leave(staff, null) };
+            });
+            Assert.Equal(new[] { "1", "0" }, Decisions("HR", "AnnualLeave", "HR_UserID", 1L, ids));
+        }
+
+        [Fact]
+        public async Task Boss_ApprovesOneRepresentation_AndRefusesAnotherWithAComment()
+        {
+            string zerf = Insert("AgelglotZerf", "Agelglot_Zerf_Name", "የሰንበት ትምህርት ቤት");
+            var ids = await BossDecides("Confirmations/BossWukilinaConfirmation.aspx", "lbxBossUnconfirmedWukilnaList", true, "የሰንበት ትምህርት ቤት", () =>
+            {
+                string staff = Insert("Agelgay", "Agelgay_First_Name, Agelgay_Middle_Name", "ወካይ", "አገልጋይ");
+                return new[] { Representation(staff, zerf, null), Representation(staff, zerf, null) };
+            });
+            Assert.Equal(new[] { "1", "0" }, Decisions("Boss", "Wukilna", "Boss_UserID", 1L, ids));
+        }
+
+        [Fact]
+        public async Task HR_CarriesOutAnApprovedRepresentation_PrintsItsLetter_AndCancelsARefusedOne()
+        {
+            var ids = await HrDecides("Confirmations/HRWukilinaConfirmation.aspx", "lbxHRConfirmedWukilinaList", "lbxBossUnconfirmedAnualLeaveList",
+                "txtAgelgayNameW", "ተወካይ ሰራተኛ", "rvRepresentationLetter", "ተወካይ ሰራተኛ", () =>
+            {
+                string zerf = Insert("AgelglotZerf", "Agelglot_Zerf_Name", "የልማት ኮሚቴ");
+                string staff = Insert("Agelgay", "Agelgay_First_Name, Agelgay_Middle_Name", "ተወካይ", "ሰራተኛ");
+                return new[] { Representation(staff, zerf, "1"), Representation(staff, zerf, "0"), Representation(staff, zerf, null) };
+            });
+            Assert.Equal(new[] { new object[] { "1", 1L, Today }, new object[] { "0", DBNull.Value, Today } },
+                Rows("SELECT HR_Confirmation, HR_UserID, date(HR_Confirmation_Date) FROM Wukilna WHERE Id IN (@p0, @p1) ORDER BY Id", ids[0], ids[1]));
+        }
+
+        /// <summary>A leave request of the staff member (5 days from ጥር 1, 2017) with the boss's decision (null: waiting).</summary>
+        private static string Leave(string staff, string boss) =>
+            Insert("AnnualLeave", "Agelgay_Id, Requested_Days, Start_Date, End_Date, Description, Boss_Confirmation, Boss_Confirmation_Date",
+                staff, 5, "2025-01-09 00:00:00", "2025-01-14 00:00:00", "ዕረፍት", boss, "2025-01-02 00:00:00");
+
+        /// <summary>A representation by the staff member of ሰላም ገብሩ in sector zerf, with the boss's decision (null: waiting).</summary>
+        private static string Representation(string staff, string zerf, string boss) =>
+            Insert("Wukilna", "Tewokay_Id, Reason, First_Name, Middle_Name, Agelglot_Zerf, Start_Date, End_Date, Boss_Confirmation",
+                staff, "ሕመም", "ሰላም", "ገብሩ", zerf, "2025-09-11 00:00:00", "2025-09-30 00:00:00", boss);
 
         /// <summary>A staff member registered for recruitment (sector zerf, salary 4000, employed on 2024-09-11) with the boss's
         /// decision (null: waiting).</summary>
@@ -60,10 +122,13 @@ namespace ZENNORIA.Tests
         /// <summary>HR's page lists the approved and the refused request (not the waiting one); HR carries out the approved one and
         /// prints its letter (the viewer shows letterText), cancels the refused one; both leave the list; the waiting one is shown
         /// in the waiting list.</summary>
-        private static async Task HrDecides(string page, string list, string waitingList, string waitingBox, string approved, string refused,
-            string waiting, string waitingName, string viewer, string letterText)
+        private static async Task<string[]> HrDecides(string page, string list, string waitingList, string waitingBox, string waitingName,
+            string viewer, string letterText, Func<string[]> seed)
         {
             var c = await Open(page);
+            string[] ids = seed();
+            string approved = ids[0], refused = ids[1], waiting = ids[2];
+            await c.Get(page);
             await Post(c, page, ("btnConfmedTransactions", "የተወሰነባቸው"));
             Assert.Contains(Option(approved), c.Html);
             Assert.Contains(Option(refused), c.Html);
@@ -84,6 +149,7 @@ namespace ZENNORIA.Tests
             await Post(c, page, ("btnWaitingTransactions", "በመጠባበቅ ላይ"));
             await Post(c, page, (waitingList, waiting));
             Assert.Equal(waitingName, Value(c.Html, waitingBox).Trim());
+            return ids;
         }
 
         /// <summary>Two requests a and b (made by seed) wait on the boss page: he approves a and refuses b (a refusal needs a comment
@@ -132,7 +198,8 @@ namespace ZENNORIA.Tests
             return rows.Select(r => (string)r[0]).ToArray();
         }
 
-        private static string Option(string id) => "<option value=\"" + id + "\"";
+        /// <summary>An option of a list, selected or not (Mono writes selected="selected" before the value).</summary>
+        private static string Option(string id) => "value=\"" + id + "\">";
 
         private static Task<string> Post(WebFormsClient c, string page, params (string Id, string Value)[] fields) =>
             c.PostBack(page, fields.Select(f => (M + f.Id, f.Value)).ToArray());
