@@ -460,8 +460,8 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
         /// date (Ethiopian text). False when it was already decided.</summary>
         public bool SendBossRecurementConfirmationData(Dictionary<string, string> data)
         {
-            return Decide(_db, "Agelgay", "Boss_Confirmation", data["Id"], "@Boss_Confirmation", data["Confirmation_Type"], "@Boss_Comment", data["Boss_Comment"],
-                "@Boss_Confirmation_Date", data["Confirmation_Date"], "@Boss_Name", data["Boss_Name"]);
+            return _db.UpdateWhere("Agelgay", "Boss_Confirmation IS NULL", data["Id"], "Boss_Confirmation", data["Confirmation_Type"], "Boss_Comment",
+                data["Boss_Comment"], "Boss_Confirmation_Date", Gregorian(data["Confirmation_Date"]), "Boss_Name", data["Boss_Name"]);
         }
 
         /// <summary>Recruitments the boss has decided and HR has not carried out or cancelled: [0] id, [1] full name.</summary>
@@ -486,32 +486,21 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
         /// <summary>HR carries the recruitment out (HR_Confirmation '1') on the Ethiopian date. False when HR has already handled it.</summary>
         public bool AssureRecurement(string userId, int employeeId, string hrConfirmationDate)
         {
-            return Decide(_db, "Agelgay", "HR_Confirmation", employeeId, "@HR_Confirmation", "1", "@HR_Confirmation_Date", hrConfirmationDate,
-                "@HR_Confirmed_By", AccountOf(_db, userId));
+            return _db.UpdateWhere("Agelgay", "HR_Confirmation IS NULL", employeeId, "HR_Confirmation", "1", "HR_Confirmation_Date",
+                Gregorian(hrConfirmationDate), "HR_Confirmed_By", AccountOf(_db, userId));
         }
 
         /// <summary>HR cancels the recruitment (HR_Confirmation '0') on the Ethiopian date. False when HR has already handled it.</summary>
         public bool CancelRecurementRequest(string userId, int employeeId, string hrConfirmationDate)
         {
-            return Decide(_db, "Agelgay", "HR_Confirmation", employeeId, "@HR_Confirmation", "0", "@HR_Confirmation_Date", hrConfirmationDate,
-                "@HR_Confirmed_By", AccountOf(_db, userId));
+            return _db.UpdateWhere("Agelgay", "HR_Confirmation IS NULL", employeeId, "HR_Confirmation", "0", "HR_Confirmation_Date",
+                Gregorian(hrConfirmationDate), "HR_Confirmed_By", AccountOf(_db, userId));
         }
 
         /// <summary>The Users id of the account of staff member agelgayId (Session UserID), or null.</summary>
         internal static object AccountOf(SqliteDatabase db, string agelgayId)
         {
             return db.ExecuteScalar("SELECT Id FROM Users WHERE Agelgay_ID = @Id ORDER BY Id LIMIT 1", SqliteDatabase.Parameters("@Id", agelgayId));
-        }
-
-        /// <summary>A decision on request id of the table: sets the "@Column" values (a *_Date value comes as Ethiopian text and is
-        /// stored as its Gregorian date) only while the state column is still empty, so a request is decided once. True = stored.</summary>
-        internal static bool Decide(SqliteDatabase db, string table, string state, object id, params object[] namesAndValues)
-        {
-            var values = SqliteDatabase.Parameters(namesAndValues.Select((v, i) => i % 2 == 1 && ((string)namesAndValues[i - 1]).EndsWith("_Date")
-                ? Gregorian((string)v) : v).ToArray());
-            var columns = values.Keys.Select(k => k.Substring(1)).ToList();
-            values["@Id"] = id;
-            return db.TryExecute(SqliteDatabase.UpdateSql(table, columns) + " AND " + state + " IS NULL", values);
         }
     }
 }

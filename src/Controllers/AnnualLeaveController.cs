@@ -125,8 +125,8 @@ namespace ZENNORIA.AllocationControllers
         /// text), by data["UserID"]. False when it was already decided.</summary>
         public bool SendBossAnnuaLeaveConfirmationData(Dictionary<string, string> data)
         {
-            return AgelgayInformationController.Decide(_db, "AnnualLeave", "Boss_Confirmation", data["Id"], "@Boss_Confirmation", data["Confirmation_Type"],
-                "@Boss_Comment", data["Boss_Comment"], "@Boss_Confirmation_Date", data["Confirmation_Date"], "@Boss_UserID", data["UserID"]);
+            return _db.UpdateWhere("AnnualLeave", "Boss_Confirmation IS NULL", data["Id"], "Boss_Confirmation", data["Confirmation_Type"], "Boss_Comment",
+                data["Boss_Comment"], "Boss_Confirmation_Date", AgelgayInformationController.Gregorian(data["Confirmation_Date"]), "Boss_UserID", data["UserID"]);
         }
 
         /// <summary>Requests the boss has decided and HR has not carried out or cancelled: [0] id, [1] staff id, [2] requested days.</summary>
@@ -169,8 +169,8 @@ namespace ZENNORIA.AllocationControllers
             string id, date;
             data.TryGetValue("Id", out id);
             data.TryGetValue("HR_Confirmation_Date", out date);
-            return AgelgayInformationController.Decide(_db, "AnnualLeave", "HR_Confirmation", id, "@HR_Confirmation", decision,
-                "@HR_Confirmation_Date", date, "@HR_UserID", data["UserID"]);
+            return _db.UpdateWhere("AnnualLeave", "HR_Confirmation IS NULL", id, "HR_Confirmation", decision,
+                "HR_Confirmation_Date", AgelgayInformationController.Gregorian(date), "HR_UserID", data["UserID"]);
         }
     }
 }

@@ -101,8 +101,8 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
         /// date. False when it was already decided.</summary>
         public bool SendBossConfirmationData(int id, string userId, string confirmationType, string confirmationDate)
         {
-            return AgelgayInformationController.Decide(_db, "EletKirstina", "Boss_Confirmation", id, "@Boss_Confirmation", confirmationType,
-                "@Boss_Confirmed_By", AgelgayInformationController.AccountOf(_db, userId), "@Boss_Confirmation_Date", confirmationDate);
+            return _db.UpdateWhere("EletKirstina", "Boss_Confirmation IS NULL", id, "Boss_Confirmation", confirmationType, "Boss_Confirmed_By",
+                AgelgayInformationController.AccountOf(_db, userId), "Boss_Confirmation_Date", AgelgayInformationController.Gregorian(confirmationDate));
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Data;
 using System.Globalization;
 using System.Linq;
 using ZENNORIA.Global.DatabaseController.DataAccessLayer;
+using ZENNORIA.RegistrationControllers.HumanResourceControllers;
 using ZENNORIA.Supporting_Tools;
 
 namespace ZENNORIA.Global.DatabaseController
@@ -63,6 +64,25 @@ namespace ZENNORIA.Global.DatabaseController
         {
             return SqliteDatabase.Parameters(_columns.SelectMany(c => new object[] { "@" + c, c == DateColumn && !string.IsNullOrEmpty(data[c])
                 ? (object)DateTime.ParseExact(new DateConverter().ConvertToGregorian(data[c]), "M/d/yyyy", CultureInfo.InvariantCulture) : data[c] }).ToArray());
+        }
+
+        /// <summary>Sets columns of row id only while the condition holds (e.g. "Boss_Confirmation IS NULL": a request is decided
+        /// once); columnsAndValues are column/value pairs. True = the row changed.</summary>
+        protected bool UpdateWhere(string condition, object id, params object[] columnsAndValues)
+        {
+            return Db.UpdateWhere(_table, condition, id, columnsAndValues);
+        }
+
+        /// <summary>A decision of the stage ("Boss", "Finance") from a confirmation page's keys Id, Confirmation_Type ('1' yes),
+        /// {stage}_Comment, Confirmation_Date (Ethiopian text) and UserID, on a row the stage has not decided yet and that meets the
+        /// condition. True = decided now.</summary>
+        protected bool Decision(string stage, string condition, Dictionary<string, string> data)
+        {
+            string date;
+            data.TryGetValue("Confirmation_Date", out date);
+            return data.ContainsKey("Id") && UpdateWhere(stage + "_Confirmation IS NULL AND " + condition, data["Id"], stage + "_Confirmation",
+                data["Confirmation_Type"], stage + "_Comment", data[stage + "_Comment"], stage + "_Confirmation_Date", AgelgayInformationController.Gregorian(date),
+                stage + "_UserID", data["UserID"]);
         }
     }
 }

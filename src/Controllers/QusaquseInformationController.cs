@@ -57,5 +57,11 @@ namespace ZENNORIA.RegistrationControllers.AssetControllers
         {
             return Db.TryExecute("UPDATE Quse SET Quantity = @Quantity WHERE Id = @Id", SqliteDatabase.Parameters("@Quantity", quantity, "@Id", quseId));
         }
+
+        /// <summary>Adds the returned quantity to the stock of item quseId. True = changed.</summary>
+        public bool SetReturnedQuseQuantity(int quseId, int returnedQuantity)
+        {
+            return Db.TryExecute("UPDATE Quse SET Quantity = Quantity + @Quantity WHERE Id = @Id", SqliteDatabase.Parameters("@Quantity", returnedQuantity, "@Id", quseId));
+        }
     }
 }

@@ -109,23 +109,23 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
         {
             string id;
             data.TryGetValue("Id", out id);
-            return AgelgayInformationController.Decide(_db, "Wukilna", "Boss_Confirmation", id, "@Boss_Confirmation", data["Confirmation_Type"],
-                "@Boss_Comment", data["Boss_Comment"], "@Boss_Confirmation_Date", data["Confirmation_Date"], "@Boss_UserID", data["UserID"]);
+            return _db.UpdateWhere("Wukilna", "Boss_Confirmation IS NULL", id, "Boss_Confirmation", data["Confirmation_Type"], "Boss_Comment",
+                data["Boss_Comment"], "Boss_Confirmation_Date", AgelgayInformationController.Gregorian(data["Confirmation_Date"]), "Boss_UserID", data["UserID"]);
         }
 
         /// <summary>HR carries out representation id of staff member agelgayId (HR_Confirmation '1') on the Ethiopian date, by userId.
         /// False when HR has already handled it.</summary>
         public bool AssureWukilnaProcess(string userId, int id, string hrConfirmationDate, int agelgayId)
         {
-            return AgelgayInformationController.Decide(_db, "Wukilna", "HR_Confirmation", id, "@HR_Confirmation", "1",
-                "@HR_Confirmation_Date", hrConfirmationDate, "@HR_UserID", userId);
+            return _db.UpdateWhere("Wukilna", "HR_Confirmation IS NULL", id, "HR_Confirmation", "1",
+                "HR_Confirmation_Date", AgelgayInformationController.Gregorian(hrConfirmationDate), "HR_UserID", userId);
         }
 
         /// <summary>HR cancels representation id (HR_Confirmation '0') on the Ethiopian date. False when HR has already handled it.</summary>
         public bool CancelWukilnaRequest(int id, string hrConfirmationDate)
         {
-            return AgelgayInformationController.Decide(_db, "Wukilna", "HR_Confirmation", id, "@HR_Confirmation", "0",
-                "@HR_Confirmation_Date", hrConfirmationDate);
+            return _db.UpdateWhere("Wukilna", "HR_Confirmation IS NULL", id, "HR_Confirmation", "0",
+                "HR_Confirmation_Date", AgelgayInformationController.Gregorian(hrConfirmationDate));
         }
 
         private DataTable List(string where)

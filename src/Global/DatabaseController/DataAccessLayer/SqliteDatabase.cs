@@ -151,6 +151,15 @@ namespace ZENNORIA.Global.DatabaseController.DataAccessLayer
             return "UPDATE " + table + " SET " + string.Join(", ", columns.Select(c => c + " = @" + c)) + " WHERE Id = @Id";
         }
 
+        /// <summary>Sets columns of row id of the table only while the condition holds (e.g. "Boss_Confirmation IS NULL": a request is
+        /// decided once); columnsAndValues are column/value pairs. True = the row changed.</summary>
+        public bool UpdateWhere(string table, string condition, object id, params object[] columnsAndValues)
+        {
+            var values = Parameters(columnsAndValues.Select((v, i) => i % 2 == 0 ? "@" + v : v).ToArray());
+            values["@Id"] = id;
+            return TryExecute(UpdateSql(table, columnsAndValues.Where((c, i) => i % 2 == 0).Cast<string>()) + " AND " + condition, values);
+        }
+
         /// <summary>Parameters from name/value pairs: Parameters("@Id", 1, "@Name", "x"); an empty string is stored as NULL.</summary>
         public static Dictionary<string, object> Parameters(params object[] namesAndValues)
         {
