@@ -35,9 +35,11 @@ namespace ZENNORIA.Tests
         [Fact]
         public async Task Boss_ApprovesOneRecruitment_AndRefusesAnotherWithAComment()
         {
-            string zerf = Insert("AgelglotZerf", "Agelglot_Zerf_Name", "የቅዳሴ አገልግሎት");
-            var ids = await BossDecides("Confirmations/BossRecurimentConfirmation.aspx", "lbxBossUnconfirmedRecurimentList", true, "የቅዳሴ አገልግሎት", () => new[] {
-                Recruit("ገብረ ሚካኤል", zerf, null), Recruit("ወልደ ሩፋኤል", zerf, null) });
+            var ids = await BossDecides("Confirmations/BossRecurimentConfirmation.aspx", "lbxBossUnconfirmedRecurimentList", true, "የቅዳሴ አገልግሎት", () =>
+            {
+                string zerf = Insert("AgelglotZerf", "Agelglot_Zerf_Name", "የቅዳሴ አገልግሎት");
+                return new[] { Recruit("ገብረ ሚካኤል", zerf, null), Recruit("ወልደ ሩፋኤል", zerf, null) };
+            });
             Assert.Equal(new[] { "1", "0" }, Decisions("Boss", "Agelgay", "Boss_Name", "ስርዓት አስተዳዳሪ", ids));
         }
 
@@ -80,9 +82,9 @@ namespace ZENNORIA.Tests
         [Fact]
         public async Task Boss_ApprovesOneRepresentation_AndRefusesAnotherWithAComment()
         {
-            string zerf = Insert("AgelglotZerf", "Agelglot_Zerf_Name", "የሰንበት ትምህርት ቤት");
             var ids = await BossDecides("Confirmations/BossWukilinaConfirmation.aspx", "lbxBossUnconfirmedWukilnaList", true, "የሰንበት ትምህርት ቤት", () =>
             {
+                string zerf = Insert("AgelglotZerf", "Agelglot_Zerf_Name", "የሰንበት ትምህርት ቤት");
                 string staff = Insert("Agelgay", "Agelgay_First_Name, Agelgay_Middle_Name", "ወካይ", "አገልጋይ");
                 return new[] { Representation(staff, zerf, null), Representation(staff, zerf, null) };
             });
