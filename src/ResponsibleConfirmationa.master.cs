@@ -14,7 +14,6 @@ using ZENNORIA.RegistrationControllers.AssetControllers;
 using ZENNORIAEntity;
 using System.Drawing;
 using ZENNORIA.FinancialControllers;
-using ZENNORIAEntity.Other;
 using Telerik.Web.UI;
 
 namespace ZENNORIA

@@ -616,3 +616,6 @@ CREATE TABLE WukilnaAbnetTemhrt (
 -- the staff member's activeness status (AllEmployeeInformation's codes: 1 at work, 2 on annual leave, 3 suspended,
 -- 4 dismissed, 5 retired, 6 dead, 7 representing); NULL until a case sets it.
 ALTER TABLE Agelgay ADD COLUMN Agelgay_Activiness_Status INTEGER;
+
+-- boss and HR confirmations (Confirmations/): the first administrator's own staff row is no recruitment waiting for them.
+UPDATE Agelgay SET Boss_Confirmation = '1', HR_Confirmation = '1' WHERE Id = 1;

@@ -455,5 +455,65 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
             _db.ExecuteNonQuery("UPDATE Agelgay SET Agelgay_Yesira_Zerf = @Zerf, Agelgay_Demoz = @Salary WHERE Id = @Id",
                 SqliteDatabase.Parameters("@Zerf", siraZerfId, "@Salary", newSalary, "@Id", agelgayId));
         }
+
+        /// <summary>Recruitments waiting for the boss (staff rows he has not decided): [0] id, [1] full name.</summary>
+        public DataTable LoadBossUnconfirmedRecuriments()
+        {
+            return _db.GetDataTable("SELECT Id, " + FullName + " FROM Agelgay WHERE Boss_Confirmation IS NULL ORDER BY Id");
+        }
+
+        /// <summary>One recruitment: the LoaAgelgayInformation columns ([3]-[5] names, [7] gender, [8] birth date, [10] employment
+        /// date, [11] service sector id, [12] salary, [24] description).</summary>
+        public DataTable LoadBossUnconfirmedRecuriments(int employeeId)
+        {
+            return LoaAgelgayInformation(employeeId);
+        }
+
+        /// <summary>Stores the boss's decision on the recruitment data["Id"] (Confirmation_Type '1' approved), his comment, name and
+        /// date (Ethiopian text). False when it was already decided.</summary>
+        public bool SendBossRecurementConfirmationData(Dictionary<string, string> data)
+        {
+            return _db.UpdateWhere("Agelgay", "Boss_Confirmation IS NULL", data["Id"], "Boss_Confirmation", data["Confirmation_Type"], "Boss_Comment",
+                data["Boss_Comment"], "Boss_Confirmation_Date", Gregorian(data["Confirmation_Date"]), "Boss_Name", data["Boss_Name"]);
+        }
+
+        /// <summary>Recruitments the boss has decided and HR has not carried out or cancelled: [0] id, [1] full name.</summary>
+        public DataTable LoadHRUnconfirmedRecuriments()
+        {
+            return _db.GetDataTable("SELECT Id, " + FullName + " FROM Agelgay WHERE Boss_Confirmation IS NOT NULL AND HR_Confirmation IS NULL ORDER BY Id");
+        }
+
+        /// <summary>A recruitment waiting for the boss: the LoaAgelgayInformation columns.</summary>
+        public DataTable LoaBossUnConfirmedAgelgayInformation(int employeeId)
+        {
+            return LoaAgelgayInformation(employeeId);
+        }
+
+        /// <summary>A recruitment the boss has decided: the LoaAgelgayInformation columns, [25] his decision ('1' approved),
+        /// [26] his comment, [27] his date.</summary>
+        public DataTable LoaHRUnconfirmedAgelgayInformation(int employeeId)
+        {
+            return LoaAgelgayInformation(employeeId);
+        }
+
+        /// <summary>HR carries the recruitment out (HR_Confirmation '1') on the Ethiopian date. False when HR has already handled it.</summary>
+        public bool AssureRecurement(string userId, int employeeId, string hrConfirmationDate)
+        {
+            return _db.UpdateWhere("Agelgay", "HR_Confirmation IS NULL", employeeId, "HR_Confirmation", "1", "HR_Confirmation_Date",
+                Gregorian(hrConfirmationDate), "HR_Confirmed_By", AccountOf(_db, userId));
+        }
+
+        /// <summary>HR cancels the recruitment (HR_Confirmation '0') on the Ethiopian date. False when HR has already handled it.</summary>
+        public bool CancelRecurementRequest(string userId, int employeeId, string hrConfirmationDate)
+        {
+            return _db.UpdateWhere("Agelgay", "HR_Confirmation IS NULL", employeeId, "HR_Confirmation", "0", "HR_Confirmation_Date",
+                Gregorian(hrConfirmationDate), "HR_Confirmed_By", AccountOf(_db, userId));
+        }
+
+        /// <summary>The Users id of the account of staff member agelgayId (Session UserID), or null.</summary>
+        internal static object AccountOf(SqliteDatabase db, string agelgayId)
+        {
+            return db.ExecuteScalar("SELECT Id FROM Users WHERE Agelgay_ID = @Id ORDER BY Id LIMIT 1", SqliteDatabase.Parameters("@Id", agelgayId));
+        }
     }
 }

@@ -199,6 +199,18 @@ namespace ZENNORIA.Report
                 "AND (@Zerf = 0 OR " + sector + " = @Zerf) ORDER BY " + date + ", x.Id", start, end, departementId);
         }
 
+        /// <summary>A staff member for his recruitment letter: [0] spiritual title, [1] secular title, [2] name, [3] employment date,
+        /// [4] salary, [5] service sector, [6] staff id of the boss whose name the recruitment's decision holds, [7] staff id of the HR user
+        /// who carried it out.</summary>
+        public DataTable LoadEmployeInformationForLetter(int employeeId)
+        {
+            return _db.GetDataTable("SELECT mm.Maereg_Name, am.Maereg_Name, " + Name("a.Agelgay_") + ", a.Agelgay_Yekitir_Ken, a.Agelgay_Demoz, " +
+                "z.Agelglot_Zerf_Name, (SELECT b.Id FROM Agelgay b WHERE " + Name("b.Agelgay_") + " = a.Boss_Name LIMIT 1), " +
+                "(SELECT u.Agelgay_ID FROM Users u WHERE u.Id = a.HR_Confirmed_By) FROM Agelgay a LEFT JOIN Maereg mm ON mm.Id = a.Agelgay_Menfesawi_Maereg " +
+                "LEFT JOIN Maereg am ON am.Id = a.Agelgay_Alemawi_Maereg LEFT JOIN AgelglotZerf z ON z.Id = a.Agelgay_Yesira_Zerf WHERE a.Id = @Id",
+                SqliteDatabase.Parameters("@Id", employeeId));
+        }
+
         private DataTable Select(string sql, DateTime start, DateTime end, int departementId)
         {
             return _db.GetDataTable(sql, SqliteDatabase.Parameters("@Start", start.ToString("yyyy-MM-dd"), "@End", end.ToString("yyyy-MM-dd"),

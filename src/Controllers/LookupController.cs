@@ -70,9 +70,7 @@ namespace ZENNORIA.Global.DatabaseController
         /// once); columnsAndValues are column/value pairs. True = the row changed.</summary>
         protected bool UpdateWhere(string condition, object id, params object[] columnsAndValues)
         {
-            var values = SqliteDatabase.Parameters(columnsAndValues.Select((v, i) => i % 2 == 0 ? "@" + v : v).ToArray());
-            values["@Id"] = id;
-            return Db.TryExecute(SqliteDatabase.UpdateSql(_table, columnsAndValues.Where((c, i) => i % 2 == 0).Cast<string>()) + " AND " + condition, values);
+            return Db.UpdateWhere(_table, condition, id, columnsAndValues);
         }
 
         /// <summary>A decision of the stage ("Boss", "Finance") from a confirmation page's keys Id, Confirmation_Type ('1' yes),
