@@ -35,7 +35,8 @@ namespace ZENNORIA.Report
             return LoadHouseAllocationList(0, start, end);
         }
 
-        /// <summary>The same for houses of one type (House_Type); 0 all.</summary>
+        /// <summary>The same for houses of one type (House_Type); 0 all. The report reads "1" as office, as House_Type has it; the
+        /// allocation page's own Medib_Ayinet is 1 residence, 2 office (OfficeHomeAllocations loads type 1 houses for 2).</summary>
         public DataTable LoadHouseAllocationList(int typeId, DateTime start, DateTime end)
         {
             return _db.GetDataTable("SELECT " + string.Format(HouseListReportsController.StaffName, "x.Agelgay_Id") + ", h.House_Type, x.House_Code, h.Location, x.Allocation_Date " +

@@ -4,7 +4,7 @@ using ZENNORIA.Global.DatabaseController.DataAccessLayer;
 
 namespace ZENNORIA.RegistrationControllers.AssetControllers
 {
-    /// <summary>Houses (table House): House_Type 1 office, 2 residence, 3 for rent; the unique name is the house's code.</summary>
+    /// <summary>Houses (table House): House_Type 1 office, 2 residence, 4 for rent (as Reports/AssetListReport reads it); the unique name is the house's code.</summary>
     public class HouseController : AssetRecordController
     {
         public HouseController() : base("House", new[] { "Registration_Date" }, "House_Type", "House_Unique_Name", "House_Area", "House_Status",
@@ -36,16 +36,16 @@ namespace ZENNORIA.RegistrationControllers.AssetControllers
 
         public bool UpdateHouseData(Dictionary<string, string> data) { return Change(data); }
 
-        /// <summary>Houses for rent (type 3): [0] id, [1] "name|code" (both the unique name).</summary>
+        /// <summary>Houses for rent (type 4): [0] id, [1] "name|code" (both the unique name).</summary>
         public DataTable LoadRentHouseInformationToImprove()
         {
-            return Db.GetDataTable("SELECT Id, House_Unique_Name || '|' || House_Unique_Name FROM House WHERE House_Type = 3 ORDER BY Id");
+            return Db.GetDataTable("SELECT Id, House_Unique_Name || '|' || House_Unique_Name FROM House WHERE House_Type = 4 ORDER BY Id");
         }
 
         /// <summary>Houses for rent with no rent-out (transaction type 3) still open: [0] id, [1] "name|code".</summary>
         public DataTable LoadUnRentedHouseInformation()
         {
-            return Db.GetDataTable("SELECT Id, House_Unique_Name || '|' || House_Unique_Name FROM House h WHERE House_Type = 3 AND NOT EXISTS " +
+            return Db.GetDataTable("SELECT Id, House_Unique_Name || '|' || House_Unique_Name FROM House h WHERE House_Type = 4 AND NOT EXISTS " +
                 "(SELECT 1 FROM AssetTransaction t WHERE t.Transaction_Type = 3 AND t.Quse_Type = 1 AND t.Quse_Code = h.House_Unique_Name " +
                 "AND IFNULL(t.Boss_Confirmation, 1) = 1 AND t.Returned_Date IS NULL) ORDER BY Id");
         }

@@ -8,18 +8,16 @@ namespace ZENNORIA.Report
 {
     /// <summary>
     /// The house lists (ReportCode HouseListReports and the rent lists of AssetReortCodes) over table House: House_Type 1
-    /// office, 2 residence, 3 for rent. A house for rent is rented while a rent-out of it (AssetTransaction type 3 of item
-    /// type 1 with the house's code) that the boss has not refused is not returned. Ranges are inclusive, by day.
+    /// office, 2 residence, 4 for rent; House_Status "0" new, "1" medium, else old. A house for rent is rented while a
+    /// rent-out of it (AssetTransaction type 3 of item type 1 with the house's code) that the boss has not refused is not
+    /// returned. Ranges are inclusive, by day.
     /// </summary>
     public class HouseListReportsController
     {
         private readonly SqliteDatabase _db = new SqliteDatabase();
 
-        // The reports read quality "0" new, "1" medium, else old; the house page stores 1 good, 2 needs repair, 3 ruined.
-        private const string Quality = "CASE h.House_Status WHEN '1' THEN '0' ELSE h.House_Status END";
-
-        private const string Houses = "SELECT CASE h.House_Type WHEN 1 THEN 'ቢሮ' WHEN 2 THEN 'መኖሪያ ቤት' ELSE 'ኪራይ ቤት' END, h.House_Unique_Name, " +
-            Quality + ", h.House_Area, h.Location, " + StaffName + ", h.Registration_Date FROM House h WHERE date(h.Registration_Date) BETWEEN @Start AND @End";
+        private const string Houses = "SELECT CASE h.House_Type WHEN 1 THEN 'ቢሮ' WHEN 2 THEN 'መኖሪያ ቤት' ELSE 'ኪራይ ቤት' END, h.House_Unique_Name, h.House_Status, " +
+            "h.House_Area, h.Location, " + StaffName + ", h.Registration_Date FROM House h WHERE date(h.Registration_Date) BETWEEN @Start AND @End";
 
         private const string RentOpen = "t.Transaction_Type = 3 AND t.Quse_Type = 1 AND IFNULL(t.Boss_Confirmation, 1) = 1 AND t.Returned_Date IS NULL";
 
@@ -55,8 +53,8 @@ namespace ZENNORIA.Report
         /// <summary>Houses for rent registered in the range: [0] code, [1] area, [2] condition, [3] daily rent, [4] monthly rent, [5] location, [6] registration date, [7] "1" rented, else "0".</summary>
         public DataTable LoadAllRentTypeHouseInformationListReport(DateTime start, DateTime end)
         {
-            return _db.GetDataTable("SELECT h.House_Unique_Name, h.House_Area, " + Quality + ", " + Prices + ", h.Location, h.Registration_Date, " +
-                "CASE WHEN h.House_Unique_Name IN (" + Rent + ") THEN '1' ELSE '0' END FROM House h WHERE h.House_Type = 3 " +
+            return _db.GetDataTable("SELECT h.House_Unique_Name, h.House_Area, h.House_Status, " + Prices + ", h.Location, h.Registration_Date, " +
+                "CASE WHEN h.House_Unique_Name IN (" + Rent + ") THEN '1' ELSE '0' END FROM House h WHERE h.House_Type = 4 " +
                 "AND date(h.Registration_Date) BETWEEN @Start AND @End ORDER BY h.Id", Range(start, end));
         }
 
@@ -65,15 +63,15 @@ namespace ZENNORIA.Report
         {
             return _db.GetDataTable("SELECT h.House_Unique_Name, h.House_Area, " + Prices + ", t.Full_Name, t.Phone_Data, " +
                 string.Format(StaffName, "t.Recievier_Storekeeper_Name") + ", " + string.Format(StaffName, "t.Boss_UserID") + ", t.Start_Date " +
-                "FROM AssetTransaction t JOIN House h ON h.House_Unique_Name = t.Quse_Code AND h.House_Type = 3 " +
+                "FROM AssetTransaction t JOIN House h ON h.House_Unique_Name = t.Quse_Code AND h.House_Type = 4 " +
                 "WHERE " + RentOpen + " AND date(t.Start_Date) BETWEEN @Start AND @End ORDER BY t.Id", Range(start, end));
         }
 
         /// <summary>Houses for rent registered in the range and not rented now: [0] code, [1] area, [2] condition, [3] daily rent, [4] monthly rent, [5] location, [6] registration date.</summary>
         public DataTable LoadUnRentedHouseInformationListReport(DateTime start, DateTime end)
         {
-            return _db.GetDataTable("SELECT h.House_Unique_Name, h.House_Area, " + Quality + ", " + Prices + ", h.Location, h.Registration_Date " +
-                "FROM House h WHERE h.House_Type = 3 AND h.House_Unique_Name NOT IN (" + Rent + ") " +
+            return _db.GetDataTable("SELECT h.House_Unique_Name, h.House_Area, h.House_Status, " + Prices + ", h.Location, h.Registration_Date " +
+                "FROM House h WHERE h.House_Type = 4 AND h.House_Unique_Name NOT IN (" + Rent + ") " +
                 "AND date(h.Registration_Date) BETWEEN @Start AND @End ORDER BY h.Id", Range(start, end));
         }
     }

@@ -35,10 +35,10 @@ namespace ZENNORIA.Tests
         public async Task HouseLists_ByType_AndTheHousesForRent_AllRentedOrNot()
         {
             string keeper = Staff("ቤት ጠባቂ");
-            Insert("House", "House_Type, House_Unique_Name, House_Status, House_Area, Location, Store_Keeper_Name, Registration_Date", 1, "ቢ-50", "1", "40", "ፒያሳ", keeper, "1950-02-01");
+            Insert("House", "House_Type, House_Unique_Name, House_Status, House_Area, Location, Store_Keeper_Name, Registration_Date", 1, "ቢ-50", "0", "40", "ፒያሳ", keeper, "1950-02-01");
             Insert("House", "House_Type, House_Unique_Name, Registration_Date", 2, "መ-50", "1950-03-01");
-            string rented = Insert("House", "House_Type, House_Unique_Name, House_Status, Registration_Date", 3, "ኪ-50", "2", "1950-04-01");
-            Insert("House", "House_Type, House_Unique_Name, Registration_Date", 3, "ኪ-51", "1950-05-01");
+            string rented = Insert("House", "House_Type, House_Unique_Name, House_Status, Registration_Date", 4, "ኪ-50", "2", "1950-04-01");
+            Insert("House", "House_Type, House_Unique_Name, Registration_Date", 4, "ኪ-51", "1950-05-01");
             Insert("House", "House_Type, House_Unique_Name, Registration_Date", 1, "ቢ-51", "1951-01-09");
             Insert("AssetPrice", "Asset_Type_Name, House_Id, Renting_Price_Per_Day, Renting_Price_Per_Month, Asset_Code", 1, rented, 100, 2500, "ኪ-50");
             Insert("AssetTransaction", "Transaction_Type, Quse_Type, Quse_Code, Full_Name, Phone_Data, Start_Date, Boss_Confirmation, Boss_UserID, Recievier_Storekeeper_Name",
@@ -100,7 +100,7 @@ namespace ZENNORIA.Tests
             string keeper = Staff("ይዞታ ጠባቂ"), region = Insert("Region", "Region_Name", "ክልል 50");
             Insert("Yizota", "Yizota_Type, Yizota_Areae, Yizota_Region, Yizota_Kebele, Yizota_Owing_Date, Yizota_Description, Store_Keeper_Name, Registration_Date",
                 "1", "2 ሄክታር", region, "03", "1940-01-01", "ከጥንት", keeper, "1950-06-06");
-            Insert("Yizota", "Yizota_Type, Registration_Date", "የእርሻ ቦታ", "1952-06-06");
+            Insert("Yizota", "Yizota_Type, Registration_Date", "3", "1952-06-06");
             const string page = "Reports/AssetReports/YizotaBotawichListReport.aspx";
             var c = await Open(page);
             Assert.Equal(new[] { "ቤተ ክርስትያኑ ያረፈበት", "2 ሄክታር", "03 ክልል 50", Eth("1940-01-01"), "ከጥንት", "ይዞታ ጠባቂ", Eth("1950-06-06") }, Listed(await Report(c, page)).Single());
@@ -158,8 +158,8 @@ namespace ZENNORIA.Tests
         {
             Insert("House", "House_Type, House_Unique_Name, Location, Registration_Date", 1, "ቢሮ-50", "ቅጽር ግቢ", "1949-01-01");
             Insert("House", "House_Type, House_Unique_Name, Registration_Date", 2, "ማረፊያ-50", "1949-01-01");
-            foreach (var (name, house, day) in new[] { ("ቢሮ ያለው", "ቢሮ-50", "1950-02-02"), ("ቤት ያለው", "ማረፊያ-50", "1950-03-03"), ("ቀድሞ ያለው", "ቢሮ-50", "1949-03-03") })
-                Insert("HouseAllocation", "Medib_Ayinet, Agelgay_Id, House_Code, Allocation_Date", "2", Staff(name), house, day);
+            foreach (var (name, kind, house, day) in new[] { ("ቢሮ ያለው", "2", "ቢሮ-50", "1950-02-02"), ("ቤት ያለው", "1", "ማረፊያ-50", "1950-03-03"), ("ቀድሞ ያለው", "2", "ቢሮ-50", "1949-03-03") })
+                Insert("HouseAllocation", "Medib_Ayinet, Agelgay_Id, House_Code, Allocation_Date", kind, Staff(name), house, day);
             const string page = "Reports/HouseAllocationListReport.aspx";
             var c = await Open(page);
             Assert.Equal(new[] { "ቢሮ ያለው", "ቤት ያለው" }, Listed(await Report(c, page, ("cbxMedibType", "0"))).Select(r => r[0]));

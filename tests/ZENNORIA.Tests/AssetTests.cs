@@ -52,14 +52,14 @@ namespace ZENNORIA.Tests
             const string page = Folder + "HouseIformation.aspx";
             var c = await Upload.Open(page);
             string today = Value(c.Html, "txtRegistrationDate");
-            await Do(c, page, ("cbxHouseType", "3"), ("txtUniqueNumber", "ቤ-101"), ("cbxHouseStatus", "1"), ("txtHouseArea", "120"), ("txtLocation", "ፒያሳ"), ("btnSave", "መዝግብ"));
+            await Do(c, page, ("cbxHouseType", "4"), ("txtUniqueNumber", "ቤ-101"), ("cbxHouseStatus", "1"), ("txtHouseArea", "120"), ("txtLocation", "ፒያሳ"), ("btnSave", "መዝግብ"));
             Assert.Equal(Saved, Note(c.Html));
             await Do(c, page, ("cbxHouseType", "1"), ("txtUniqueNumber", "ቤ-102"), ("txtRegistrationDate", "ጥር 10, 2016"), ("btnSave", "መዝግብ"));
             Assert.Equal(Saved, Note(c.Html));
-            await Do(c, page, ("cbxHouseType", "3"), ("txtUniqueNumber", "ቤ-101"), ("btnSave", "መዝግብ"));
+            await Do(c, page, ("cbxHouseType", "4"), ("txtUniqueNumber", "ቤ-101"), ("btnSave", "መዝግብ"));
             Assert.Equal("ይህ መለያ ቁጥሩ በዚህ ቤት ዓይት በሌላ ስለተያዘ መመዝገብ አያቻልም", Note(c.Html));
-            var row = Rows("SELECT Id, House_Area, Location, date(Registration_Date) FROM House WHERE House_Unique_Name = @p0", "ቤ-101").Single();
-            Assert.Equal(new object[] { "120", "ፒያሳ", DateTime.UtcNow.ToString("yyyy-MM-dd") }, row.Skip(1));
+            var row = Rows("SELECT Id, House_Area, Location, date(Registration_Date), CAST(House_Type AS TEXT), House_Status FROM House WHERE House_Unique_Name = @p0", "ቤ-101").Single();
+            Assert.Equal(new object[] { "120", "ፒያሳ", DateTime.UtcNow.ToString("yyyy-MM-dd"), "4", "1" }, row.Skip(1));
             Assert.Equal("2024-01-19", Db.Scalar("SELECT date(Registration_Date) FROM House WHERE House_Unique_Name = @p0", "ቤ-102"));
 
             string id = row[0].ToString();
@@ -67,7 +67,7 @@ namespace ZENNORIA.Tests
             Assert.Equal("ፒያሳ", Value(c.Html, "txtLocation"));
             Assert.Equal("ስርዓት አስተዳዳሪ", Value(c.Html, "txtStoreKeeperName"));
             Assert.Equal(today, Value(c.Html, "txtRegistrationDate"));
-            await Do(c, page, ("cbxHouseType", "3"), ("txtUniqueNumber", "ቤ-101"), ("txtHouseArea", "150"), ("lbxHouseInformation", id), ("btnUpdate", "አሻሽል"));
+            await Do(c, page, ("cbxHouseType", "4"), ("txtUniqueNumber", "ቤ-101"), ("txtHouseArea", "150"), ("lbxHouseInformation", id), ("btnUpdate", "አሻሽል"));
             Assert.Equal(Updated, Note(c.Html));
             Assert.Equal("150", Db.Scalar("SELECT House_Area FROM House WHERE Id = @p0", id));
         }
@@ -82,20 +82,20 @@ namespace ZENNORIA.Tests
             await c.Get(page);
             await Do(c, page, ("__EVENTTARGET", M + "cbxRegion"), ("cbxRegion", region));
             Assert.Contains("<option value=\"" + zone + "\">መተከል</option>", c.Html);
-            await Do(c, page, ("cbxYizotaType", "የእርሻ ቦታ"), ("txtArea", "2 ሄክታር"), ("cbxCountry", "1"), ("cbxRegion", region), ("cbxZone", zone),
+            await Do(c, page, ("cbxYizotaType", "3"), ("txtArea", "2 ሄክታር"), ("cbxCountry", "1"), ("cbxRegion", region), ("cbxZone", zone),
                 ("txtKebele", "03"), ("txtOwningDate", "መስከረም 1, 2000"), ("btnSave", "መዝግብ"));
             Assert.Equal(Saved, Note(c.Html));
-            await Do(c, page, ("cbxYizotaType", "የመቃብር ቦታ"), ("txtArea", "ግማሽ ሄክታር"), ("txtOwningDate", "መስከረም 1, 2030"), ("btnSave", "መዝግብ"));
+            await Do(c, page, ("cbxYizotaType", "2"), ("txtArea", "ግማሽ ሄክታር"), ("txtOwningDate", "መስከረም 1, 2030"), ("btnSave", "መዝግብ"));
             Assert.Equal("ያስገቡት ቀን ከዕውነት የራቀ ነው", Note(c.Html));
-            var row = Rows("SELECT Id, CAST(Yizota_Region AS TEXT), CAST(Yizota_Zone AS TEXT), date(Yizota_Owing_Date), date(Registration_Date) " +
+            var row = Rows("SELECT Id, CAST(Yizota_Region AS TEXT), CAST(Yizota_Zone AS TEXT), date(Yizota_Owing_Date), date(Registration_Date), Yizota_Type " +
                 "FROM Yizota WHERE Yizota_Areae = @p0", "2 ሄክታር").Single();
-            Assert.Equal(new object[] { region, zone, "2007-09-12", DateTime.UtcNow.ToString("yyyy-MM-dd") }, row.Skip(1));
+            Assert.Equal(new object[] { region, zone, "2007-09-12", DateTime.UtcNow.ToString("yyyy-MM-dd"), "3" }, row.Skip(1));
             Assert.Empty(Rows("SELECT Id FROM Yizota WHERE Yizota_Areae = @p0", "ግማሽ ሄክታር"));
 
             string id = row[0].ToString();
             await Do(c, page, ("__EVENTTARGET", M + "lbxYizotaInformation"), ("lbxYizotaInformation", id));
             Assert.Equal("መስከረም 1, 2000", Value(c.Html, "txtOwningDate"));
-            await Do(c, page, ("cbxYizotaType", "የእርሻ ቦታ"), ("txtArea", "3 ሄክታር"), ("txtOwningDate", "መስከረም 1, 2000"), ("lbxYizotaInformation", id), ("btnUpdate", "አሻሽል"));
+            await Do(c, page, ("cbxYizotaType", "3"), ("txtArea", "3 ሄክታር"), ("txtOwningDate", "መስከረም 1, 2000"), ("lbxYizotaInformation", id), ("btnUpdate", "አሻሽል"));
             Assert.Equal(Updated, Note(c.Html));
             Assert.Equal("3 ሄክታር", Db.Scalar("SELECT Yizota_Areae FROM Yizota WHERE Id = @p0", id));
         }
@@ -107,7 +107,7 @@ namespace ZENNORIA.Tests
             var c = await Upload.Open(page);
             string tent = Insert("QuseTypeName", "Quse_Type_Name", "ድንኳን");
             string item = Insert("Quse", "Quse_Type, Name, Quse_Unique_Number, Quantity", tent, "ትልቅ ድንኳን", "DN-01", "2");
-            string house = Insert("House", "House_Type, House_Unique_Name", "3", "ቤ-201");
+            string house = Insert("House", "House_Type, House_Unique_Name", "4", "ቤ-201");
             await c.Get(page);
             await Do(c, page, ("btnConfmedTransactions", "x"));
             await Do(c, page, ("__EVENTTARGET", M + "cbxAssetType"), ("cbxAssetType", tent));
@@ -171,7 +171,7 @@ namespace ZENNORIA.Tests
             var c = await Upload.Open(page);
             string pot = Insert("QuseTypeName", "Quse_Type_Name", "ድስት");
             string item = Insert("Quse", "Quse_Type, Name, Quse_Unique_Number, Quantity", pot, "ትልቅ ድስት", "DS-01", "5");
-            string house = Insert("House", "House_Type, House_Unique_Name", "3", "ቤ-301");
+            string house = Insert("House", "House_Type, House_Unique_Name", "4", "ቤ-301");
             Insert("AssetPrice", "Asset_Type_Name, Quse_Id, Saling_Price, Asset_Name, Asset_Code", pot, item, "800", "ትልቅ ድስት", "DS-01");
             Insert("AssetPrice", "Asset_Type_Name, House_Id, Renting_Price_Per_Month, Asset_Name, Asset_Code", "1", house, "3000", "ቤ-301", "ቤ-301");
             await c.Get(page);

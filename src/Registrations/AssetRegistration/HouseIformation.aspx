@@ -10,7 +10,7 @@
                                 <Items>
                                     <telerik:RadComboBoxItem Text="ቢሮ" Value="1" />
                                     <telerik:RadComboBoxItem Text="መኖሪያ ቤት" Value="2" />
-                                    <telerik:RadComboBoxItem Text="ኪራይ ቤት" Value="3" />
+                                    <telerik:RadComboBoxItem Text="ኪራይ ቤት" Value="4" />
                                 </Items>
                             </telerik:RadComboBox></td></tr>
                     <tr><td><asp:Label ID="Label39" runat="server" Text="መለያ ቁጥር" /></td>
@@ -18,9 +18,9 @@
                     <tr><td><asp:Label ID="Label40" runat="server" Text="የቤቱ ሁኔታ" /></td>
                         <td><telerik:RadComboBox ID="cbxHouseStatus" runat="server">
                                 <Items>
-                                    <telerik:RadComboBoxItem Text="ጥሩ" Value="1" />
-                                    <telerik:RadComboBoxItem Text="እድሳት የሚያስፈልገው" Value="2" />
-                                    <telerik:RadComboBoxItem Text="የፈረሰ" Value="3" />
+                                    <telerik:RadComboBoxItem Text="አዲስ" Value="0" />
+                                    <telerik:RadComboBoxItem Text="መካከለኛ" Value="1" />
+                                    <telerik:RadComboBoxItem Text="አሮጌና መታደስ ያለበት" Value="2" />
                                 </Items>
                             </telerik:RadComboBox></td></tr>
                     <tr><td><asp:Label ID="Label41" runat="server" Text="ስፋት" /></td>

@@ -8,10 +8,11 @@
                     <tr><td><asp:Label ID="Label38" runat="server" Text="የይዞታ ዓይነት" /></td>
                         <td><telerik:RadComboBox ID="cbxYizotaType" runat="server">
                                 <Items>
-                                    <telerik:RadComboBoxItem Text="የቤተ ክርስቲያን ቦታ" Value="የቤተ ክርስቲያን ቦታ" />
-                                    <telerik:RadComboBoxItem Text="የእርሻ ቦታ" Value="የእርሻ ቦታ" />
-                                    <telerik:RadComboBoxItem Text="የመቃብር ቦታ" Value="የመቃብር ቦታ" />
-                                    <telerik:RadComboBoxItem Text="የንግድ ቦታ" Value="የንግድ ቦታ" />
+                                    <telerik:RadComboBoxItem Text="ቤተ ክርስትያኑ ያረፈበት" Value="1" />
+                                    <telerik:RadComboBoxItem Text="ባህረ ጥምቀት" Value="2" />
+                                    <telerik:RadComboBoxItem Text="ጸበል ቦታ" Value="3" />
+                                    <telerik:RadComboBoxItem Text="መስቀል ደመራ" Value="4" />
+                                    <telerik:RadComboBoxItem Text="ሌሎች ይዞታዎች" Value="5" />
                                 </Items>
                             </telerik:RadComboBox></td></tr>
                     <tr><td><asp:Label ID="Label39" runat="server" Text="ስፋት" /></td>
