@@ -1,4 +1,4 @@
-<%@ Page Title="የዓመት ፈቃድ ማረጋገጫ" Language="C#" MasterPageFile="~/MasterPage.master" AutoEventWireup="true" CodeBehind="BossAnnualLeaveConfirmation.aspx.cs" Inherits="ZENNORIA.Confirmations.BossAnnualLeaveConfirmation" %>
+<%@ Page Title="የዓመት ፈቃድ ማረጋገጫ" Language="C#" MasterPageFile="~/ResponsibleConfirmationa.master" AutoEventWireup="true" CodeBehind="BossAnnualLeaveConfirmation.aspx.cs" Inherits="ZENNORIA.Confirmations.BossAnnualLeaveConfirmation" %>
 <%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
 <asp:Content ID="BossAnnualLeaveConfirmationContent" ContentPlaceHolderID="MainContent" runat="server">
     <asp:UpdatePanel ID="UpdatePanel1" runat="server">

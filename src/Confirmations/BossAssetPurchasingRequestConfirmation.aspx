@@ -1,4 +1,4 @@
-<%@ Page Title="የግዢ ጥያቄ ማረጋገጫ" Language="C#" MasterPageFile="~/MasterPage.master" AutoEventWireup="true" CodeBehind="BossAssetPurchasingRequestConfirmation.aspx.cs" Inherits="ZENNORIA.Confirmations.BossAssetPurchasingRequestConfirmation" %>
+<%@ Page Title="የግዢ ጥያቄ ማረጋገጫ" Language="C#" MasterPageFile="~/ResponsibleConfirmationa.master" AutoEventWireup="true" CodeBehind="BossAssetPurchasingRequestConfirmation.aspx.cs" Inherits="ZENNORIA.Confirmations.BossAssetPurchasingRequestConfirmation" %>
 <%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
 <asp:Content ID="BossAssetPurchasingRequestConfirmationContent" ContentPlaceHolderID="MainContent" runat="server">
     <asp:UpdatePanel ID="UpdatePanel1" runat="server">

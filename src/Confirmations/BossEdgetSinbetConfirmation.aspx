@@ -1,4 +1,4 @@
-<%@ Page Title="የስንብት፣ እገዳ፣ ጡረታና ሞት ማረጋገጫ" Language="C#" MasterPageFile="~/MasterPage.master" AutoEventWireup="true" CodeBehind="BossEdgetSinbetConfirmation.aspx.cs" Inherits="ZENNORIA.Confirmations.BossEdgetSinbetConfirmation" %>
+<%@ Page Title="የስንብት፣ እገዳ፣ ጡረታና ሞት ማረጋገጫ" Language="C#" MasterPageFile="~/ResponsibleConfirmationa.master" AutoEventWireup="true" CodeBehind="BossEdgetSinbetConfirmation.aspx.cs" Inherits="ZENNORIA.Confirmations.BossEdgetSinbetConfirmation" %>
 <%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
 <asp:Content ID="BossEdgetSinbetConfirmationContent" ContentPlaceHolderID="MainContent" runat="server">
     <asp:UpdatePanel ID="UpdatePanel1" runat="server">

@@ -1,4 +1,4 @@
-<%@ Page Title="የክርስትና ምዝገባ ማረጋገጫ" Language="C#" MasterPageFile="~/MasterPage.master" AutoEventWireup="true" CodeBehind="BossEletKirstinaConfirmation.aspx.cs" Inherits="ZENNORIA.Confirmations.BossEletKirstinaConfirmation" %>
+<%@ Page Title="የክርስትና ምዝገባ ማረጋገጫ" Language="C#" MasterPageFile="~/ResponsibleConfirmationa.master" AutoEventWireup="true" CodeBehind="BossEletKirstinaConfirmation.aspx.cs" Inherits="ZENNORIA.Confirmations.BossEletKirstinaConfirmation" %>
 <%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
 <asp:Content ID="BossEletKirstinaConfirmationContent" ContentPlaceHolderID="MainContent" runat="server">
     <asp:UpdatePanel ID="UpdatePanel1" runat="server">

@@ -1,4 +1,4 @@
-<%@ Page Title="የጋብቻ ምዝገባ ማረጋገጫ" Language="C#" MasterPageFile="~/MasterPage.master" AutoEventWireup="true" CodeBehind="BossGabchaConfirmation.aspx.cs" Inherits="ZENNORIA.Confirmations.BossGabchaConfirmation" %>
+<%@ Page Title="የጋብቻ ምዝገባ ማረጋገጫ" Language="C#" MasterPageFile="~/ResponsibleConfirmationa.master" AutoEventWireup="true" CodeBehind="BossGabchaConfirmation.aspx.cs" Inherits="ZENNORIA.Confirmations.BossGabchaConfirmation" %>
 <%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
 <asp:Content ID="BossGabchaConfirmationContent" ContentPlaceHolderID="MainContent" runat="server">
     <asp:UpdatePanel ID="UpdatePanel1" runat="server">

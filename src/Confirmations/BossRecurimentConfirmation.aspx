@@ -1,4 +1,4 @@
-<%@ Page Title="የቅጥር ማረጋገጫ" Language="C#" MasterPageFile="~/MasterPage.master" AutoEventWireup="true" CodeBehind="BossRecurimentConfirmation.aspx.cs" Inherits="ZENNORIA.Confirmations.BossRecurimentConfirmation" %>
+<%@ Page Title="የቅጥር ማረጋገጫ" Language="C#" MasterPageFile="~/ResponsibleConfirmationa.master" AutoEventWireup="true" CodeBehind="BossRecurimentConfirmation.aspx.cs" Inherits="ZENNORIA.Confirmations.BossRecurimentConfirmation" %>
 <%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
 <asp:Content ID="BossRecurimentConfirmationContent" ContentPlaceHolderID="MainContent" runat="server">
     <asp:UpdatePanel ID="UpdatePanel1" runat="server">

@@ -1,4 +1,4 @@
-<%@ Page Title="ወጪ ማረጋገጫ" Language="C#" MasterPageFile="~/MasterPage.master" AutoEventWireup="true" CodeBehind="BossWithdrawalConfirmation.aspx.cs" Inherits="ZENNORIA.Confirmations.BossWithdrawalConfirmation" %>
+<%@ Page Title="ወጪ ማረጋገጫ" Language="C#" MasterPageFile="~/ResponsibleConfirmationa.master" AutoEventWireup="true" CodeBehind="BossWithdrawalConfirmation.aspx.cs" Inherits="ZENNORIA.Confirmations.BossWithdrawalConfirmation" %>
 <%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
 <asp:Content ID="BossWithdrawalConfirmationContent" ContentPlaceHolderID="MainContent" runat="server">
     <asp:UpdatePanel ID="UpdatePanel1" runat="server">

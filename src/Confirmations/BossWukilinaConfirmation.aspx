@@ -1,4 +1,4 @@
-<%@ Page Title="የውክልና ማረጋገጫ" Language="C#" MasterPageFile="~/MasterPage.master" AutoEventWireup="true" CodeBehind="BossWukilinaConfirmation.aspx.cs" Inherits="ZENNORIA.Confirmations.BossWukilinaConfirmation" %>
+<%@ Page Title="የውክልና ማረጋገጫ" Language="C#" MasterPageFile="~/ResponsibleConfirmationa.master" AutoEventWireup="true" CodeBehind="BossWukilinaConfirmation.aspx.cs" Inherits="ZENNORIA.Confirmations.BossWukilinaConfirmation" %>
 <%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
 <asp:Content ID="BossWukilinaConfirmationContent" ContentPlaceHolderID="MainContent" runat="server">
     <asp:UpdatePanel ID="UpdatePanel1" runat="server">

@@ -1,4 +1,4 @@
-<%@ Page Title="የእድገትና ዝውውር ማረጋገጫ" Language="C#" MasterPageFile="~/MasterPage.master" AutoEventWireup="true" CodeBehind="EdgetZiwuwur.aspx.cs" Inherits="ZENNORIA.Confirmations.EdgetZiwuwur" %>
+<%@ Page Title="የእድገትና ዝውውር ማረጋገጫ" Language="C#" MasterPageFile="~/ResponsibleConfirmationa.master" AutoEventWireup="true" CodeBehind="EdgetZiwuwur.aspx.cs" Inherits="ZENNORIA.Confirmations.EdgetZiwuwur" %>
 <%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
 <asp:Content ID="EdgetZiwuwurContent" ContentPlaceHolderID="MainContent" runat="server">
     <asp:UpdatePanel ID="UpdatePanel1" runat="server">

@@ -1,4 +1,4 @@
-<%@ Page Title="የንብረት እንቅስቃሴ ማረጋገጫ" Language="C#" MasterPageFile="~/MasterPage.master" AutoEventWireup="true" CodeBehind="assetTransactions.aspx.cs" Inherits="ZENNORIA.Confirmations.AssetTransactions" %>
+<%@ Page Title="የንብረት እንቅስቃሴ ማረጋገጫ" Language="C#" MasterPageFile="~/ResponsibleConfirmationa.master" AutoEventWireup="true" CodeBehind="assetTransactions.aspx.cs" Inherits="ZENNORIA.Confirmations.AssetTransactions" %>
 <%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
 <asp:Content ID="AssetTransactionsContent" ContentPlaceHolderID="MainContent" runat="server">
     <asp:UpdatePanel ID="UpdatePanel1" runat="server">

@@ -196,15 +196,15 @@ namespace ZENNORIA.Tests
                 kind, type, type == "1" ? code : "የእንጨት ወንበር", code, type == "1" ? (object)DBNull.Value : "2", "2024-01-14", "2024-01-19", customer, "2024-01-10", boss);
 
         private static Task<string> Pick(WebFormsClient c, string url, string list, string id) =>
-            Press(c, url, null, (list, id), ("__EVENTTARGET", M + list));
+            Press(c, url, null, (list, id), ("__EVENTTARGET", Prefix(url) + list));
 
         /// <summary>Posts the page's text boxes as a browser does, with the given fields and the button if any.</summary>
         private static Task<string> Press(WebFormsClient c, string url, string button, params (string Id, string Value)[] fields)
         {
             var form = Regex.Matches(c.Html, "<input[^>]*type=\"text\"[^>]*>").Cast<Match>().Select(m => m.Value).ToDictionary(
                 i => Regex.Match(i, "name=\"([^\"]+)\"").Groups[1].Value, i => WebUtility.HtmlDecode(Regex.Match(i, "value=\"([^\"]*)\"").Groups[1].Value));
-            foreach (var f in fields) form[f.Id.StartsWith("__") ? f.Id : M + f.Id] = f.Value;
-            if (button != null) form[M + button] = "x";
+            foreach (var f in fields) form[f.Id.StartsWith("__") ? f.Id : Prefix(url) + f.Id] = f.Value;
+            if (button != null) form[Prefix(url) + button] = "x";
             return c.PostBack(url, form.Select(f => (f.Key, f.Value)).ToArray());
         }
 

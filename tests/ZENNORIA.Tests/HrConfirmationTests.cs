@@ -204,6 +204,6 @@ namespace ZENNORIA.Tests
         private static string Option(string id) => "value=\"" + id + "\">";
 
         private static Task<string> Post(WebFormsClient c, string page, params (string Id, string Value)[] fields) =>
-            c.PostBack(page, fields.Select(f => (M + f.Id, f.Value)).ToArray());
+            c.PostBack(page, fields.Select(f => (Prefix(page) + f.Id, f.Value)).ToArray());
     }
 }

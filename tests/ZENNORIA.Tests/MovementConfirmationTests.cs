@@ -20,27 +20,27 @@ namespace ZENNORIA.Tests
             string[] ids = { Request("ዳዊት", from, to, null), Request("ሰላም", from, to, null) };
             await c.Get(Dir + "EdgetZiwuwur.aspx");
             Assert.Contains("<option value=\"" + ids[1] + "\">ሰላም ተስፋዬ (ልማት ክፍል)</option>", c.Html);
-            var pick = (M + "lbxBossEdgetZiwuwuwrList", ids[0]);
-            await c.PostBack(Dir + "EdgetZiwuwur.aspx", ("__EVENTTARGET", M + "lbxBossEdgetZiwuwuwrList"), pick);
+            var pick = (B + "lbxBossEdgetZiwuwuwrList", ids[0]);
+            await c.PostBack(Dir + "EdgetZiwuwur.aspx", ("__EVENTTARGET", B + "lbxBossEdgetZiwuwuwrList"), pick);
             Assert.Equal("ሰንበት ትምህርት ቤት", Value(c.Html, "txtCurrentSiraZerf"));
             Assert.Equal("መስከረም 1, 2017", Value(c.Html, "txtStartingDate"));
             var other = await Open(Dir + "EdgetZiwuwur.aspx");   // a second boss with the same request open
-            await other.PostBack(Dir + "EdgetZiwuwur.aspx", ("__EVENTTARGET", M + "lbxBossEdgetZiwuwuwrList"), pick);
-            await c.PostBack(Dir + "EdgetZiwuwur.aspx", pick, (M + "rbxConfirmationType", "1"), (M + "btnConfirm", "አረጋግጥ"));
+            await other.PostBack(Dir + "EdgetZiwuwur.aspx", ("__EVENTTARGET", B + "lbxBossEdgetZiwuwuwrList"), pick);
+            await c.PostBack(Dir + "EdgetZiwuwur.aspx", pick, (B + "rbxConfirmationType", "1"), (B + "btnConfirm", "አረጋግጥ"));
             Assert.Equal("መልእክቱ በትክክል ተልኳል", Note(c.Html));
 
-            pick = (M + "lbxBossEdgetZiwuwuwrList", ids[1]);
-            await c.PostBack(Dir + "EdgetZiwuwur.aspx", ("__EVENTTARGET", M + "lbxBossEdgetZiwuwuwrList"), pick);
-            await c.PostBack(Dir + "EdgetZiwuwur.aspx", pick, (M + "rbxConfirmationType", "0"), (M + "btnConfirm", "አረጋግጥ"));
+            pick = (B + "lbxBossEdgetZiwuwuwrList", ids[1]);
+            await c.PostBack(Dir + "EdgetZiwuwur.aspx", ("__EVENTTARGET", B + "lbxBossEdgetZiwuwuwrList"), pick);
+            await c.PostBack(Dir + "EdgetZiwuwur.aspx", pick, (B + "rbxConfirmationType", "0"), (B + "btnConfirm", "አረጋግጥ"));
             Assert.Equal("እባክዎትን ለለመፈቀዱ መልክት ያስቀምጡ", Note(c.Html));
-            await c.PostBack(Dir + "EdgetZiwuwur.aspx", pick, (M + "rbxConfirmationType", "0"), (M + "txtBossComment", "በጀት የለም"), (M + "btnConfirm", "አረጋግጥ"));
+            await c.PostBack(Dir + "EdgetZiwuwur.aspx", pick, (B + "rbxConfirmationType", "0"), (B + "txtBossComment", "በጀት የለም"), (B + "btnConfirm", "አረጋግጥ"));
             Assert.Equal("መልእክቱ በትክክል ተልኳል", Note(c.Html));
             foreach (string id in ids) Assert.DoesNotContain("<option value=\"" + id + "\">", c.Html);
             var expected = new[] { new object[] { "1", "", 1L }, new object[] { "0", "በጀት የለም", 1L } };
             Assert.Equal(expected, ids.Select(id => Decision("EdgetZiwuwur", id)));
 
-            await other.PostBack(Dir + "EdgetZiwuwur.aspx", (M + "lbxBossEdgetZiwuwuwrList", ids[0]), (M + "rbxConfirmationType", "0"),
-                (M + "txtBossComment", "ተሳስቻለሁ"), (M + "btnConfirm", "አረጋግጥ"));
+            await other.PostBack(Dir + "EdgetZiwuwur.aspx", (B + "lbxBossEdgetZiwuwuwrList", ids[0]), (B + "rbxConfirmationType", "0"),
+                (B + "txtBossComment", "ተሳስቻለሁ"), (B + "btnConfirm", "አረጋግጥ"));
             Assert.Equal("ይቅርታ አልተላከም", Note(other.Html));
             Assert.Equal(expected[0], Decision("EdgetZiwuwur", ids[0]));
         }
@@ -53,21 +53,21 @@ namespace ZENNORIA.Tests
             string[] ids = { Case("ታገደ", "3", null, null), Case("ተሰናበተ", "4", null, null) };
             await c.Get(Dir + "BossEdgetSinbetConfirmation.aspx");
             Assert.Contains("<option value=\"" + ids[1] + "\">ተሰናበተ ገብሬ</option>", c.Html);
-            var pick = (M + "lbxBossUnconfirmedAnnualLeaveList", ids[0]);
-            await c.PostBack(Dir + "BossEdgetSinbetConfirmation.aspx", ("__EVENTTARGET", M + "lbxBossUnconfirmedAnnualLeaveList"), pick);
+            var pick = (B + "lbxBossUnconfirmedAnnualLeaveList", ids[0]);
+            await c.PostBack(Dir + "BossEdgetSinbetConfirmation.aspx", ("__EVENTTARGET", B + "lbxBossUnconfirmedAnnualLeaveList"), pick);
             Assert.Equal("እገዳ(ለተወሰነ ጊዜ)", Value(c.Html, "txtType"));
             Assert.Equal("ጥቅምት 1, 2017", Value(c.Html, "txtReturningDate"));
             Assert.Equal("ስርዓት አስተዳዳሪ", Value(c.Html, "txtBossName"));
-            await c.PostBack(Dir + "BossEdgetSinbetConfirmation.aspx", pick, (M + "btnSend", "አረጋግጥ"));
+            await c.PostBack(Dir + "BossEdgetSinbetConfirmation.aspx", pick, (B + "btnSend", "አረጋግጥ"));
             Assert.Equal("እባክዎትን የፈቃድ ማረጋገጫወን ይምረጡ", Note(c.Html));
-            await c.PostBack(Dir + "BossEdgetSinbetConfirmation.aspx", pick, (M + "rbxConfirmationType", "1"), (M + "btnSend", "አረጋግጥ"));
+            await c.PostBack(Dir + "BossEdgetSinbetConfirmation.aspx", pick, (B + "rbxConfirmationType", "1"), (B + "btnSend", "አረጋግጥ"));
             Assert.Equal("መልእክቱ በትክክል ተልኳል", Note(c.Html));
 
-            pick = (M + "lbxBossUnconfirmedAnnualLeaveList", ids[1]);
-            await c.PostBack(Dir + "BossEdgetSinbetConfirmation.aspx", ("__EVENTTARGET", M + "lbxBossUnconfirmedAnnualLeaveList"), pick);
+            pick = (B + "lbxBossUnconfirmedAnnualLeaveList", ids[1]);
+            await c.PostBack(Dir + "BossEdgetSinbetConfirmation.aspx", ("__EVENTTARGET", B + "lbxBossUnconfirmedAnnualLeaveList"), pick);
             Assert.Equal("ስንብት", Value(c.Html, "txtType"));
-            await c.PostBack(Dir + "BossEdgetSinbetConfirmation.aspx", pick, (M + "rbxConfirmationType", "0"), (M + "txtBossCOmment", "ይጣራ"),
-                (M + "btnSend", "አረጋግጥ"));
+            await c.PostBack(Dir + "BossEdgetSinbetConfirmation.aspx", pick, (B + "rbxConfirmationType", "0"), (B + "txtBossCOmment", "ይጣራ"),
+                (B + "btnSend", "አረጋግጥ"));
             Assert.Equal("መልእክቱ በትክክል ተልኳል", Note(c.Html));
             Assert.DoesNotContain("<option ", c.Html);
             Assert.Equal(new[] { new object[] { "1", "", 1L }, new object[] { "0", "ይጣራ", 1L } }, ids.Select(id => Decision("Sinbet_Egeda_Mot_Tureta", id)));

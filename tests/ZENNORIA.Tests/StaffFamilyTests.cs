@@ -15,6 +15,10 @@ namespace ZENNORIA.Tests
     public class StaffFamilyTests
     {
         internal const string M = "ctl00$MainContent$";
+        /// <summary>The field-name prefix of the boss's pages, which sit in the message master (ResponsibleConfirmationa.master)
+        /// inside MasterPage.master; Prefix(page) gives a page's.</summary>
+        internal const string B = "ctl00$ctl00$MainContent$MainContent$";
+        internal static string Prefix(string page) => Regex.IsMatch(page, "/Boss|Confirmations/EdgetZiwuwur|assetTransactions|ForBoss") ? B : M;
         private const string FamilyPage = "Registrations/HumanResourceRegistration/AgelgayFamilyInformation.aspx";
         private const string ReferencePage = "Registrations/HumanResourceRegistration/AgelgayReferenceInformation.aspx";
         private const string EmployeePage = "Registrations/Employee.aspx";
@@ -223,7 +227,7 @@ namespace ZENNORIA.Tests
             Regex.Match(html, "class=\"RadNotification[^\"]*\" style=\"display:block;\">\\s*(.*?)\\s*</div>", RegexOptions.Singleline).Groups[1].Value;
 
         internal static string Value(string html, string id) =>
-            WebUtility.HtmlDecode(Regex.Match(html, "value=\"([^\"]*)\"[^>]* name=\"" + Regex.Escape(M + id) + "\"").Groups[1].Value);
+            WebUtility.HtmlDecode(Regex.Match(html, "value=\"([^\"]*)\"[^>]* name=\"ctl00\\$(ctl00\\$MainContent\\$)?MainContent\\$" + Regex.Escape(id) + "\"").Groups[1].Value);
 
         internal static string Insert(string table, string columns, params object[] values) => Db.Insert(table, columns, values);
 

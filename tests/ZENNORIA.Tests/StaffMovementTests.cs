@@ -140,14 +140,14 @@ namespace ZENNORIA.Tests
                 await c.Get(Dir + page);
                 Assert.Contains("<option value=\"" + id + "\">የታገደ " + page.Length + "</option>", c.Html);
                 Assert.DoesNotContain("<option value=\"" + running + "\">", c.Html);
-                var pick = (M + "lbxTemporarlySuspentiomMembersList", id);
-                await c.PostBack(Dir + page, ("__EVENTTARGET", M + "lbxTemporarlySuspentiomMembersList"), pick);
+                var pick = (Prefix(page) + "lbxTemporarlySuspentiomMembersList", id);
+                await c.PostBack(Dir + page, ("__EVENTTARGET", Prefix(page) + "lbxTemporarlySuspentiomMembersList"), pick);
                 Assert.Equal("0911000" + page.Length, Value(c.Html, "txtPhoneNumber"));
                 Assert.Equal("መስከረም 1, 2017", Value(c.Html, "txtLeavingDateW"));
-                await c.PostBack(Dir + page, pick, (M + "btnUnconfirnedConfirm", "እገዳውን አንሳ"));
+                await c.PostBack(Dir + page, pick, (Prefix(page) + "btnUnconfirnedConfirm", "እገዳውን አንሳ"));
                 Assert.Equal("እገዳው ተነስቷል", Note(c.Html));
                 Assert.Equal(new object[] { "1", 1L }, Rows("SELECT Returned, Returned_By FROM Sinbet_Egeda_Mot_Tureta WHERE Id = @p0", id).Single());
-                await c.PostBack(Dir + page, pick, (M + "btnUnconfirnedConfirm", "እገዳውን አንሳ"));
+                await c.PostBack(Dir + page, pick, (Prefix(page) + "btnUnconfirnedConfirm", "እገዳውን አንሳ"));
                 Assert.Equal("ይቅርታ እገዳውን ማንሳት አልተቻለም!", Note(c.Html));
             }
         }

@@ -1,4 +1,4 @@
-<%@ Page Title="የእገዳ ጊዜ ያለቀባቸው" Language="C#" MasterPageFile="~/MasterPage.master" AutoEventWireup="true" CodeBehind="Egeda_ReturnForBoss.aspx.cs" Inherits="ZENNORIA.Registrations.HumanResourceRegistration.Egeda_ReturnForBoss" %>
+<%@ Page Title="የእገዳ ጊዜ ያለቀባቸው" Language="C#" MasterPageFile="~/ResponsibleConfirmationa.master" AutoEventWireup="true" CodeBehind="Egeda_ReturnForBoss.aspx.cs" Inherits="ZENNORIA.Registrations.HumanResourceRegistration.Egeda_ReturnForBoss" %>
 <%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
 <asp:Content ID="Egeda_ReturnForBossContent" ContentPlaceHolderID="MainContent" runat="server">
     <asp:UpdatePanel ID="UpdatePanel1" runat="server">
