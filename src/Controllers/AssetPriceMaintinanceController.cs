@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using ZENNORIA.Global.DatabaseController.DataAccessLayer;
+using ZENNORIA.RegistrationControllers.HumanResourceControllers;
 
 namespace ZENNORIA.RegistrationControllers.AssetControllers
 {
@@ -61,9 +62,9 @@ namespace ZENNORIA.RegistrationControllers.AssetControllers
         {
             string[] revised = { "Renting_Price_Per_Day", "Renting_Price_Per_Month", "Renting_Price_Per_Year", "Saling_Price", "Price_Estimation_Date",
                 "UserID", "Description", "Asset_Code" };
-            Dictionary<string, string> row = Gregorian(data);
             return Db.TryExecute("UPDATE AssetPrice SET " + string.Join(", ", revised.Take(7).Select(c => c + " = @" + c)) + " WHERE Asset_Code = @Asset_Code",
-                SqliteDatabase.Parameters(revised.SelectMany(c => new object[] { "@" + c, row[c] }).ToArray()));
+                SqliteDatabase.Parameters(revised.SelectMany(c => new object[] { "@" + c,
+                    DateColumns.Contains(c) ? AgelgayInformationController.Gregorian(data[c]) : data[c] }).ToArray()));
         }
 
         /// <summary>The current price of the asset with this code: [0] sale price, [1] daily, [2] monthly, [3] annual rent,

@@ -1,8 +1,5 @@
-using System;
 using System.Collections.Generic;
-using System.Globalization;
 using ZENNORIA.Global.DatabaseController;
-using ZENNORIA.Supporting_Tools;
 
 namespace ZENNORIA.RegistrationControllers.AssetControllers
 {
@@ -10,34 +7,21 @@ namespace ZENNORIA.RegistrationControllers.AssetControllers
     /// come as Ethiopian text ("መስከረም 1, 2017") and are stored as Gregorian dates.</summary>
     public abstract class AssetRecordController : LookupController
     {
-        private readonly string[] _dates;
-
         protected AssetRecordController(string table, string[] dates, params string[] columns) : base(table, columns)
         {
-            _dates = dates;
+            DateColumns = dates;
         }
 
         /// <summary>Adds the row. True = saved.</summary>
-        protected bool Save(Dictionary<string, string> data) { return Insert(Gregorian(data)); }
+        protected bool Save(Dictionary<string, string> data) { return Insert(data); }
 
         /// <summary>Changes the row data["Id"]. True = updated.</summary>
-        protected bool Change(Dictionary<string, string> data) { return Update(Gregorian(data)); }
+        protected bool Change(Dictionary<string, string> data) { return Update(data); }
 
         /// <summary>SQL for the full name of the staff member (Agelgay row) under the alias.</summary>
         protected static string Name(string alias)
         {
             return "TRIM(" + alias + ".Agelgay_First_Name || ' ' || IFNULL(" + alias + ".Agelgay_Middle_Name, '') || ' ' || IFNULL(" + alias + ".Agelgay_Last_Name, ''))";
-        }
-
-        /// <summary>A copy of data with its date columns as Gregorian "yyyy-MM-dd".</summary>
-        protected Dictionary<string, string> Gregorian(Dictionary<string, string> data)
-        {
-            var copy = new Dictionary<string, string>(data);
-            foreach (string date in _dates)
-                if (!string.IsNullOrEmpty(copy[date]))
-                    copy[date] = DateTime.ParseExact(new DateConverter().ConvertToGregorian(copy[date]), "M/d/yyyy", CultureInfo.InvariantCulture)
-                        .ToString("yyyy-MM-dd");
-            return copy;
         }
     }
 }

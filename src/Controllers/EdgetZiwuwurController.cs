@@ -123,19 +123,16 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
         /// <summary>Sets the boss's decision on row data["Id"] (none: no row) of table while the boss has not decided it. True = decided now.</summary>
         internal static bool BossDecision(SqliteDatabase db, string table, Dictionary<string, string> data)
         {
-            return db.TryExecute("UPDATE " + table + " SET Boss_Confirmation = @Decision, Boss_Comment = @Comment, " +
-                "Boss_Confirmation_Date = @Date, Boss_UserID = @User WHERE Id = @Id AND Boss_Confirmation IS NULL", SqliteDatabase.Parameters(
-                "@Decision", data["Confirmation_Type"], "@Comment", data["Boss_Comment"], "@Date", AgelgayInformationController.Gregorian(data["Confirmation_Date"]),
-                "@User", data["UserID"], "@Id", Id(data)));
+            return db.UpdateWhere(table, "Boss_Confirmation IS NULL", Id(data), "Boss_Confirmation", data["Confirmation_Type"], "Boss_Comment",
+                data["Boss_Comment"], "Boss_Confirmation_Date", AgelgayInformationController.Gregorian(data["Confirmation_Date"]), "Boss_UserID", data["UserID"]);
         }
 
         /// <summary>Sets HR's decision ('1' carried out, only on a request the boss approved; '0' cancelled, on any the boss decided) on
         /// row id of table while HR has not handled it. True = set.</summary>
         internal static bool HRDecision(SqliteDatabase db, string table, string decision, object id, object userId, string date)
         {
-            return db.TryExecute("UPDATE " + table + " SET HR_Confirmation = @Decision, HR_Confirmation_Date = @Date, " +
-                "HR_UserID = @User WHERE Id = @Id AND HR_Confirmation IS NULL AND " + (decision == "1" ? "Boss_Confirmation = '1'" : "Boss_Confirmation IS NOT NULL"),
-                SqliteDatabase.Parameters("@Decision", decision, "@Date", AgelgayInformationController.Gregorian(date), "@User", userId, "@Id", id));
+            return db.UpdateWhere(table, "HR_Confirmation IS NULL AND " + (decision == "1" ? "Boss_Confirmation = '1'" : "Boss_Confirmation IS NOT NULL"), id,
+                "HR_Confirmation", decision, "HR_Confirmation_Date", AgelgayInformationController.Gregorian(date), "HR_UserID", userId);
         }
 
         /// <summary>data["Id"], or null when the page sent none.</summary>

@@ -13,7 +13,7 @@ namespace ZENNORIA.FinancialControllers
         public LiyuLiyuKifyawochController()
             : base("LiyuLiyuKifyawoch", "Full_Name", "Kefiya_Reason", "Kirstina_Sim", "Amount", "Payement_Date", "Note", "Fainance_Name")
         {
-            DateColumn = "Payement_Date";
+            DateColumns = new[] { "Payement_Date" };
         }
 
         /// <summary>All payments: [0] id, [1] payer and amount.</summary>

@@ -13,7 +13,7 @@ namespace ZENNORIA.FinancialControllers
         public LiyuliyuWochiwochController()
             : base("LiyuLiyuWochiwoch", "Date", "Withdrawal_Reason", "Withdrawal_Other_Rarson", "Amount", "Description", "UserID")
         {
-            DateColumn = "Date";
+            DateColumns = new[] { "Date" };
         }
 
         /// <summary>All requests: [0] id, [1] description and amount.</summary>

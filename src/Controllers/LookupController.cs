@@ -1,25 +1,22 @@
-using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Globalization;
 using System.Linq;
 using ZENNORIA.Global.DatabaseController.DataAccessLayer;
 using ZENNORIA.RegistrationControllers.HumanResourceControllers;
-using ZENNORIA.Supporting_Tools;
 
 namespace ZENNORIA.Global.DatabaseController
 {
     /// <summary>
     /// A lookup table: an Id and named columns that match the keys of the pages' dictionaries
     /// (the first column is the entry's name). The lookup controllers name their methods as their pages call them.
-    /// The finance records use it too: their DateColumn comes as Ethiopian text ("መስከረም 1, 2017") and is stored as its Gregorian date.
+    /// The finance and asset records use it too: their DateColumns come as Ethiopian text ("መስከረም 1, 2017") and are stored as Gregorian dates.
     /// </summary>
     public abstract class LookupController
     {
         protected readonly SqliteDatabase Db = new SqliteDatabase();
         private readonly string _table;
         private readonly string[] _columns;
-        protected string DateColumn;
+        protected string[] DateColumns = { };
 
         protected LookupController(string table, params string[] columns)
         {
@@ -62,8 +59,8 @@ namespace ZENNORIA.Global.DatabaseController
 
         private Dictionary<string, object> Values(Dictionary<string, string> data)
         {
-            return SqliteDatabase.Parameters(_columns.SelectMany(c => new object[] { "@" + c, c == DateColumn && !string.IsNullOrEmpty(data[c])
-                ? (object)DateTime.ParseExact(new DateConverter().ConvertToGregorian(data[c]), "M/d/yyyy", CultureInfo.InvariantCulture) : data[c] }).ToArray());
+            return SqliteDatabase.Parameters(_columns.SelectMany(c => new object[] { "@" + c,
+                DateColumns.Contains(c) ? AgelgayInformationController.Gregorian(data[c]) : data[c] }).ToArray());
         }
 
         /// <summary>Sets columns of row id only while the condition holds (e.g. "Boss_Confirmation IS NULL": a request is decided

@@ -9,7 +9,7 @@ namespace ZENNORIA.FinancialControllers
     {
         public NiwayeMebeaController() : base("NiwayeMebea", "Date", "Gebi_Type", "Mebea_Name", "Kirstina_Sim", "Amount", "Description")
         {
-            DateColumn = "Date";
+            DateColumns = new[] { "Date" };
         }
 
         /// <summary>All offerings: [0] id, [1] name and amount.</summary>
