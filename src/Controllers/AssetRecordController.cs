@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using ZENNORIA.Global.DatabaseController;
+using ZENNORIA.RegistrationControllers.HumanResourceControllers;
 
 namespace ZENNORIA.RegistrationControllers.AssetControllers
 {
@@ -21,7 +22,7 @@ namespace ZENNORIA.RegistrationControllers.AssetControllers
         /// <summary>SQL for the full name of the staff member (Agelgay row) under the alias.</summary>
         protected static string Name(string alias)
         {
-            return "TRIM(" + alias + ".Agelgay_First_Name || ' ' || IFNULL(" + alias + ".Agelgay_Middle_Name, '') || ' ' || IFNULL(" + alias + ".Agelgay_Last_Name, ''))";
+            return SpecialRepresentationsController.Name(alias);
         }
     }
 }
