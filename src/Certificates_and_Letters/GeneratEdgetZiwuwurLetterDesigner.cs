@@ -5,7 +5,7 @@ namespace ZENNORIA.Certificates_and_Letters
     /// <summary>
     /// The promotion or transfer letter of one staff member; its row comes from EmployeeEdgetZiwuwurForLetter.GetEmployeeEdgetZiwuwurForLetter with the employeeId report parameter.
     /// </summary>
-    public class GeneratEdgetZiwuwurLetterDesigner : StaffLetterDesigner
+    public class GeneratEdgetZiwuwurLetterDesigner : LetterDesigner
     {
         public GeneratEdgetZiwuwurLetterDesigner()
             : base("GeneratEdgetZiwuwurLetterDesigner", "የእድገት/የዝውውር ደብዳቤ", typeof(EmployeeEdgetZiwuwurForLetter), "GetEmployeeEdgetZiwuwurForLetter",

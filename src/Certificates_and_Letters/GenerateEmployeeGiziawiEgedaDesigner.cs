@@ -5,7 +5,7 @@ namespace ZENNORIA.Certificates_and_Letters
     /// <summary>
     /// The suspension letter of one staff member; its row (the staff member's latest case) comes from EmployeeSMETForLetter.GetEmployeeSinbetForLetter with the employeeId report parameter.
     /// </summary>
-    public class GenerateEmployeeGiziawiEgedaDesigner : StaffLetterDesigner
+    public class GenerateEmployeeGiziawiEgedaDesigner : LetterDesigner
     {
         public GenerateEmployeeGiziawiEgedaDesigner()
             : base("GenerateEmployeeGiziawiEgedaDesigner", "የጊዜያዊ እገዳ ደብዳቤ", typeof(EmployeeSMETForLetter), "GetEmployeeSinbetForLetter",

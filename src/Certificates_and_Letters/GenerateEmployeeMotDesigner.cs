@@ -5,7 +5,7 @@ namespace ZENNORIA.Certificates_and_Letters
     /// <summary>
     /// The letter on the death of one staff member; its row (the staff member's latest case) comes from EmployeeSMETForLetter.GetEmployeeSinbetForLetter with the employeeId report parameter.
     /// </summary>
-    public class GenerateEmployeeMotDesigner : StaffLetterDesigner
+    public class GenerateEmployeeMotDesigner : LetterDesigner
     {
         public GenerateEmployeeMotDesigner()
             : base("GenerateEmployeeMotDesigner", "የሞት ማሳወቂያ ደብዳቤ", typeof(EmployeeSMETForLetter), "GetEmployeeSinbetForLetter",

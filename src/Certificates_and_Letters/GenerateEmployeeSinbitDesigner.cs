@@ -5,7 +5,7 @@ namespace ZENNORIA.Certificates_and_Letters
     /// <summary>
     /// The dismissal letter of one staff member; its row (the staff member's latest case) comes from EmployeeSMETForLetter.GetEmployeeSinbetForLetter with the employeeId report parameter.
     /// </summary>
-    public class GenerateEmployeeSinbitDesigner : StaffLetterDesigner
+    public class GenerateEmployeeSinbitDesigner : LetterDesigner
     {
         public GenerateEmployeeSinbitDesigner()
             : base("GenerateEmployeeSinbitDesigner", "የስንብት ደብዳቤ", typeof(EmployeeSMETForLetter), "GetEmployeeSinbetForLetter",

@@ -5,7 +5,7 @@ namespace ZENNORIA.Certificates_and_Letters
     /// <summary>
     /// The retirement letter of one staff member; its row (the staff member's latest case) comes from EmployeeSMETForLetter.GetEmployeeSinbetForLetter with the employeeId report parameter.
     /// </summary>
-    public class GenerateEmployeeTuretaDesigner : StaffLetterDesigner
+    public class GenerateEmployeeTuretaDesigner : LetterDesigner
     {
         public GenerateEmployeeTuretaDesigner()
             : base("GenerateEmployeeTuretaDesigner", "የጡረታ ደብዳቤ", typeof(EmployeeSMETForLetter), "GetEmployeeSinbetForLetter",

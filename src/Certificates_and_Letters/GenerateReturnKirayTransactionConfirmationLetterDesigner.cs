@@ -6,10 +6,9 @@ namespace ZENNORIA.Certificates_and_Letters
     public class GenerateReturnKirayTransactionConfirmationLetterDesigner : GenerateReturnWusetTransactionConfirmationLetterDesigner
     {
         public GenerateReturnKirayTransactionConfirmationLetterDesigner()
+            : base("GenerateReturnKirayTransactionConfirmationLetterDesigner", "የኪራይ ንብረት መመለሻ ማረጋገጫ",
+                "=Fields.CustomerFullName + \" በ\" + Fields.TakenDate + \" የተከራዩትን \" + Fields.QuseName + \" (\" + Fields.QuseType + \"፣ \" + Fields.QuseCode + \") በ\" + Fields.ReturnedDate + \" መልሰዋል።\"")
         {
-            this.textBox1.Value = "የኪራይ ንብረት መመለሻ ማረጋገጫ";
-            this.textBox3.Value = "=Fields.CustomerFullName + \" በ\" + Fields.TakenDate + \" የተከራዩትን \" + Fields.QuseName + \" (\" + Fields.QuseType + \"፣ \" + Fields.QuseCode + \") በ\" + Fields.ReturnedDate + \" መልሰዋል።\"";
-            this.Name = "GenerateReturnKirayTransactionConfirmationLetterDesigner";
         }
     }
 }

@@ -5,7 +5,7 @@ namespace ZENNORIA.Certificates_and_Letters
     /// <summary>
     /// The letter lifting one suspension; its row comes from EmployeeEgedaReturnLetter.GetEmployeeEgedaReturnLetter with the smetID report parameter (the suspension case).
     /// </summary>
-    public class GenerateSuspensionReturingLetterDesigner : StaffLetterDesigner
+    public class GenerateSuspensionReturingLetterDesigner : LetterDesigner
     {
         public GenerateSuspensionReturingLetterDesigner()
             : base("GenerateSuspensionReturingLetterDesigner", "ከእገዳ የመመለሻ ደብዳቤ", typeof(EmployeeEgedaReturnLetter), "GetEmployeeEgedaReturnLetter",

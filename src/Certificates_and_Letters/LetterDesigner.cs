@@ -7,28 +7,42 @@ using Telerik.Reporting.Drawing;
 namespace ZENNORIA.Certificates_and_Letters
 {
     /// <summary>
-    /// What the letters of a staff member's case share (promotion or transfer, suspension, dismissal, retirement, death,
-    /// return from suspension): the title and Parameters.reportDate in the page header, the letter's lines in the detail
-    /// section for the row of objectDataSource1 (dataMember of dataSource, called with the first report parameter, an
-    /// integer), and the signatures in the report footer. The other report parameters are strings.
+    /// What the letters and certificates share: the title in the page header, under it "ቀን " + Parameters.reportDate where
+    /// the report has that parameter; the lines in the detail section for the row of objectDataSource1 (dataMember of
+    /// dataSource, called with the first report parameter, an integer), closed by the greeting in a letter or followed by
+    /// the photos in a certificate; the signatures in the report footer, with the signers' roles in one line below them.
+    /// The other report parameters are strings.
     /// </summary>
-    public abstract class StaffLetterDesigner : Telerik.Reporting.Report
+    public abstract class LetterDesigner : Telerik.Reporting.Report
     {
-        protected StaffLetterDesigner(string name, string title, Type dataSource, string dataMember, string[] parameters, string[] lines, string[] signatures)
+        protected LetterDesigner(string name, string title, Type dataSource, string dataMember, string[] parameters, string[] lines,
+            string[] signatures, string roles = null, string[] photos = null)
         {
             ((ISupportInitialize)(this)).BeginInit();
-            var pageHeaderSection1 = new PageHeaderSection { Name = "pageHeaderSection1", Height = new Unit(1D, UnitType.Inch) };
+            bool dated = parameters.Contains("reportDate");
+            var pageHeaderSection1 = new PageHeaderSection { Name = "pageHeaderSection1", Height = new Unit(dated ? 1D : 0.5D, UnitType.Inch) };
             var title1 = Text("textBox1", 0D, 0D, 6.5D, title);
             title1.Style.Font.Bold = true;
             title1.Style.TextAlign = HorizontalAlign.Center;
-            var date1 = Text("textBox2", 4.5D, 0.5D, 2D, "=\"ቀን \" + Parameters.reportDate");
-            pageHeaderSection1.Items.AddRange(new ReportItemBase[] { title1, date1 });
+            pageHeaderSection1.Items.Add(title1);
+            if (dated) pageHeaderSection1.Items.Add(Text("textBox2", 4.5D, 0.5D, 2D, "=\"ቀን \" + Parameters.reportDate"));
 
-            var detail = new DetailSection { Name = "detail", Height = new Unit(0.4D * lines.Length + 0.4D, UnitType.Inch) };
+            var detail = new DetailSection { Name = "detail", Height = new Unit(0.4D * lines.Length + (photos == null ? 0.4D : 1.2D), UnitType.Inch) };
             detail.Items.AddRange(lines.Select((line, i) => Text("textBox" + (i + 3), 0D, 0.4D * i, 6.5D, line)).ToArray());
-            var regards = Text("textBox" + (lines.Length + 3), 0D, 0.4D * lines.Length, 6.5D, "ከመንፈሳዊ ሰላምታ ጋር!");
-            regards.Style.TextAlign = HorizontalAlign.Center;
-            detail.Items.Add(regards);
+            if (photos == null)
+            {
+                var regards = Text("textBox" + (lines.Length + 3), 0D, 0.4D * lines.Length, 6.5D, "ከመንፈሳዊ ሰላምታ ጋር!");
+                regards.Style.TextAlign = HorizontalAlign.Center;
+                detail.Items.Add(regards);
+            }
+            else detail.Items.AddRange(photos.Select((photo, i) => new PictureBox
+            {
+                Name = "pictureBox" + (i + 1),
+                Location = new PointU(new Unit(1.5D * i, UnitType.Inch), new Unit(0.4D * lines.Length, UnitType.Inch)),
+                Size = new SizeU(new Unit(1.2D, UnitType.Inch), new Unit(1.2D, UnitType.Inch)),
+                MimeType = "image/jpeg",
+                Value = photo,
+            }).ToArray());
 
             var reportFooterSection1 = new ReportFooterSection { Name = "reportFooterSection1", Height = new Unit(0.8D, UnitType.Inch) };
             reportFooterSection1.Items.AddRange(signatures.Select((signature, i) =>
@@ -37,6 +51,7 @@ namespace ZENNORIA.Certificates_and_Letters
                 box.Style.Font.Bold = true;
                 return box;
             }).ToArray());
+            if (roles != null) reportFooterSection1.Items.Add(Text("roles", 0D, 0.4D, 6.5D, roles));
 
             var objectDataSource1 = new ObjectDataSource { Name = "objectDataSource1", DataSource = dataSource, DataMember = dataMember };
             objectDataSource1.Parameters.Add(new ObjectDataSourceParameter(parameters[0], typeof(int), "=Parameters." + parameters[0] + ".Value"));
