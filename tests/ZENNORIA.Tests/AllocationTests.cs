@@ -212,15 +212,37 @@ namespace ZENNORIA.Tests
         }
 
         [Fact]
-        public async Task RegistrationTypeCombo_OpensTheAnnualLeaveAndRepresentationPages()
+        public async Task OfficeOrResidence_IsAllocatedFromTheHousesOfItsType_ButNotWithoutAHouse()
+        {
+            const string page = "Registrations/Allocation/OfficeHomeAllocations.aspx";
+            var c = await Open(page);
+            string staff = Staff("ቢንያም", new DateTime(2015, 1, 1));
+            Insert("House", "House_Type, House_Unique_Name", 1, "ቢ-77");
+            Insert("House", "House_Type, House_Unique_Name", 2, "መ-77");
+            await c.Get(page);
+            await c.PostBack(page, ("__EVENTTARGET", M + "cbxMedebaAyinet"), (M + "cbxMedebaAyinet", "2"));
+            Assert.Contains("<option value=\"ቢ-77\">ቢ-77</option>", c.Html);
+            Assert.DoesNotContain("መ-77", c.Html);
+            await c.PostBack(page, (M + "cbxAgelgaySim", staff), (M + "btnSave", "መዝግብ"));
+            Assert.Equal("አልተመዘገበም! መረጃ አልተሟላም", Note(c.Html));
+            await c.PostBack(page, (M + "cbxAgelgaySim", staff), (M + "cbxOfficeHome", "ቢ-77"), (M + "txtNote", "የሂሳብ ቢሮ"), (M + "btnSave", "መዝግብ"));
+            Assert.Equal("በትክክል ተመዝግቧል", Note(c.Html));
+            Assert.Equal(new object[] { "2", "ቢ-77", "የሂሳብ ቢሮ" },
+                Db.Rows("SELECT Medib_Ayinet, House_Code, Description FROM HouseAllocation WHERE Agelgay_Id = @p0", staff).Single());
+        }
+
+        [Fact]
+        public async Task RegistrationTypeCombo_OpensTheLeavePromotionCaseAndRepresentationPages()
         {
             const string page = "Registrations/HumanResourceRegistration/AgelgayInformationRegistration.aspx";
             var c = await Open(page);
-            await c.PostBack(page, ("__EVENTTARGET", M + "cbxRegistrationType"), (M + "cbxRegistrationType", "2"));
-            Assert.Contains("name=\"" + M + "lbxAnnualLeaveInformation\"", c.Html);
-            await c.Get(page);
-            await c.PostBack(page, ("__EVENTTARGET", M + "cbxRegistrationType"), (M + "cbxRegistrationType", "5"));
-            Assert.Contains("name=\"" + M + "lbxRepresentationInformation\"", c.Html);
+            foreach (var (type, list) in new[] { ("2", "lbxAnnualLeaveInformation"), ("3", "lbxEdgetZewuwurInformation"), ("4", "lbxSinbetTuretaMptEgedaList"),
+                ("5", "lbxRepresentationInformation") })
+            {
+                await c.Get(page);
+                await c.PostBack(page, ("__EVENTTARGET", M + "cbxRegistrationType"), (M + "cbxRegistrationType", type));
+                Assert.Contains("name=\"" + M + list + "\"", c.Html);
+            }
         }
 
         /// <summary>A staff member "first ተስፋዬ" employed on the given date.</summary>
