@@ -1,16 +1,12 @@
 using System;
-using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Xunit;
 using ZENNORIA.Global.DatabaseController.DataAccessLayer;
 using ZENNORIA.ReportCode.AssetReortCodes;
 using ZENNORIA.ReportCode.Finance;
-using ZENNORIA.Supporting_Tools;
+using static ZENNORIA.Tests.HrReportTests;
 using static ZENNORIA.Tests.StaffFamilyTests;
 
 namespace ZENNORIA.Tests
@@ -215,23 +211,8 @@ namespace ZENNORIA.Tests
 
         private static string Staff(string name) => Insert("Agelgay", "Agelgay_First_Name", name);
 
-        /// <summary>The Ethiopian text of a Gregorian day ("yyyy-MM-dd"), as the date boxes take it.</summary>
-        private static string Eth(string day) =>
-            new DateConverter().ConvertToEthiopian2(DateTime.ParseExact(day, "yyyy-MM-dd", CultureInfo.InvariantCulture).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture));
-
-        private static (string, string)[] Form(params (string Id, string Value)[] fields) => fields.Select(f => (M + f.Id, f.Value)).ToArray();
-
         /// <summary>Generates the page's report over 1950 with the given combo choices.</summary>
         private static Task<string> Report(WebFormsClient c, string page, params (string Id, string Value)[] fields) =>
             c.PostBack(page, Form(fields.Concat(new[] { ("txtStartDate", From), ("txtEndDate", To), (Generate, "x") }).ToArray()));
-
-        /// <summary>The report viewer's table rows, each as its cells' text.</summary>
-        private static List<string[]> Listed(string html)
-        {
-            string report = html.Substring(html.IndexOf("_rvr", StringComparison.Ordinal));
-            return Regex.Matches(report, "<tr>\\s*(<td.*?)</tr>", RegexOptions.Singleline).Cast<Match>()
-                .Select(r => Regex.Matches(r.Groups[1].Value, "<td[^>]*>(.*?)</td>", RegexOptions.Singleline).Cast<Match>()
-                    .Select(d => WebUtility.HtmlDecode(d.Groups[1].Value.Trim())).ToArray()).ToList();
-        }
     }
 }

@@ -194,7 +194,7 @@ namespace ZENNORIA.Tests
             Insert("Agelgay", "Agelgay_First_Name, Agelgay_Yesira_Zerf, Agelgay_Yekitir_Ken, Agelgay_Demoz", name, (object)sector ?? DBNull.Value, (object)employed ?? DBNull.Value, 1000);
 
         /// <summary>The Ethiopian text of a Gregorian day ("yyyy-MM-dd"), as the date boxes take it.</summary>
-        private static string Eth(string day) =>
+        internal static string Eth(string day) =>
             new DateConverter().ConvertToEthiopian2(DateTime.ParseExact(day, "yyyy-MM-dd", CultureInfo.InvariantCulture).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture));
 
         private static async Task<WebFormsClient> Open(string page)
@@ -205,13 +205,13 @@ namespace ZENNORIA.Tests
             return c;
         }
 
-        private static (string, string)[] Form(params (string Id, string Value)[] fields) => fields.Select(f => (M + f.Id, f.Value)).ToArray();
+        internal static (string, string)[] Form(params (string Id, string Value)[] fields) => fields.Select(f => (M + f.Id, f.Value)).ToArray();
 
         private static Task<string> Report(WebFormsClient c, string page, string button, params (string Id, string Value)[] fields) =>
             c.PostBack(page, Form(fields.Append((button, "x")).ToArray()));
 
         /// <summary>The report viewer's table rows, each as its cells' text.</summary>
-        private static List<string[]> Listed(string html)
+        internal static List<string[]> Listed(string html)
         {
             string report = html.Substring(html.IndexOf("_rvr", StringComparison.Ordinal));
             return Regex.Matches(report, "<tr>\\s*(<td.*?)</tr>", RegexOptions.Singleline).Cast<Match>()
