@@ -140,9 +140,10 @@ namespace ZENNORIA.Tests
             Assert.Equal(new object[] { long.Parse(mezmur) }, Rows("SELECT Agelglot_Medib_Id FROM MedebegnaAllocationMedib WHERE Allocation_Id = @p0", id).Select(r => r[0]).ToArray());
 
             await c.Get(MenuLink(await c.Get("Default.aspx"), OldDuty));
-            await Post(c, OldDuty, Fields(("cbxAgelgaySim", staff), ("txtStartDate", "ሕዳር 1, 2018"), ("txtEndDate", "ሕዳር 5, 2018"), ("cbxAgelglotDirsha", "ሌሊት")), (M + "btnSave", "መዝግብ"));
+            await Post(c, OldDuty, Fields(("cbxAgelgaySim", staff), ("txtStartDate", "ሕዳር 1, 2018"), ("txtEndDate", "ሕዳር 5, 2018"), ("cbxAgelglotDirsha", "ሌሊት")), Tick(c.Html, kidase), (M + "btnSave", "መዝግብ"));
             Assert.Equal("በትክክል ተመዝግቧል", Note(c.Html));
-            Assert.Equal("ሌሊት", Db.Scalar("SELECT Agelglot_Dirsha FROM MedebegnaAllocation WHERE Agelgay_Id = @p0 AND Medeb_Ayinet IS NULL", staff));
+            Assert.Equal(new object[] { "ሌሊት", long.Parse(kidase) }, Rows("SELECT Agelglot_Dirsha, (SELECT Agelglot_Medib_Id FROM MedebegnaAllocationMedib " +
+                "WHERE Allocation_Id = m.Id) FROM MedebegnaAllocation m WHERE Agelgay_Id = @p0 AND Medeb_Ayinet IS NULL", staff).Single());
         }
 
         [Fact]

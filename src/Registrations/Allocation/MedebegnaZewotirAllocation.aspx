@@ -12,7 +12,8 @@
                     <tr><td><asp:Label ID="Label2" runat="server" Text="የሚያበቃበት ቀን" /></td>
                         <td><asp:TextBox ID="txtEndDate" runat="server" placeholder="ሚያዝያ 12, 1975" /><asp:Image ID="image1" runat="server" AlternateText="ቀን" /></td></tr>
                     <tr><td><asp:Label ID="Label3" runat="server" Text="የተመደበበት አገልግሎት" /></td>
-                        <td><asp:CheckBoxList ID="cbListYetemedebubetAgelglot" runat="server" RepeatDirection="Horizontal" /></td></tr>
+                        <td><asp:CheckBoxList ID="cbListYetemedebubetAgelglot" runat="server" RepeatDirection="Horizontal" DataSourceID="odsAgelglotMedib" DataTextField="Agelglot_Medib_Name" DataValueField="Id" />
+                            <asp:ObjectDataSource ID="odsAgelglotMedib" runat="server" TypeName="ZENNORIA.LookUpControllers.AgelelglotMedibController" SelectMethod="LoadAgelglotMedibData" /></td></tr>
                     <tr><td><asp:Label ID="Label4" runat="server" Text="የአገልግሎት ድርሻ" /></td>
                         <td><telerik:RadComboBox ID="cbxAgelglotDirsha" runat="server">
                                 <Items>
