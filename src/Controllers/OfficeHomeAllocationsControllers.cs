@@ -35,7 +35,7 @@ namespace ZENNORIA.AllocationControllers
         {
             var values = Values(data);
             values["@Id"] = data["Id"];
-            return _db.TryExecute(SqliteDatabase.UpdateSql("HouseAllocation", Columns), values);
+            return _db.TryExecute(SqliteDatabase.UpdateSql("HouseAllocation", new[] { "Medib_Ayinet", "Agelgay_Id", "Description" }), values);
         }
 
         private static Dictionary<string, object> Values(Dictionary<string, string> data)

@@ -213,7 +213,7 @@ namespace ZENNORIA.Tests
         }
 
         [Fact]
-        public async Task OfficeOrResidence_IsAllocatedFromTheHousesOfItsType_ButNotWithoutAHouse()
+        public async Task OfficeOrResidence_IsAllocatedFromTheHousesOfItsType_ButNotWithoutAHouse_AndKeepsItsHouseOnUpdate()
         {
             const string page = "Registrations/Allocation/OfficeHomeAllocations.aspx";
             var c = await Open(page);
@@ -230,6 +230,11 @@ namespace ZENNORIA.Tests
             Assert.Equal("በትክክል ተመዝግቧል", Note(c.Html));
             Assert.Equal(new object[] { "2", "ቢ-77", "የሂሳብ ቢሮ" },
                 Db.Rows("SELECT Medib_Ayinet, House_Code, Description FROM HouseAllocation WHERE Agelgay_Id = @p0", staff).Single());
+            var pick = (M + "lbxBetBiroInformation", Db.Scalar("SELECT Id FROM HouseAllocation WHERE Agelgay_Id = @p0", staff).ToString());
+            await c.PostBack(page, ("__EVENTTARGET", M + "lbxBetBiroInformation"), pick);
+            await c.PostBack(page, pick, (M + "cbxMedebaAyinet", "2"), (M + "cbxAgelgaySim", staff), (M + "txtNote", "የገንዘብ ቢሮ"), (M + "btnUpdate", "አሻሽል"));
+            Assert.Equal("በትክክል ተሻሽሏል", Note(c.Html));
+            Assert.Equal(new object[] { "ቢ-77", "የገንዘብ ቢሮ" }, Db.Rows("SELECT House_Code, Description FROM HouseAllocation WHERE Id = @p0", pick.Item2).Single());
         }
 
         [Fact]
