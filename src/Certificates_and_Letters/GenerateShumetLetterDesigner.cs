@@ -15,7 +15,7 @@ namespace ZENNORIA.Certificates_and_Letters
                     "=\"ለ \" + Fields.AgelgayName",
                     "=\"ከ \" + Fields.StartDate + \" ጀምሮ \" + Fields.ShumetType + \" ሆነው መሾምዎን እናሳውቃለን።\"",
                     "=\"የሹመቱ ማብቂያ፦ \" + Fields.EndDate" },
-                new[] { "" }, "አስተዳደር ሃላፊ")
+                new[] { "= Fields.BossName" }, "አስተዳደር ሃላፊ")
         {
         }
     }

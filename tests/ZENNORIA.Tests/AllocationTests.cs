@@ -174,6 +174,7 @@ namespace ZENNORIA.Tests
             await Post(c, Shumet, form, pick, (M + "btnGenerateLetter", "የሹመት ደብዳቤ"));
             Assert.Contains("ከ መስከረም 1, 2018 ጀምሮ የሰንበት ትምህርት ቤት ሰብሳቢ ሆነው መሾምዎን እናሳውቃለን።", c.Html);
             Assert.Contains("ለ ሹም ተስፋዬ", c.Html);
+            Assert.Contains("ስርዓት አስተዳዳሪ", c.Html.Substring(c.Html.IndexOf("rvForLetter", StringComparison.Ordinal)));
         }
 
         [Fact]
