@@ -12,7 +12,7 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
         private readonly SqliteDatabase _db = new SqliteDatabase();
 
         /// <summary>
-        /// The staff member's latest representation for the letter: [1] the staff member's name, [2] the represented
+        /// The staff member's latest representation HR carried out, for the letter: [1] the staff member's name, [2] the represented
         /// person's name, [3] service sector, [4] reason, [5] start date, [6] end date, [7] HR's name, [8] the boss's name.
         /// </summary>
         public DataTable GetEmployeeWukilnaInformationForLetter(int employeeId)
@@ -22,7 +22,7 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
                 "z.Agelglot_Zerf_Name, w.Reason, w.Start_Date, w.End_Date, " + Name("h") + ", " + Name("b") + " FROM Wukilna w " +
                 "JOIN Agelgay t ON t.Id = w.Tewokay_Id LEFT JOIN AgelglotZerf z ON z.Id = w.Agelglot_Zerf " +
                 "LEFT JOIN Agelgay h ON h.Id = w.HR_UserID LEFT JOIN Agelgay b ON b.Id = w.Boss_UserID " +
-                "WHERE w.Tewokay_Id = @Id ORDER BY w.Id DESC LIMIT 1", SqliteDatabase.Parameters("@Id", employeeId));
+                "WHERE w.Tewokay_Id = @Id AND w.HR_Confirmation = '1' ORDER BY w.Id DESC LIMIT 1", SqliteDatabase.Parameters("@Id", employeeId));
         }
 
         /// <summary>The representation's own columns, each also its dictionary key.</summary>

@@ -95,7 +95,7 @@ namespace ZENNORIA.Tests
         public async Task HR_CarriesOutAnApprovedRepresentation_PrintsItsLetter_AndCancelsARefusedOne()
         {
             var ids = await HrDecides("Confirmations/HRWukilinaConfirmation.aspx", "lbxHRConfirmedWukilinaList", "lbxBossUnconfirmedAnualLeaveList",
-                "txtAgelgayNameW", "ተወካይ ሰራተኛ", "rvRepresentationLetter", "ተወካይ ሰራተኛ", () =>
+                "txtAgelgayNameW", "ተወካይ ሰራተኛ", "rvRepresentationLetter", "ስርዓት አስተዳዳሪ", () =>
             {
                 string zerf = Insert("AgelglotZerf", "Agelglot_Zerf_Name", "የልማት ኮሚቴ");
                 string staff = Insert("Agelgay", "Agelgay_First_Name, Agelgay_Middle_Name", "ተወካይ", "ሰራተኛ");
