@@ -140,9 +140,10 @@ namespace ZENNORIA.Tests
             Assert.Equal(new object[] { long.Parse(mezmur) }, Rows("SELECT Agelglot_Medib_Id FROM MedebegnaAllocationMedib WHERE Allocation_Id = @p0", id).Select(r => r[0]).ToArray());
 
             await c.Get(MenuLink(await c.Get("Default.aspx"), OldDuty));
-            await Post(c, OldDuty, Fields(("cbxAgelgaySim", staff), ("txtStartDate", "ሕዳር 1, 2018"), ("txtEndDate", "ሕዳር 5, 2018"), ("cbxAgelglotDirsha", "ሌሊት")), (M + "btnSave", "መዝግብ"));
+            await Post(c, OldDuty, Fields(("cbxAgelgaySim", staff), ("txtStartDate", "ሕዳር 1, 2018"), ("txtEndDate", "ሕዳር 5, 2018"), ("cbxAgelglotDirsha", "ሌሊት")), Tick(c.Html, kidase), (M + "btnSave", "መዝግብ"));
             Assert.Equal("በትክክል ተመዝግቧል", Note(c.Html));
-            Assert.Equal("ሌሊት", Db.Scalar("SELECT Agelglot_Dirsha FROM MedebegnaAllocation WHERE Agelgay_Id = @p0 AND Medeb_Ayinet IS NULL", staff));
+            Assert.Equal(new object[] { "ሌሊት", long.Parse(kidase) }, Rows("SELECT Agelglot_Dirsha, (SELECT Agelglot_Medib_Id FROM MedebegnaAllocationMedib " +
+                "WHERE Allocation_Id = m.Id) FROM MedebegnaAllocation m WHERE Agelgay_Id = @p0 AND Medeb_Ayinet IS NULL", staff).Single());
         }
 
         [Fact]
@@ -173,6 +174,7 @@ namespace ZENNORIA.Tests
             await Post(c, Shumet, form, pick, (M + "btnGenerateLetter", "የሹመት ደብዳቤ"));
             Assert.Contains("ከ መስከረም 1, 2018 ጀምሮ የሰንበት ትምህርት ቤት ሰብሳቢ ሆነው መሾምዎን እናሳውቃለን።", c.Html);
             Assert.Contains("ለ ሹም ተስፋዬ", c.Html);
+            Assert.Contains("ስርዓት አስተዳዳሪ", c.Html.Substring(c.Html.IndexOf("rvForLetter", StringComparison.Ordinal)));
         }
 
         [Fact]
@@ -212,7 +214,7 @@ namespace ZENNORIA.Tests
         }
 
         [Fact]
-        public async Task OfficeOrResidence_IsAllocatedFromTheHousesOfItsType_ButNotWithoutAHouse()
+        public async Task OfficeOrResidence_IsAllocatedFromTheHousesOfItsType_ButNotWithoutAHouse_AndKeepsItsHouseOnUpdate()
         {
             const string page = "Registrations/Allocation/OfficeHomeAllocations.aspx";
             var c = await Open(page);
@@ -229,6 +231,11 @@ namespace ZENNORIA.Tests
             Assert.Equal("በትክክል ተመዝግቧል", Note(c.Html));
             Assert.Equal(new object[] { "2", "ቢ-77", "የሂሳብ ቢሮ" },
                 Db.Rows("SELECT Medib_Ayinet, House_Code, Description FROM HouseAllocation WHERE Agelgay_Id = @p0", staff).Single());
+            var pick = (M + "lbxBetBiroInformation", Db.Scalar("SELECT Id FROM HouseAllocation WHERE Agelgay_Id = @p0", staff).ToString());
+            await c.PostBack(page, ("__EVENTTARGET", M + "lbxBetBiroInformation"), pick);
+            await c.PostBack(page, pick, (M + "cbxMedebaAyinet", "2"), (M + "cbxAgelgaySim", staff), (M + "txtNote", "የገንዘብ ቢሮ"), (M + "btnUpdate", "አሻሽል"));
+            Assert.Equal("በትክክል ተሻሽሏል", Note(c.Html));
+            Assert.Equal(new object[] { "ቢ-77", "የገንዘብ ቢሮ" }, Db.Rows("SELECT House_Code, Description FROM HouseAllocation WHERE Id = @p0", pick.Item2).Single());
         }
 
         [Fact]
