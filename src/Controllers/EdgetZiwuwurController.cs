@@ -52,7 +52,7 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
         }
 
         /// <summary>One record for its letter: [0] id, [1] staff name, [2] change type, [3] current sector, [4] new sector,
-        /// [5] reason, [6] current salary, [7] new salary, [8] description, [9] date, [10] boss decision date, [11] boss comment,
+        /// [5] reason, [6] current salary, [7] new salary (the current one when none was set), [8] description, [9] date, [10] boss decision date, [11] boss comment,
         /// [12] boss approval ('1'), [13] staff id, [14] carried out by HR ('1').</summary>
         public DataTable LoadHRUnconfirmedEdgetZiwuwurForLetterFromHome(int recordId)
         {
@@ -152,7 +152,7 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
         private DataTable Decided(string lastColumn, string condition, int id)
         {
             return _db.GetDataTable("SELECT e.Id, " + string.Format(Name, "Agelgay_Id") + ", e.Change_Type, " + string.Format(Zerf, "Current_Sira_Zerf") +
-                ", " + string.Format(Zerf, "Next_Sira_Zerf") + ", e.Changing_Reason, e.Current_Salary, e.New_Salary, e.Description, e.Edget_Date, " +
+                ", " + string.Format(Zerf, "Next_Sira_Zerf") + ", e.Changing_Reason, e.Current_Salary, IFNULL(e.New_Salary, e.Current_Salary), e.Description, e.Edget_Date, " +
                 "e.Boss_Confirmation_Date, e.Boss_Comment, e.Boss_Confirmation, e.Agelgay_Id, " + lastColumn + " FROM EdgetZiwuwur e WHERE e.Id = @Id" + condition,
                 SqliteDatabase.Parameters("@Id", id));
         }

@@ -64,7 +64,7 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
         public bool SaveKirstinaData(Dictionary<string, string> data, byte[] photo)
         {
             var values = Values(data, photo);
-            values["@Registered_By"] = data["UserID"];
+            values["@Registered_By"] = AgelgayInformationController.AccountOf(_db, data["UserID"]);
             return _db.TryExecute(SqliteDatabase.InsertSql("EletKirstina", values.Keys.Select(k => k.Substring(1))), values);
         }
 

@@ -108,7 +108,7 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
         public bool SaveGabchaBasicData(Dictionary<string, string> data)
         {
             var values = BasicValues(data);
-            values["@Registered_By"] = data["UserID"] == "" ? null : data["UserID"];
+            values["@Registered_By"] = AgelgayInformationController.AccountOf(_db, data["UserID"]);
             return _db.TryExecute(SqliteDatabase.InsertSql("Gabcha", values.Keys.Select(k => k.Substring(1))), values);
         }
 

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Xunit;
+using ZENNORIA.Administrator;
 using static ZENNORIA.Tests.StaffFamilyTests;
 
 namespace ZENNORIA.Tests
@@ -131,6 +132,23 @@ namespace ZENNORIA.Tests
             Assert.Equal("መረጃው አልተሟላም !", Note(c.Html));
             Assert.Empty(Rows("SELECT Id FROM Gabcha WHERE Mushiraw_Full_Name = @p0 OR Mushiraw_Misikir1_Full_Name = @p1 OR Gabcha_Description = @p2",
                 "ብቻውን", "ምስክር ብቻ", "ፎቶ ብቻ"));
+        }
+
+        [Fact]
+        public async Task BaptismAndMarriage_RegisteredByAnHrUserWhoIsNotTheAdmin_NameThatUser()
+        {
+            await new WebFormsClient().LogIn("admin", "admin123");
+            string hr = Insert("Agelgay", "Agelgay_First_Name, Agelgay_Middle_Name", "ሄራን", "መዝጋቢ"), boss = Insert("Agelgay", "Agelgay_First_Name", "ኃላፊ");
+            Insert("Users", "Agelgay_ID, UserName, Password, TypeOfUser", boss, "boss23", SecurityManager.CreatePasswordHash("boss-pass"), 4);
+            Insert("Users", "Agelgay_ID, UserName, Password, TypeOfUser", hr, "hr23", SecurityManager.CreatePasswordHash("hr-pass"), 2);
+            var c = await Upload.Open(Baptism, "hr23", "hr-pass");
+            await Send(c, Baptism, Child("ሄኖክ ሄራን", "መስከረም 1, 2017", "ጥቅምት 10, 2017"), ("btnSave", "መዝግብ"));
+            await Send(c, Baptism, Fields(("lbxKirstinaInformation", Rows("SELECT Id FROM EletKirstina WHERE Baby_Full_Name = 'ሄኖክ ሄራን'").Single()[0].ToString())));
+            Assert.Equal("ሄራን መዝጋቢ", Value(c.Html, "txtHRName"));
+            c = await Upload.Open(Marriage, "hr23", "hr-pass");
+            await Send(c, Marriage, Fields(("txtMusherawFullName", "ሄኖክ ሄራን"), ("txtMushiritFullName", "ሊድያ ሄራን")), ("btnSaveAndGoForBasicNext", "መዝግብ"));
+            await Send(c, Marriage, Fields(("lbxMushirochBasicInformaton", Rows("SELECT Id FROM Gabcha WHERE Mushirit_Full_Name = 'ሊድያ ሄራን'").Single()[0].ToString())));
+            Assert.Equal("ሄራን መዝጋቢ", Value(c.Html, "txtHRName"));
         }
 
         /// <summary>A baptism form: a girl of ተስፋዬ and አልማዝ registered ታህሳስ 4, 2017.</summary>

@@ -101,6 +101,21 @@ namespace ZENNORIA.Tests
         }
 
         [Fact]
+        public async Task Hr_CarriesOutATransferSavedWithoutANewSalary_SoTheStaffMovesKeepingTheCurrentOne()
+        {
+            const string page = Dir + "HRedgetZiwuwuwrConfirmation.aspx";
+            var c = await Open(page);
+            string from = Insert("AgelglotZerf", "Agelglot_Zerf_Name", "ቤተ መጻሕፍት"), to = Insert("AgelglotZerf", "Agelglot_Zerf_Name", "ንብረት ክፍል");
+            string id = Request("ኤልያስ", from, to, "1");
+            Exec("UPDATE EdgetZiwuwur SET Change_Type = '2', New_Salary = NULL WHERE Id = @p0", id);
+            await c.Get(page);
+            await c.PostBack(page, (M + "btnConfmedTransactions", "x"));
+            await CarryOut(c, page, "lbxHRUnconfirmedEdgetZiwuwuwrList", "txtBossDecision", id);
+            Assert.Equal(new object[] { to, "4000" }, Rows("SELECT CAST(Agelgay_Yesira_Zerf AS TEXT), CAST(Agelgay_Demoz AS TEXT) FROM Agelgay a " +
+                "JOIN EdgetZiwuwur e ON e.Agelgay_Id = a.Id WHERE e.Id = @p0", id).Single());
+        }
+
+        [Fact]
         public async Task Hr_CarriesOutAnApprovedDismissal_SettingTheStaffStatus_CancelsARefusedCase_AndPrintsTheLetter()
         {
             const string page = Dir + "HRSinbetEgedaTuretaMotConfirmation.aspx";

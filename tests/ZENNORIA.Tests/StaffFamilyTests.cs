@@ -248,11 +248,11 @@ namespace ZENNORIA.Tests
             /// <summary>The id of the page's asp:FileUpload the file goes to.</summary>
             public string FileField { get; set; } = "imgUpload";
 
-            public static async Task<Upload> Open(string page)
+            public static async Task<Upload> Open(string page, string userName = "admin", string password = "admin123")
             {
                 var c = new Upload();
                 await c.Get("Administrator/Login.aspx");
-                await c.Post("Administrator/Login.aspx", null, ("txtUserName", "admin"), ("txtPassword", "admin123"), ("btnLogin", "ግባ"));
+                await c.Post("Administrator/Login.aspx", null, ("txtUserName", userName), ("txtPassword", password), ("btnLogin", "ግባ"));
                 await c.Get(MenuLink(await c.Get("Default.aspx"), page));
                 return c;
             }

@@ -112,6 +112,19 @@ namespace ZENNORIA.Tests
         }
 
         [Fact]
+        public async Task Registration_PickingFromThePhotoList_ShowsTheDescription_SoAnUpdateKeepsIt()
+        {
+            var c = await Upload.Open(Registration);
+            string staff = Insert("Agelgay", "Agelgay_First_Name, Agelgay_Middle_Name, Agelgay_Description, Agelgay_Photo", "ሕይወት", "ታደሰ", "መዝገብ ቤት", Jpeg);
+            await c.Get(Registration);
+            await c.Post(Registration, null, (M + "lbxPhotoInformation", staff));
+            await c.Post(Registration, null, (M + "cbxAgelgayFullNameForPhoto", staff), (M + "lbxPhotoInformation", staff),
+                (M + "txtAgelgayDescription", Value(c.Html, "txtAgelgayDescription")), (M + "btnUpdateAgelgayPhotoInformation", "አሻሽል"));
+            Assert.Equal(Updated + "!", Note(c.Html));
+            Assert.Equal("መዝገብ ቤት", Rows("SELECT Agelgay_Description FROM Agelgay WHERE Id = @p0", staff).Single()[0]);
+        }
+
+        [Fact]
         public async Task Registration_SearchFindsTheStaffMember_WhoIsThenUpdated()
         {
             string finance = Insert("AgelglotZerf", "Agelglot_Zerf_Name", "ቁጥጥር ክፍል"), choir = Insert("AgelglotZerf", "Agelglot_Zerf_Name", "መዘምራን");
@@ -283,6 +296,38 @@ namespace ZENNORIA.Tests
         }
 
         [Fact]
+        public async Task AllInOne_StoresASonAndAMaleReference_AsMale_TheWayTheFamilyAndReferencePagesReadIt()
+        {
+            var c = await Upload.Open(AllInOne);
+            string staff = Insert("Agelgay", "Agelgay_First_Name, Agelgay_Middle_Name", "ብርሃኑ", "ጌታቸው");
+            string son = Insert("FamilyRelationship", "Family_Relation_Ship_Name", "ወንድ ልጅ");
+            await c.Get(AllInOne);
+            await Send(c, AllInOne, Fields(("cbxAgelgayFullName", staff), ("cbxFamilyRelationship", son), ("txtFamilyFirstName", "ናሆም"),
+                ("txtFamilyLastName", "ጌታቸው"), ("rbxFamilyGender", Male(c.Html, "rbxFamilyGender")), ("btnSaveFamily", "መዝግብ")));
+            await Send(c, AllInOne, Fields(("cbxAgelgayNameReference", staff), ("txtReferenceFirstName", "ተስፋዬ"),
+                ("rbxReferenceGender", Male(c.Html, "rbxReferenceGender")), ("btnSaveReferenceInformation", "መዝግብ")));
+            Assert.Equal(new object[] { "1", "1" }, Rows("SELECT (SELECT Family_Gender FROM AgelgayFamily WHERE Agelgay_Id = @p0), " +
+                "(SELECT Reference_Gender FROM AgelgayReference WHERE Agelgay_Id = @p0)", staff).Single());
+        }
+
+        [Fact]
+        public async Task AllInOne_UpdateTakesThePreviewedPhotoOnce_SoTheNextStaffMemberUpdatedGetsNone()
+        {
+            var c = await Upload.Open(AllInOne);
+            string[] staff = { Insert("Agelgay", "Agelgay_First_Name, Agelgay_Middle_Name", "ፍቅሩ", "አለሙ"), Insert("Agelgay", "Agelgay_First_Name, Agelgay_Middle_Name", "ገዛኸኝ", "አለሙ") };
+            await c.Get(AllInOne);
+            await c.Post(AllInOne, Jpeg, (M + "btnPreview", "አሳይ"));
+            foreach (string id in staff)
+            {
+                await Send(c, AllInOne, Fields(("lbxAgegayInformation", id)));
+                await Send(c, AllInOne, Fields(("lbxAgegayInformation", id), ("txtAgelgayFirstName", Value(c.Html, "txtAgelgayFirstName")),
+                    ("txtAgelgayMiddleName", "አለሙ"), ("btnUpdateAgelgayInformation", "አሻሽል")));
+                Assert.Equal(Updated, Note(c.Html));
+            }
+            Assert.Equal(new object[] { Jpeg, DBNull.Value }, staff.Select(id => Rows("SELECT Agelgay_Photo FROM Agelgay WHERE Id = @p0", id).Single()[0]));
+        }
+
+        [Fact]
         public async Task AllInOne_WithoutNameOrSelection_IsRefused()
         {
             var c = await Upload.Open(AllInOne);
@@ -342,6 +387,10 @@ namespace ZENNORIA.Tests
         private static string Staff(string first, string middle, string zerf, DateTime born) =>
             Insert("Agelgay", "Agelgay_First_Name, Agelgay_Middle_Name, Agelgay_Last_Name, Agelgay_Yetwulid_Zemen, Agelgay_Yekitir_Ken, " +
                 "Agelgay_Yesira_Zerf, Agelgay_Demoz", first, middle, "አለሙ", born, new DateTime(2024, 9, 11), zerf, 3000);
+
+        /// <summary>The value of the radio list's ወንድ button.</summary>
+        private static string Male(string html, string list) =>
+            Regex.Match(html, "value=\"(\\w+)\" /><label for=\"ctl00_MainContent_" + list + "_\\d\">ወንድ</label>").Groups[1].Value;
 
         /// <summary>The name of the training's checkbox.</summary>
         private static string Tick(string html, string training) =>

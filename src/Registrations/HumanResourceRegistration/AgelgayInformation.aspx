@@ -151,8 +151,8 @@
                                     <td><asp:TextBox ID="txtFamilyKirstinaSim" runat="server" /></td></tr>
                                 <tr><td><asp:Label ID="Label32" runat="server" Text="ጾታ" /></td>
                                     <td><asp:RadioButtonList ID="rbxFamilyGender" runat="server" RepeatDirection="Horizontal">
-                                            <asp:ListItem Text="ወንድ" Value="0" />
-                                            <asp:ListItem Text="ሴት" Value="1" />
+                                            <asp:ListItem Text="ወንድ" Value="1" />
+                                            <asp:ListItem Text="ሴት" Value="0" />
                                         </asp:RadioButtonList></td>
                                     <td><asp:Label ID="Label33" runat="server" Text="የትውልድ ዘመን" /></td>
                                     <td><asp:TextBox ID="dpFamBirthDate" runat="server" placeholder="ሚያዝያ 12, 1975" />
@@ -187,8 +187,8 @@
                                         <td><asp:TextBox ID="txtReferenceKirstnaSim" runat="server" /></td>
                                         <td><asp:Label ID="Label44" runat="server" Text="ጾታ" /></td>
                                         <td><asp:RadioButtonList ID="rbxReferenceGender" runat="server" RepeatDirection="Horizontal">
-                                                <asp:ListItem Text="ወንድ" Value="0" />
-                                                <asp:ListItem Text="ሴት" Value="1" />
+                                                <asp:ListItem Text="ወንድ" Value="1" />
+                                                <asp:ListItem Text="ሴት" Value="0" />
                                             </asp:RadioButtonList></td></tr>
                                     <tr><td><asp:Label ID="Label45" runat="server" Text="የትውልድ ዘመን" /></td>
                                         <td><asp:TextBox ID="dbReferenceBirthDate" runat="server" placeholder="ሚያዝያ 12, 1975" />

@@ -1358,6 +1358,7 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
                     {
                         if (agelgayController.UpdateAgelgayNewPhone(AgelgayData(), AgelgayPhoneData(), AgelgayAbnetTemhrtoch(), fileByte))
                         {
+                            Session["photoFile"] = null;
                             RadNotification1.Text = "በትክክል ተሻሽሏል";
                             RadNotification1.ContentIcon = "Ok";
                             RadNotification1.Show();
@@ -1376,6 +1377,7 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
                         {
                             if (agelgayController.UpdateAgelgayInformation(AgelgayData(), AgelgayPhoneData(), AgelgayAbnetTemhrtoch(), fileByte))
                             {
+                                Session["photoFile"] = null;
                                 RadNotification1.Text = "በትክክል ተሻሽሏል";
                                 RadNotification1.ContentIcon = "Ok";
                                 RadNotification1.Show();
@@ -1398,6 +1400,7 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
                             agelgayController.RemovePhoneAdrees(agelgayId);
                             if (agelgayController.UpdateAgelgayNewPhone(AgelgayData(), AgelgayPhoneData(), AgelgayAbnetTemhrtoch(), fileByte))
                             {
+                                Session["photoFile"] = null;
                                 RadNotification1.Text = "በትክክል ተሻሽሏል";
                                 RadNotification1.ContentIcon = "Ok";
                                 RadNotification1.Show();

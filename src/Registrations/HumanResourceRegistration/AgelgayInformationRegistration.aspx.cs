@@ -1251,6 +1251,7 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
             int Id = Convert.ToInt32(lbxPhotoInformation.SelectedValue);
             DataTable dt = objLocation.LoaAgelgayInformation(Id);
             cbxAgelgayFullNameForPhoto.SelectedValue = dt.Rows[0].ItemArray[0].ToString();
+            txtAgelgayDescription.Text = dt.Rows[0].ItemArray[24].ToString();
             try
             {
                 // A database null is DBNull, not null, so the cast below throws. The catch then
