@@ -126,7 +126,7 @@ CREATE TABLE Agelgay (
     Agelgay_Photo           BLOB,
     Boss_Name               TEXT,
     HR_Confirmed_By         INTEGER,    -- Users.Id of the HR user who carried it out
-    Registered_By           INTEGER     -- Users.Id of the HR user who registered the staff member
+    Registered_By           INTEGER     -- Agelgay.Id (Session["UserID"]) of the HR user who registered the staff member
 );
 
 -- Staff records (HumanResourceRegistration)
