@@ -229,6 +229,21 @@ namespace ZENNORIA.Tests
             }
         }
 
+        [Fact]
+        public async Task OtherButtons_AndTheApprovedWithdrawalsChoice_OpenTheirPages()
+        {
+            foreach (string page in new[] { "AlbasatInformation.aspx", "AssetPurchaseRequest.aspx", "Asset_Wuset_Kiray_Sitota_SHiyach.aspx" })
+            {
+                var c = await Upload.Open(Folder + page);
+                await Do(c, Folder + page, ("btnOtherAgelglotZeref", "ሌላ"));
+                Assert.Contains("action=\"CommonAssetNames.aspx\"", c.Html);
+            }
+            const string withdrawals = "Registrations/Finances/LiyuliyuWochiwoch.aspx";
+            var w = await Upload.Open(withdrawals);
+            await Do(w, withdrawals, ("__EVENTTARGET", M + "rbxWithdrawalType"), ("rbxWithdrawalType", "2"));
+            Assert.Contains("action=\"FInanceWithdrawalConfirmation.aspx\"", w.Html);
+        }
+
         /// <summary>Posts the page's hidden fields and the given ones (control ids, or "__" fields as they are).</summary>
         private static Task<string> Do(Upload c, string page, params (string Id, string Value)[] fields) =>
             c.Post(page, null, fields.Select(f => (f.Id.StartsWith("__") ? f.Id : M + f.Id, f.Value)).ToArray());

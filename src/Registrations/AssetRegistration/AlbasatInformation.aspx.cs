@@ -388,7 +388,7 @@ namespace ZENNORIA.Registrations.AssetRegistration
         protected void btnOtherAgelglotZeref_Click(object sender, EventArgs e)
         {
             // This leaves the page, and any unsaved input is lost.
-            Response.Redirect("~/LookUp/CommonAssetNames.aspx");
+            Response.Redirect("~/LookUp/Administrations/CommonAssetNames.aspx");
         }
     
         #endregion

@@ -242,7 +242,7 @@ namespace ZENNORIA.Registrations.AssetRegistration
 
         protected void btnOtherAgelglotZeref_Click(object sender, EventArgs e)
         {
-            Response.Redirect("~/LookUp/CommonAssetNames.aspx");
+            Response.Redirect("~/LookUp/Administrations/CommonAssetNames.aspx");
         }
 
     }

@@ -294,7 +294,7 @@ namespace ZENNORIA.Registrations.Finances
             // Withdrawal type "2" leaves this page for the confirmation page; other values stay
             // here.
             if (rbxWithdrawalType.SelectedValue == "2")
-                Response.Redirect("FInanceWithdrawalConfirmation.aspx");
+                Response.Redirect("~/Confirmations/FInanceWithdrawalConfirmation.aspx");
         }
 
         protected void lbxUnConfirmedTransactions_SelectedIndexChanged(object sender, EventArgs e)
