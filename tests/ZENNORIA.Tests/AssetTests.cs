@@ -139,6 +139,19 @@ namespace ZENNORIA.Tests
         }
 
         [Fact]
+        public async Task SavedPrice_OpensWithItsOwnDescription()
+        {
+            const string page = Folder + "AssetPriceMaintinance.aspx";
+            var c = await Upload.Open(page);
+            string price = Insert("AssetPrice", "Asset_Type_Name, Saling_Price, Description, Price_Estimation_Date, Asset_Name, Asset_Code",
+                "1", "700", "የገበያ ግምት", "2024-09-11", "ቤ-211", "ቤ-211");
+            await c.Get(page);
+            await Do(c, page, ("btnConfmedTransactions", "x"));
+            await Do(c, page, ("__EVENTTARGET", M + "lbxAssetPriceInformation"), ("lbxAssetPriceInformation", price));
+            Assert.Equal("የገበያ ግምት", Value(c.Html, "txtDescription"));
+        }
+
+        [Fact]
         public async Task PurchaseRequest_IsMade_Selected_AndUpdated()
         {
             const string page = Folder + "AssetPurchaseRequest.aspx";

@@ -747,7 +747,7 @@ namespace ZENNORIA.Registrations.AssetRegistration
                 else txtAnnualRentingPrice.Text = string.Empty;
 
                 if (dt.Rows[0].ItemArray[8].ToString() != "")
-                    txtDescription.Text = dt.Rows[0].ItemArray[9].ToString();
+                    txtDescription.Text = dt.Rows[0].ItemArray[8].ToString();
                 else txtDescription.Text = string.Empty;
 
                 // The date column is turned into an Ethiopian date for display, the same as when
