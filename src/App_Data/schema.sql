@@ -250,6 +250,10 @@ CREATE TABLE Employee (
 
 -- Finance: special payments, offerings, withdrawals. Dates are Gregorian; the *_UserID columns and Fainance_Name hold
 -- Agelgay ids (Session UserID). A withdrawal is decided by the boss, then carried out or cancelled by finance.
+INSERT INTO KifyaNames (Id, Kifya_Type__Name, Name_Description) VALUES
+    (1, 'የተጠበቀ', 'Reserved: Kifyaworch and GebiListReport leave kind 1 out of their combos'),
+    (3, 'የንብረት ኪራይና ውሰት ክፍያ', 'Asset payments other than sales: FinanceAssetTransaction records them as kind 3'),
+    (4, 'የንብረት ሽያጭ ክፍያ', 'Asset sales: FinanceAssetTransaction records them as kind 4');
 CREATE TABLE LiyuLiyuKifyawoch (
     Id             INTEGER PRIMARY KEY AUTOINCREMENT,
     Full_Name      TEXT NOT NULL,

@@ -139,6 +139,16 @@ namespace ZENNORIA.Tests
             Assert.Empty(Rows("SELECT Id FROM LiyuLiyuWochiwoch WHERE Description = 'መጠን የሌለው'"));
         }
 
+        [Fact]
+        public async Task PaymentKinds_TheAssetPaymentsHaveTheirOwn_AndTheFirstKindAUserAddsCanBeChosen()
+        {
+            var c = await Open(Payments);
+            string kind = Insert("KifyaNames", "Kifya_Type__Name", "የአባልነት ክፍያ 21");
+            await c.Get(Payments);
+            foreach (string option in new[] { "3\">የንብረት ኪራይና ውሰት ክፍያ", "4\">የንብረት ሽያጭ ክፍያ", kind + "\">የአባልነት ክፍያ 21" })
+                Assert.Contains("<option value=\"" + option + "</option>", c.Html);
+        }
+
         /// <summary>Posts the form, pressing the button if one is named, with more fields (e.g. __EVENTTARGET).</summary>
         private static Task<string> Post(WebFormsClient c, string page, Dictionary<string, string> form, string button, params (string, string)[] more) =>
             c.PostBack(page, form.Select(f => (f.Key, f.Value)).Concat(button == null ? more : more.Append((M + button, "x"))).ToArray());
