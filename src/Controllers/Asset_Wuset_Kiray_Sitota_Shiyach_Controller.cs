@@ -40,8 +40,22 @@ namespace ZENNORIA.RegistrationControllers.AssetControllers
         public DataTable LoadBossUnconfirmedTransactions() { return Transactions("Boss_Confirmation IS NULL"); }
 
         /// <summary>The boss approves ('1') or refuses a transaction not decided yet (keys Id, Confirmation_Type, Boss_Comment,
-        /// Confirmation_Date, UserID). True = decided now.</summary>
-        public bool SendBossConfirmationData(Dictionary<string, string> data) { return Decision("Boss", "1 = 1", data); }
+        /// Confirmation_Date, UserID); approving one of an item (not a house) lowers the item's stock (found by its code, as the
+        /// return finds it) by the transaction's quantity, in the same transaction. True = decided now.</summary>
+        public bool SendBossConfirmationData(Dictionary<string, string> data)
+        {
+            var values = SqliteDatabase.Parameters("@Id", data["Id"], "@Boss_Confirmation", data["Confirmation_Type"], "@Boss_Comment", data["Boss_Comment"],
+                "@Boss_Confirmation_Date", AgelgayInformationController.Gregorian(data["Confirmation_Date"]), "@Boss_UserID", data["UserID"]);
+            return Db.InTransaction(run =>
+            {
+                if (System.Convert.ToInt64(run(SqliteDatabase.UpdateSql("AssetTransaction", new[] { "Boss_Confirmation", "Boss_Comment", "Boss_Confirmation_Date",
+                    "Boss_UserID" }) + " AND Boss_Confirmation IS NULL; SELECT changes()", values)) == 0) return false;
+                if (data["Confirmation_Type"] == "1")
+                    run("UPDATE Quse SET Quantity = Quantity - (SELECT Quantity FROM AssetTransaction WHERE Id = @Id) WHERE Id = (SELECT q.Id FROM Quse q " +
+                        "JOIN AssetTransaction t ON q.Quse_Unique_Number = t.Quse_Code WHERE t.Id = @Id AND t.Quse_Type <> 1 ORDER BY q.Id LIMIT 1)", values);
+                return true;
+            });
+        }
 
         /// <summary>Approved transactions finance has not confirmed: [0] id, [1] "customer: item (code)".</summary>
         public DataTable LoadFinanceUnconfirmedTransactions() { return Transactions("Boss_Confirmation = 1 AND Finance_Confirmation IS NULL"); }

@@ -177,6 +177,21 @@ namespace ZENNORIA.Tests
             foreach (string id in new[] { lent, house }) Assert.DoesNotContain("<option value=\"" + id + "\">", Options(c.Html, list));
         }
 
+        [Fact]
+        public async Task Boss_ApprovingAnItemsLoan_LowersItsStock()
+        {
+            const string url = "Confirmations/assetTransactions.aspx", list = "lbxBossUnconfirmedInformation";
+            var c = await Open(url);
+            string type = Insert("QuseTypeName", "Quse_Type_Name", "ካባ");
+            string item = Insert("Quse", "Quse_Type, Name, Quse_Unique_Number, Quantity", type, "የእንጨት ወንበር", "KB-21", "5");
+            string lent = Transaction("1", type, "KB-21", "ተዋሽ ካሳ", null);
+            await c.Get(url);
+            await Pick(c, url, list, lent);
+            await Press(c, url, "btnConfirm", (list, lent), ("rbxConfirmationType", "1"), ("txtConfirmationDate", "ጥር 10, 2016"));
+            Assert.Equal(Sent, Note(c.Html).Trim());
+            Assert.Equal("3", Rows("SELECT CAST(Quantity AS TEXT) FROM Quse WHERE Id = @p0", item).Single()[0]);
+        }
+
         /// <summary>A request waiting for the boss, or decided ("1" approved, "0" refused) on Jan 20, 2024 by the admin.</summary>
         private static string Request(string table, string decision = null)
         {
