@@ -139,6 +139,19 @@ namespace ZENNORIA.Tests
         }
 
         [Fact]
+        public async Task SavedPrice_OpensWithItsOwnDescription()
+        {
+            const string page = Folder + "AssetPriceMaintinance.aspx";
+            var c = await Upload.Open(page);
+            string price = Insert("AssetPrice", "Asset_Type_Name, Saling_Price, Description, Price_Estimation_Date, Asset_Name, Asset_Code",
+                "1", "700", "የገበያ ግምት", "2024-09-11", "ቤ-211", "ቤ-211");
+            await c.Get(page);
+            await Do(c, page, ("btnConfmedTransactions", "x"));
+            await Do(c, page, ("__EVENTTARGET", M + "lbxAssetPriceInformation"), ("lbxAssetPriceInformation", price));
+            Assert.Equal("የገበያ ግምት", Value(c.Html, "txtDescription"));
+        }
+
+        [Fact]
         public async Task PurchaseRequest_IsMade_Selected_AndUpdated()
         {
             const string page = Folder + "AssetPurchaseRequest.aspx";
@@ -227,6 +240,21 @@ namespace ZENNORIA.Tests
                 Assert.Contains("ኪራይ ቤቶች፣ ንብረት፦ ቤ-40" + (i + 1), letter);
                 Assert.Contains("ከ ጥቅምት 5, 2017 " + (i % 2 == 0 ? "እስከ ጥቅምት 10, 2017" : "ጀምሮ"), letter);
             }
+        }
+
+        [Fact]
+        public async Task OtherButtons_AndTheApprovedWithdrawalsChoice_OpenTheirPages()
+        {
+            foreach (string page in new[] { "AlbasatInformation.aspx", "AssetPurchaseRequest.aspx", "Asset_Wuset_Kiray_Sitota_SHiyach.aspx" })
+            {
+                var c = await Upload.Open(Folder + page);
+                await Do(c, Folder + page, ("btnOtherAgelglotZeref", "ሌላ"));
+                Assert.Contains("action=\"CommonAssetNames.aspx\"", c.Html);
+            }
+            const string withdrawals = "Registrations/Finances/LiyuliyuWochiwoch.aspx";
+            var w = await Upload.Open(withdrawals);
+            await Do(w, withdrawals, ("__EVENTTARGET", M + "rbxWithdrawalType"), ("rbxWithdrawalType", "2"));
+            Assert.Contains("action=\"FInanceWithdrawalConfirmation.aspx\"", w.Html);
         }
 
         /// <summary>Posts the page's hidden fields and the given ones (control ids, or "__" fields as they are).</summary>
