@@ -137,7 +137,6 @@ namespace ZENNORIA.Tests
         [Fact]
         public async Task BaptismAndMarriage_RegisteredByAnHrUserWhoIsNotTheAdmin_NameThatUser()
         {
-            await new WebFormsClient().LogIn("admin", "admin123");
             string hr = Insert("Agelgay", "Agelgay_First_Name, Agelgay_Middle_Name", "ሄራን", "መዝጋቢ"), boss = Insert("Agelgay", "Agelgay_First_Name", "ኃላፊ");
             Insert("Users", "Agelgay_ID, UserName, Password, TypeOfUser", boss, "boss23", SecurityManager.CreatePasswordHash("boss-pass"), 4);
             Insert("Users", "Agelgay_ID, UserName, Password, TypeOfUser", hr, "hr23", SecurityManager.CreatePasswordHash("hr-pass"), 2);

@@ -22,9 +22,9 @@ namespace ZENNORIA.Tests
         [Fact]
         public async Task SpecialPayment_IsRecorded_Selected_AndUpdated()
         {
-            Insert("KifyaNames", "Kifya_Type__Name", "አስራት");
+            var c = await Open(Payments);                       // logged in: the site has made its database
             string gift = Insert("KifyaNames", "Kifya_Type__Name", "ስጦታ ክፍያ");
-            var c = await Open(Payments);
+            await c.Get(Payments);
             Assert.Equal("ስርዓት አስተዳዳሪ", Value(c.Html, "txtFainanceName"));
             Assert.Equal(Today(), Value(c.Html, "txtPaymentDate"));
             var form = Fields(("txtFirstName", "ተስፋዬ ገብሬ"), ("cbxPayingReason", gift), ("txtKirstnaSim", "ገብረ ሥላሴ"), ("txtAamount", "750"),

@@ -25,6 +25,7 @@ namespace ZENNORIA.Tests
         {
             File.Delete(DatabaseFile);
             Serve("start");
+            new WebFormsClient().LogIn("admin", "admin123").Wait();   // the site makes its database, before any test writes to it
         }
 
         public void Dispose() => Serve("stop");
