@@ -44,17 +44,9 @@ namespace ZENNORIA.RegistrationControllers.AssetControllers
         /// return finds it) by the transaction's quantity, in the same transaction. True = decided now.</summary>
         public bool SendBossConfirmationData(Dictionary<string, string> data)
         {
-            var values = SqliteDatabase.Parameters("@Id", data["Id"], "@Boss_Confirmation", data["Confirmation_Type"], "@Boss_Comment", data["Boss_Comment"],
-                "@Boss_Confirmation_Date", AgelgayInformationController.Gregorian(data["Confirmation_Date"]), "@Boss_UserID", data["UserID"]);
-            return Db.InTransaction(run =>
-            {
-                if (System.Convert.ToInt64(run(SqliteDatabase.UpdateSql("AssetTransaction", new[] { "Boss_Confirmation", "Boss_Comment", "Boss_Confirmation_Date",
-                    "Boss_UserID" }) + " AND Boss_Confirmation IS NULL; SELECT changes()", values)) == 0) return false;
-                if (data["Confirmation_Type"] == "1")
-                    run("UPDATE Quse SET Quantity = Quantity - (SELECT Quantity FROM AssetTransaction WHERE Id = @Id) WHERE Id = (SELECT q.Id FROM Quse q " +
-                        "JOIN AssetTransaction t ON q.Quse_Unique_Number = t.Quse_Code WHERE t.Id = @Id AND t.Quse_Type <> 1 ORDER BY q.Id LIMIT 1)", values);
-                return true;
-            });
+            return Decision("Boss", "1 = 1", data, data["Confirmation_Type"] == "1" ? "UPDATE Quse SET Quantity = Quantity - (SELECT Quantity FROM " +
+                "AssetTransaction WHERE Id = @Id) WHERE Id = (SELECT q.Id FROM Quse q JOIN AssetTransaction t ON q.Quse_Unique_Number = t.Quse_Code " +
+                "WHERE t.Id = @Id AND t.Quse_Type <> 1 ORDER BY q.Id LIMIT 1)" : null);
         }
 
         /// <summary>Approved transactions finance has not confirmed: [0] id, [1] "customer: item (code)".</summary>

@@ -72,12 +72,12 @@ namespace ZENNORIA.Global.DatabaseController
 
         /// <summary>A decision of the stage ("Boss", "Finance") from a confirmation page's keys Id, Confirmation_Type ('1' yes),
         /// {stage}_Comment, Confirmation_Date (Ethiopian text) and UserID, on a row the stage has not decided yet and that meets the
-        /// condition. True = decided now.</summary>
-        protected bool Decision(string stage, string condition, Dictionary<string, string> data)
+        /// condition; then (SQL over @Id, or null) runs in the same transaction once it is decided. True = decided now.</summary>
+        protected bool Decision(string stage, string condition, Dictionary<string, string> data, string then = null)
         {
             string date;
             data.TryGetValue("Confirmation_Date", out date);
-            return data.ContainsKey("Id") && UpdateWhere(stage + "_Confirmation IS NULL AND " + condition, data["Id"], stage + "_Confirmation",
+            return data.ContainsKey("Id") && Db.UpdateWhereThen(_table, stage + "_Confirmation IS NULL AND " + condition, then, data["Id"], stage + "_Confirmation",
                 data["Confirmation_Type"], stage + "_Comment", data[stage + "_Comment"], stage + "_Confirmation_Date", AgelgayInformationController.Gregorian(date),
                 stage + "_UserID", data["UserID"]);
         }

@@ -155,9 +155,22 @@ namespace ZENNORIA.Global.DatabaseController.DataAccessLayer
         /// decided once); columnsAndValues are column/value pairs. True = the row changed.</summary>
         public bool UpdateWhere(string table, string condition, object id, params object[] columnsAndValues)
         {
+            return UpdateWhereThen(table, condition, null, id, columnsAndValues);
+        }
+
+        /// <summary>As UpdateWhere; once the row has changed, then (SQL over the same parameters: @Id and "@Column", or null for
+        /// none) runs in the same transaction.</summary>
+        public bool UpdateWhereThen(string table, string condition, string then, object id, params object[] columnsAndValues)
+        {
             var values = Parameters(columnsAndValues.Select((v, i) => i % 2 == 0 ? "@" + v : v).ToArray());
             values["@Id"] = id;
-            return TryExecute(UpdateSql(table, columnsAndValues.Where((c, i) => i % 2 == 0).Cast<string>()) + " AND " + condition, values);
+            return InTransaction(run =>
+            {
+                if (Convert.ToInt64(run(UpdateSql(table, columnsAndValues.Where((c, i) => i % 2 == 0).Cast<string>()) + " AND " + condition +
+                    "; SELECT changes()", values)) == 0) return false;
+                if (then != null) run(then, values);
+                return true;
+            });
         }
 
         /// <summary>Parameters from name/value pairs: Parameters("@Id", 1, "@Name", "x"); an empty string is stored as NULL.</summary>
