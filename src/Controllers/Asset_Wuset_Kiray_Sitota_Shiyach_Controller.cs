@@ -49,8 +49,8 @@ namespace ZENNORIA.RegistrationControllers.AssetControllers
                 "WHERE t.Id = @Id AND t.Quse_Type <> 1 ORDER BY q.Id LIMIT 1)" : null);
         }
 
-        /// <summary>Approved transactions finance has not confirmed: [0] id, [1] "customer: item (code)".</summary>
-        public DataTable LoadFinanceUnconfirmedTransactions() { return Transactions("Boss_Confirmation = 1 AND Finance_Confirmation IS NULL"); }
+        /// <summary>Approved rents and sales (the kinds finance takes a payment for) finance has not confirmed: [0] id, [1] "customer: item (code)".</summary>
+        public DataTable LoadFinanceUnconfirmedTransactions() { return Transactions("Boss_Confirmation = 1 AND Finance_Confirmation IS NULL AND Transaction_Type IN (3, 4)"); }
 
         /// <summary>Finance confirms ('1') the payment of an approved transaction (keys Id, Confirmation_Type, Finance_Comment,
         /// Confirmation_Date, UserID). True = confirmed now.</summary>

@@ -60,11 +60,11 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
         }
 
         /// <summary>The staff member's latest promotion or transfer carried out by HR, for the letter: [0] id, [1] staff name,
-        /// [2] change type, [3] old sector, [4] new sector, [5] new salary, [6] date, [7] HR name, [8] boss name.</summary>
+        /// [2] change type, [3] old sector, [4] new sector, [5] new salary (the current one when none was set), [6] date, [7] HR name, [8] boss name.</summary>
         public DataTable LoadEEdgetZiwuwurListReportForLetter(int employeeId)
         {
             return _db.GetDataTable("SELECT e.Id, " + string.Format(Name, "Agelgay_Id") + ", e.Change_Type, " + string.Format(Zerf, "Current_Sira_Zerf") +
-                ", " + string.Format(Zerf, "Next_Sira_Zerf") + ", e.New_Salary, e.Edget_Date, " + string.Format(Name, "HR_UserID") + ", " +
+                ", " + string.Format(Zerf, "Next_Sira_Zerf") + ", IFNULL(e.New_Salary, e.Current_Salary), e.Edget_Date, " + string.Format(Name, "HR_UserID") + ", " +
                 string.Format(Name, "Boss_UserID") + " FROM EdgetZiwuwur e WHERE e.Agelgay_Id = @Id AND e.HR_Confirmation = '1' ORDER BY e.Id DESC LIMIT 1",
                 SqliteDatabase.Parameters("@Id", employeeId));
         }

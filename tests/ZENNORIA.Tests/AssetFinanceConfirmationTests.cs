@@ -115,6 +115,17 @@ namespace ZENNORIA.Tests
         }
 
         [Fact]
+        public async Task Finance_ListsOnlyTheApprovedRentsAndSales_NotTheLoansAndGiftsItTakesNoPaymentFor()
+        {
+            const string url = "Confirmations/FinanceAssetTransaction.aspx";
+            var c = await Open(url);
+            string type = Insert("QuseTypeName", "Quse_Type_Name", "ድንኳኖች");
+            string[] ids = new[] { "1", "2", "3", "4" }.Select(kind => Transaction(kind, type, "DN-0" + kind, "ደንበኛ " + kind, "1")).ToArray();
+            await c.Get(url);
+            Assert.Equal(new[] { false, false, true, true }, ids.Select(id => c.Html.Contains("<option value=\"" + id + "\">")));
+        }
+
+        [Fact]
         public async Task StoreKeeper_CarriesOutAnApprovedPurchaseRequest_AndCancelsARefusedOne()
         {
             const string url = "Confirmations/StoreKeeperPurchaseConfirmation.aspx", list = "lbxSKeepersUnconfirmedInformation";

@@ -55,6 +55,24 @@ namespace ZENNORIA.Tests
         }
 
         [Fact]
+        public async Task Baptism_UpdatedWithoutAPhoto_DoesNotTakeThePhotoOfTheOneUpdatedBefore()
+        {
+            var c = await Upload.Open(Baptism);
+            c.FileField = "FileUpload1";
+            string[] ids = { Insert("EletKirstina", "Baby_Full_Name", "ናትናኤል"), Insert("EletKirstina", "Baby_Full_Name", "ኤፍሬም") };
+            await c.Get(Baptism);
+            foreach (string id in ids)
+            {
+                var form = Child(id == ids[0] ? "ናትናኤል" : "ኤፍሬም", "መስከረም 1, 2017", "ጥቅምት 10, 2017");
+                await Send(c, Baptism, Fields(("lbxKirstinaInformation", id)));
+                if (id == ids[0]) await c.Post(Baptism, Jpeg, Pairs(form, ("lbxKirstinaInformation", id), ("btnPreview", "አሳይ")));
+                await Send(c, Baptism, form, ("lbxKirstinaInformation", id), ("btnUpdate", "አሻሽል"));
+                Assert.Equal(Updated, Note(c.Html));
+            }
+            Assert.Equal(new object[] { 0L, 1L }, ids.Select(id => Rows("SELECT Baby_Photo IS NULL FROM EletKirstina WHERE Id = @p0", id).Single()[0]));
+        }
+
+        [Fact]
         public async Task Baptism_BeforeBirthOrInTheFuture_IsRefused()
         {
             var c = await Upload.Open(Baptism);

@@ -101,7 +101,7 @@ namespace ZENNORIA.Tests
         }
 
         [Fact]
-        public async Task Hr_CarriesOutATransferSavedWithoutANewSalary_SoTheStaffMovesKeepingTheCurrentOne()
+        public async Task Hr_CarriesOutATransferSavedWithoutANewSalary_SoTheStaffMovesKeepingTheCurrentOne_AndTheLetterGivesIt()
         {
             const string page = Dir + "HRedgetZiwuwuwrConfirmation.aspx";
             var c = await Open(page);
@@ -113,6 +113,8 @@ namespace ZENNORIA.Tests
             await CarryOut(c, page, "lbxHRUnconfirmedEdgetZiwuwuwrList", "txtBossDecision", id);
             Assert.Equal(new object[] { to, "4000" }, Rows("SELECT CAST(Agelgay_Yesira_Zerf AS TEXT), CAST(Agelgay_Demoz AS TEXT) FROM Agelgay a " +
                 "JOIN EdgetZiwuwur e ON e.Agelgay_Id = a.Id WHERE e.Id = @p0", id).Single());
+            await c.PostBack(page, (M + "btnGenerateConfirmationLetter", "ደብዳቤ"));
+            Assert.Contains("ወርሃዊ ደመወዝ፦ 4000 ብር", StaffMovementTests.Letter(c.Html, "rvEdgetZiwuwueLetter"));
         }
 
         [Fact]

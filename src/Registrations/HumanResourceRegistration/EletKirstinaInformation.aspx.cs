@@ -346,6 +346,7 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
 
             if (EletKirstinaInformationController.UpdateEletKirstina(KirstnaData(), imageByte))
             {
+                Session["photoFile"] = null;
 
                 RadNotification1.Text = "በትክክል ተሻሽሏል";
                 RadNotification1.ContentIcon = "Ok";
