@@ -240,12 +240,7 @@ namespace ZENNORIA.Tests
         public async Task AllInOne_ShowsTheStoredZonesAndWoredas_AndStaffAndReferenceUpdatesKeepThem()
         {
             var c = await Upload.Open(AllInOne);
-            string region = Insert("Region", "Region_Name", "ጋምቤላ");
-            string zone = Insert("Zone", "Zone_Name, Zone_Region", "ምዕራብ", region);
-            string woreda = Insert("Woreda", "Woreda_Name, Woreda_Zone", "ሁመራ", zone);
-            string staff = Insert("Agelgay", "Agelgay_First_Name, Agelgay_Middle_Name, Agelgay_Yetwuld_Hager, Agelgay_Yetwuld_Kelil, Agelgay_Yetwuld_Zone, " +
-                "Agelgay_Yetwuld_Woreda, Agelgay_Menoria_Hager, Agelgay_Menoria_Kelil, Agelgay_Menoria_Zone, Agelgay_Menoria_Woreda",
-                "ሐጎስ", "ገብሩ", "1", region, zone, woreda, "1", region, zone, woreda);
+            var (region, zone, woreda, staff) = StaffBornAndLivingIn("ጋምቤላ", "ምዕራብ", "ሁመራ", "ሐጎስ", "ገብሩ");
             await c.Get(AllInOne);
             await Send(c, AllInOne, Fields(("lbxAgegayInformation", staff)));
             Assert.Equal(2, Regex.Matches(c.Html, "<option selected=\"selected\" value=\"" + woreda + "\">ሁመራ</option>").Count);
@@ -256,8 +251,7 @@ namespace ZENNORIA.Tests
                 "CAST(Agelgay_Yetwuld_Kelil AS TEXT), CAST(Agelgay_Yetwuld_Zone AS TEXT), CAST(Agelgay_Yetwuld_Woreda AS TEXT), CAST(Agelgay_Menoria_Kelil AS TEXT), " +
                 "CAST(Agelgay_Menoria_Zone AS TEXT), CAST(Agelgay_Menoria_Woreda AS TEXT) FROM Agelgay WHERE Id = @p0", staff).Single());
 
-            string reference = Insert("AgelgayReference", "Agelgay_Id, Reference_First_Name, Reference_Middle_Name, Reference_Birth_Date, Reference_Menoria_Hager, " +
-                "Reference_Menoria_Kelil, Reference_Menoria_Zone, Reference_Menoria_Woreda", staff, "ኪዳኔ", "ሐጎስ", new DateTime(1970, 1, 1), "1", region, zone, woreda);
+            string reference = ReferenceLivingIn(staff, "ኪዳኔ", "ሐጎስ", region, zone, woreda);
             await c.Get(AllInOne);
             await Send(c, AllInOne, Fields(("lbxReferenceInformation", reference)));
             await Send(c, AllInOne, Fields(("lbxReferenceInformation", reference), ("btnUpdateReferenceInformation", "አሻሽል")));
@@ -270,12 +264,7 @@ namespace ZENNORIA.Tests
         public async Task RegistrationAndReferencePages_ShowTheStoredZonesAndWoredas_AndAnUpdateKeepsThem()
         {
             var c = await Upload.Open(Registration);
-            string region = Insert("Region", "Region_Name", "አፋር");
-            string zone = Insert("Zone", "Zone_Name, Zone_Region", "ዞን ሁለት", region);
-            string woreda = Insert("Woreda", "Woreda_Name, Woreda_Zone", "አብዓላ", zone);
-            string staff = Insert("Agelgay", "Agelgay_First_Name, Agelgay_Middle_Name, Agelgay_Yetwuld_Hager, Agelgay_Yetwuld_Kelil, Agelgay_Yetwuld_Zone, " +
-                "Agelgay_Yetwuld_Woreda, Agelgay_Menoria_Hager, Agelgay_Menoria_Kelil, Agelgay_Menoria_Zone, Agelgay_Menoria_Woreda",
-                "ዓሊ", "መሐመድ", "1", region, zone, woreda, "1", region, zone, woreda);
+            var (region, zone, woreda, staff) = StaffBornAndLivingIn("አፋር", "ዞን ሁለት", "አብዓላ", "ዓሊ", "መሐመድ");
             await c.Get(Registration);
             await Send(c, Registration, Fields(("lbxAdressInformation", staff)));
             await Send(c, Registration, Fields(("lbxAdressInformation", staff), ("btnUpdateAdressData", "አሻሽል")));
@@ -284,8 +273,7 @@ namespace ZENNORIA.Tests
                 "CAST(Agelgay_Menoria_Zone AS TEXT), CAST(Agelgay_Menoria_Woreda AS TEXT) FROM Agelgay WHERE Id = @p0", staff).Single());
 
             const string ReferencePage = "Registrations/HumanResourceRegistration/AgelgayReferenceInformation.aspx";
-            string reference = Insert("AgelgayReference", "Agelgay_Id, Reference_First_Name, Reference_Middle_Name, Reference_Birth_Date, Reference_Menoria_Hager, " +
-                "Reference_Menoria_Kelil, Reference_Menoria_Zone, Reference_Menoria_Woreda", staff, "ሙሳ", "ዓሊ", new DateTime(1970, 1, 1), "1", region, zone, woreda);
+            string reference = ReferenceLivingIn(staff, "ሙሳ", "ዓሊ", region, zone, woreda);
             await c.Get(ReferencePage);
             await Send(c, ReferencePage, Fields(("lbxReferenceInformation", reference)));
             await Send(c, ReferencePage, Fields(("lbxReferenceInformation", reference), ("txtReferenceFirstName", "ሙሳ"), ("txtReferenceMiddleName", "ዓሊ"),
@@ -401,6 +389,22 @@ namespace ZENNORIA.Tests
 
         private static Task<string> AddPhone(Upload c, Dictionary<string, string> form, string type, string phone) =>
             Send(c, Registration, form, ("cbxAgelgayPhoneType", type), ("txtAgelgayPhoneNumber", phone), ("btnAddAgelgayPhone", "ጨምር"));
+
+        /// <summary>A new region, zone and woreda, and a staff member born and living there (country "1").</summary>
+        private static (string, string, string, string) StaffBornAndLivingIn(string regionName, string zoneName, string woredaName, string first, string middle)
+        {
+            string region = Insert("Region", "Region_Name", regionName);
+            string zone = Insert("Zone", "Zone_Name, Zone_Region", zoneName, region);
+            string woreda = Insert("Woreda", "Woreda_Name, Woreda_Zone", woredaName, zone);
+            return (region, zone, woreda, Insert("Agelgay", "Agelgay_First_Name, Agelgay_Middle_Name, Agelgay_Yetwuld_Hager, Agelgay_Yetwuld_Kelil, " +
+                "Agelgay_Yetwuld_Zone, Agelgay_Yetwuld_Woreda, Agelgay_Menoria_Hager, Agelgay_Menoria_Kelil, Agelgay_Menoria_Zone, Agelgay_Menoria_Woreda",
+                first, middle, "1", region, zone, woreda, "1", region, zone, woreda));
+        }
+
+        /// <summary>A reference of the staff member, born 1970-01-01, living in the given region, zone and woreda.</summary>
+        private static string ReferenceLivingIn(string staff, string first, string middle, string region, string zone, string woreda) =>
+            Insert("AgelgayReference", "Agelgay_Id, Reference_First_Name, Reference_Middle_Name, Reference_Birth_Date, Reference_Menoria_Hager, " +
+                "Reference_Menoria_Kelil, Reference_Menoria_Zone, Reference_Menoria_Woreda", staff, first, middle, new DateTime(1970, 1, 1), "1", region, zone, woreda);
 
         private static string[] Phones(string staff) =>
             Rows("SELECT Phone || ' ' || Phone_Type_Id FROM AgelgayPhone WHERE Agelgay_Id = @p0 ORDER BY Id", staff).Select(r => (string)r[0]).ToArray();
