@@ -7,7 +7,7 @@ namespace ZENNORIA.Administrator
     {
         public static string CreatePasswordHash(string pwd)
         {
-            byte[] bytes = Encoding.ASCII.GetBytes(pwd);
+            byte[] bytes = Encoding.UTF8.GetBytes(pwd);
             byte[] hash = new SHA1CryptoServiceProvider().ComputeHash(bytes);
             string hashedPassword = ByteArrayToString(hash);
             return hashedPassword;
