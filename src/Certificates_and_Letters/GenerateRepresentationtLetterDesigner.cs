@@ -306,7 +306,7 @@ namespace ZENNORIA.Certificates_and_Letters
             this.textBox4.Location = new PointU(new Unit(5.8125D, UnitType.Inch), new Unit(0.6000000834465027D, UnitType.Inch));
             this.textBox4.Name = "textBox4";
             this.textBox4.Size = new SizeU(new Unit(2.9083340167999268D, UnitType.Inch), new Unit(0.19999997317790985D, UnitType.Inch));
-            this.textBox4.Value = "=\"ቀን \" +Parameters.reportDate";
+            this.textBox4.Value = "=\"ቀን \" +Parameters.reportDate.Value";
             // 
             // textBox2
             // 
