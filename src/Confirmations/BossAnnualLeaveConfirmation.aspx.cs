@@ -154,7 +154,7 @@ namespace ZENNORIA.Confirmations
             // checked it is not empty.
             BossAnnualLeaveConfirmationData.Add("Confirmation_Type", rbxConfirmationType.SelectedValue);
             // The date sent is whatever text the date box holds, which is the Ethiopian-format
-            // date filled on first load unless it has been cleared.
+            // date filled on first load and again on Clear.
             BossAnnualLeaveConfirmationData.Add("Confirmation_Date", txtBossConfirmationDate.Text);
             return BossAnnualLeaveConfirmationData;
         }
@@ -167,9 +167,9 @@ namespace ZENNORIA.Confirmations
             txtReturningDate.Text = string.Empty;
             txtNote.Text = string.Empty;
             txtBossComment.Text = string.Empty;
-            // Clearing also empties the confirmation date, and only first load fills it again, so
-            // a decision sent after Clear carries an empty date.
-            txtBossConfirmationDate.Text = string.Empty;
+            // Clearing resets the confirmation date to the current date, so a decision sent
+            // after Clear still carries a date.
+            GateCurrentDate();
             // The buttons stay visible so the supervisor can keep working on the same selection
             // after clearing.
             btnConfirm.Visible = true;
