@@ -229,8 +229,8 @@ namespace ZENNORIA.Confirmations
                     txtGender.Text = "ወንድ";
                 else
                 {
-                    if (result.Rows[0].ItemArray[3].ToString()== "1")
-                    txtGender.Text = "ወንድ";
+                    if (result.Rows[0].ItemArray[7].ToString()== "1")
+                    txtGender.Text = "ሴት";
                     else
                     txtGender.Text = "አልተገለጸም";
                 }
