@@ -269,10 +269,12 @@ namespace ZENNORIA.Confirmations
                         RadNotification1.Text = "መልእክቱ በትክክል ተልኳል  ";
                         RadNotification1.ContentIcon = "Ok";
                         RadNotification1.Show();
-                        // Reloading the list drops the decided record, and hiding the panel keeps
-                        // its old values from being sent again against another Id.
+                        // Reloading the list drops the decided record; the panel is hidden and the
+                        // boss's inputs are cleared so they are not sent again against another Id.
                         FillWukilnaConfirmationListBox();
                         RenderBossUnconfirmedComponentsNon();
+                        txtBossComment.Text = string.Empty;
+                        rbxConfirmationType.ClearSelection();
                     }
                     else
                     {
