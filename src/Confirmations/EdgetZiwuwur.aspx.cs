@@ -157,7 +157,7 @@ namespace ZENNORIA.Confirmations
         private Dictionary<string, string> BossConfirmationData()
         {
             Dictionary<string, string> bossconfirmationData = new Dictionary<string, string>();
-            // SelectedValue is empty when nothing is selected; btnConfirm is hidden in that state,
+            // SelectedValue is empty when nothing is selected; btnConfirm is hidden or disabled in that state,
             // so this normally carries a real Id.
             bossconfirmationData.Add("Id", lbxBossEdgetZiwuwuwrList.SelectedValue);
             // Session["UserID"] must exist; a missing entry throws NullReferenceException.
@@ -182,9 +182,9 @@ namespace ZENNORIA.Confirmations
             txtNote.Text = string.Empty;
             txtBossComment.Text = string.Empty;
             txtStartingDate.Text = string.Empty;
-            // Clearing also disables the decision, Confirm and Clear controls; they are not
-            // re-enabled in this class, so after Clear the current item cannot be confirmed
-            // without a reload.
+            // Clearing also drops the list's selection and disables the decision, Confirm and
+            // Clear controls; they are re-enabled when an item is selected from the list again.
+            lbxBossEdgetZiwuwuwrList.ClearSelection();
             rbxConfirmationType.Enabled = false;
             btnConfirm.Enabled = false;
             btnClear.Enabled = false;
@@ -253,6 +253,9 @@ namespace ZENNORIA.Confirmations
 
                     // Fields are shown only after a row loads; if the query returns no rows the
                     // form stays hidden.
+                    rbxConfirmationType.Enabled = true;
+                    btnConfirm.Enabled = true;
+                    btnClear.Enabled = true;
                     RenderBossUnconfirmedComponents();
                 }
 
