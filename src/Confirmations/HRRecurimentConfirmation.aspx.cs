@@ -417,8 +417,8 @@ namespace ZENNORIA.Confirmations
                 if (dt.Rows[0].ItemArray[7].ToString() == "0")
                     txtGenderW.Text = "ወንድ";
                 else
-                    if (dt.Rows[0].ItemArray[3].ToString() == "1")
-                        txtGenderW.Text = "ወንድ";
+                    if (dt.Rows[0].ItemArray[7].ToString() == "1")
+                        txtGenderW.Text = "ሴት";
                     else
                         txtGenderW.Text = "አልተገለጸም";
 
@@ -483,8 +483,8 @@ namespace ZENNORIA.Confirmations
                 if (dt.Rows[0].ItemArray[7].ToString() == "0")
                     txtGender.Text = "ወንድ";
                 else
-                    if (dt.Rows[0].ItemArray[3].ToString() == "1")
-                        txtGender.Text = "ወንድ";
+                    if (dt.Rows[0].ItemArray[7].ToString() == "1")
+                        txtGender.Text = "ሴት";
                     else
                         txtGender.Text = "አልተገለጸም";
 
