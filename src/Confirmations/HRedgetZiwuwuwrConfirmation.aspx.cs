@@ -437,10 +437,13 @@ namespace ZENNORIA.Confirmations
             {
                 // The request is marked confirmed first, and the employee's grade and salary are
                 // updated only if that succeeds. Column 13 is the employee id, 14 the new grade id
-                // and 7 the new salary, and each must parse or the conversion throws.
-                if (edgetZiwuwurController.AssureEdgetZiwuwuwr(BossConfirmationData()))
+                // and 7 the new salary, empty when no salary is known (the staff member's salary is
+                // then kept); a salary that does not parse stops the request before it is confirmed.
+                decimal newSalary;
+                bool salaryGiven = decimal.TryParse(request.ItemArray[7].ToString(), out newSalary);
+                if ((salaryGiven || request.ItemArray[7].ToString() == "") && edgetZiwuwurController.AssureEdgetZiwuwuwr(BossConfirmationData()))
                 {
-                    SetSiraZerf(Convert.ToInt32(request.ItemArray[13].ToString()), Convert.ToInt32(request.ItemArray[14].ToString()), Convert.ToDecimal(request.ItemArray[7].ToString()));
+                    SetSiraZerf(Convert.ToInt32(request.ItemArray[13].ToString()), Convert.ToInt32(request.ItemArray[14].ToString()), salaryGiven ? newSalary : (decimal?)null);
                     RadNotification1.Text = "የዝውውር ሂደቱ በትክክል ተረጋገጦ ተፈጸሟል";
                     RadNotification1.ContentIcon = "Ok";
                     RadNotification1.Show();
@@ -481,7 +484,7 @@ namespace ZENNORIA.Confirmations
             return dt.Rows.Count > 0 ? dt.Rows[0] : null;
         }
 
-        private void SetSiraZerf(int ageId, int siraZerf, decimal nSalary)
+        private void SetSiraZerf(int ageId, int siraZerf, decimal? nSalary)
         {
 
             AgelgayInformationController agelgayInformationController = new AgelgayInformationController();

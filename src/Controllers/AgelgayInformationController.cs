@@ -449,10 +449,10 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
             _db.ExecuteNonQuery("UPDATE Agelgay SET Agelgay_Activiness_Status = @Status WHERE Id = @Id", SqliteDatabase.Parameters("@Status", statusType, "@Id", agelgayId));
         }
 
-        /// <summary>Moves the staff member to work sector siraZerfId with salary newSalary.</summary>
-        public void SetSiraZerfSalary(int agelgayId, int siraZerfId, decimal newSalary)
+        /// <summary>Moves the staff member to work sector siraZerfId with salary newSalary (null: his salary is kept).</summary>
+        public void SetSiraZerfSalary(int agelgayId, int siraZerfId, decimal? newSalary)
         {
-            _db.ExecuteNonQuery("UPDATE Agelgay SET Agelgay_Yesira_Zerf = @Zerf, Agelgay_Demoz = @Salary WHERE Id = @Id",
+            _db.ExecuteNonQuery("UPDATE Agelgay SET Agelgay_Yesira_Zerf = @Zerf, Agelgay_Demoz = IFNULL(@Salary, Agelgay_Demoz) WHERE Id = @Id",
                 SqliteDatabase.Parameters("@Zerf", siraZerfId, "@Salary", newSalary, "@Id", agelgayId));
         }
 
