@@ -332,8 +332,8 @@ namespace ZENNORIA.Confirmations
             if (txtSkReturnerName.Text != "")
                 returningTransactionData.Add("SkReturner_Name", Session["UserID"].ToString());
             else returningTransactionData.Add("SkReturner_Name", null);
-            // The transaction id always comes from the outstanding list's selection.
-            returningTransactionData.Add("Id", lbxBorrowedAndRentedList.SelectedValue);
+            // The transaction id comes from the id box, set by whichever list was last used.
+            returningTransactionData.Add("Id", txtTransactonId.Text);
             return returningTransactionData;
 
         }
@@ -349,8 +349,9 @@ namespace ZENNORIA.Confirmations
                 // element 0, the id, is used further down.
                 var infoArray = oquereq.GetQuseIDAndAvailaileblaAmountForGivenCode(txtUnconfirnedQuseCode.Text);
                 var ogra = new Asset_Wuset_Kiray_Sitota_Shiyach_Controller();
-                // A return without a returned quantity is refused before anything is saved.
-                if (txtNumberOfReturnedQuantities.Text != "")
+                // A return without a whole-number returned quantity is refused before anything is saved.
+                int returnedQuantity;
+                if (int.TryParse(txtNumberOfReturnedQuantities.Text, out returnedQuantity))
                 {
                     if (ogra.SaveRetuns(ReturnedAssetData()))
                     {
@@ -362,7 +363,7 @@ namespace ZENNORIA.Confirmations
                         // Stock is changed only after SaveRetuns reports success, so a failed save
                         // leaves the count untouched. The quse id comes from the code lookup made
                         // before the save, while the returned quantity box still holds its value.
-                        SetQuseQuantity(infoArray[0], Convert.ToInt32(txtNumberOfReturnedQuantities.Text));
+                        SetQuseQuantity(infoArray[0], returnedQuantity);
                         // The letter button appears only after a successful save, so a letter is
                         // generated for a recorded return.
                         btnGenerateConfirmationLetter.Visible = true;
@@ -413,9 +414,12 @@ namespace ZENNORIA.Confirmations
         protected void txtNumberOfReturnedQuantities_TextChanged(object sender, EventArgs e)
         {
             // Remaining is the quantity on the transaction minus the quantity returned. For
-            // example, 5 borrowed and 2 returned gives 3. Convert.ToInt32 throws FormatException
-            // when either box is empty or not numeric.
-            txtNumberOfRemainingQuantities.Text = (Convert.ToInt32(txtUnconfirnedQuseQuantity.Text) - Convert.ToInt32(txtNumberOfReturnedQuantities.Text)) + "";
+            // example, 5 borrowed and 2 returned gives 3. When either box is empty or not
+            // numeric, the remaining box is cleared.
+            int totalQuantity, returnedQuantity;
+            if (int.TryParse(txtUnconfirnedQuseQuantity.Text, out totalQuantity) && int.TryParse(txtNumberOfReturnedQuantities.Text, out returnedQuantity))
+                txtNumberOfRemainingQuantities.Text = (totalQuantity - returnedQuantity) + "";
+            else txtNumberOfRemainingQuantities.Text = string.Empty;
         }
 
         /// <summary>
@@ -551,14 +555,15 @@ namespace ZENNORIA.Confirmations
 
         /// <summary>
         /// Loads an overdue transaction into the same form, with the same column positions as the
-        /// outstanding list. It reads through LoadTransactionInformation and does not set the
-        /// transaction id box.
+        /// outstanding list. It reads through LoadTransactionInformation and sets the transaction
+        /// id box from the selected item.
         /// </summary>
         protected void lbxDeadlinePassedBorrowedAndRentedList_SelectedIndexChanged(object sender, EventArgs e)
         {
             var asset_Wuset_Kiray_Sitota_Shiyach_Controller = new Asset_Wuset_Kiray_Sitota_Shiyach_Controller();
             DataTable transactionList;
             transactionList = asset_Wuset_Kiray_Sitota_Shiyach_Controller.LoadTransactionInformation(Convert.ToInt32(lbxDeadlinePassedBorrowedAndRentedList.SelectedValue));
+            txtTransactonId.Text = lbxDeadlinePassedBorrowedAndRentedList.SelectedValue;
             if (transactionList.Rows.Count > 0)
             {
                 if (transactionList.Rows[0].ItemArray[1].ToString() != "")
