@@ -399,6 +399,7 @@ namespace ZENNORIA.Confirmations
                 RadNotification1.Show();
                 FillBossConfirmedListBox();
                 RenderBossConfirmedComponentsNon();
+                btnCancelRequest.Visible = false;
             }
         }
 
