@@ -133,10 +133,9 @@ namespace ZENNORIA.LookUp
                 if (txtAskualaTemhirtDerejaNam.Text != "")
                 {
                     AkualaTemehrtDerejawochContrroller my_AkualaTemehrtDerejawochController = new AkualaTemehrtDerejawochContrroller();
-                    // The uniqueness check runs against the typed name even when editing, so
-                    // saving a record with only its description changed fails when the name
-                    // already exists on that same record.
-                    if (my_AkualaTemehrtDerejawochController.IsGivenDataUnique(txtAskualaTemhirtDerejaNam.Text))
+                    // The uniqueness check is skipped when the typed name is the selected record's
+                    // own name, so only its description may be changed.
+                    if (lbxAskualaTemehrtDerejawoch.SelectedItem.Text == txtAskualaTemhirtDerejaNam.Text || my_AkualaTemehrtDerejawochController.IsGivenDataUnique(txtAskualaTemhirtDerejaNam.Text))
                     {
                         if (my_AkualaTemehrtDerejawochController.UpdateAskualaTemhertDerejawochData(GetAskualaTemehrtDerjawochDataData()))
                         {
