@@ -128,8 +128,8 @@ namespace ZENNORIA.LookUp
                 if (txtKifyaName.Text != "")
                 {
                     KifyaNamesController kifyaNamesController = new KifyaNamesController();
-                    // The name is checked for uniqueness here just as on save.
-                    if (kifyaNamesController.IsGivenDataUnique(txtKifyaName.Text))
+                    // A changed name is checked for uniqueness here just as on save.
+                    if (txtKifyaName.Text == lbxKifyaNames.SelectedItem.Text || kifyaNamesController.IsGivenDataUnique(txtKifyaName.Text))
                     {
                         if (kifyaNamesController.UpdateKifyaNameData(GetKifyaNameData()))
                         {
