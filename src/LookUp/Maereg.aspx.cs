@@ -161,7 +161,7 @@ namespace ZENNORIA.LookUp
                 {
 
                     MaeregController MC = new MaeregController();
-                    if (MC.IsGivenDataUnique(txtMeareg.Text))
+                    if (txtMeareg.Text == lbxMeareg.SelectedItem.Text || MC.IsGivenDataUnique(txtMeareg.Text))
                     {
                         if (MC.UpdateMaeregData(GetMaeregData()))
                         {
