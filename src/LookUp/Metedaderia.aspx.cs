@@ -154,7 +154,7 @@ namespace ZENNORIA.LookUp
                 {
 
                     MetedaderiaController MC = new MetedaderiaController();
-                    if (MC.IsGivenDataUnique(txtMetedaderya.Text))
+                    if (txtMetedaderya.Text == lbxMetedadryafoch.SelectedItem.Text || MC.IsGivenDataUnique(txtMetedaderya.Text))
                     {
                         if (MC.UpdateMetedaderiaData(GetMetedaderiaData()))
                         {
