@@ -180,8 +180,13 @@ namespace ZENNORIA.LookUp
                 if (txtRegionName.Text != "")
                 {
                     RegionController rgCont = new RegionController();
-                    // Updates pass through the same name and code uniqueness check as saves.
-                    if (rgCont.IsGivenRegionUnique(txtRegionName.Text, txtRegionCode.Text))
+                    // Updates pass through the same name and code uniqueness check as saves,
+                    // unless the name and code are the ones the selected region already has.
+                    DataTable currentData = rgCont.loadRegionData(Convert.ToInt32(lbxRegion.SelectedValue));
+                    bool sameNameAndCode = currentData.Rows.Count > 0
+                        && currentData.Rows[0].ItemArray[1].ToString() == txtRegionName.Text
+                        && currentData.Rows[0].ItemArray[2].ToString() == txtRegionCode.Text;
+                    if (sameNameAndCode || rgCont.IsGivenRegionUnique(txtRegionName.Text, txtRegionCode.Text))
                     {
                         if (rgCont.UpdateRegionData(GetRegionData()))
                         {
