@@ -153,9 +153,9 @@ namespace ZENNORIA.LookUp
             }
 
             YekhinetDerejawochController yekhinetDerjawochController = new YekhinetDerejawochController();
-            // The same uniqueness check as on save applies here, so an update that keeps the
-            // entry's current name is refused.
-            if (yekhinetDerjawochController.IsGivenDataUnique(txtYekihinetDereja.Text) == false)
+            // The same uniqueness check as on save applies here, except when the entry keeps
+            // its current name.
+            if (txtYekihinetDereja.Text != lbxKeinetDereja.SelectedItem.Text && yekhinetDerjawochController.IsGivenDataUnique(txtYekihinetDereja.Text) == false)
             {
                 RadNotification1.Text = "it is already Registored before";
                 RadNotification1.ContentIcon = "Deny";
