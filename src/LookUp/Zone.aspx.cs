@@ -176,12 +176,14 @@ namespace ZENNORIA.LookUp
         {
             if (lbxZone.SelectedValue != "")
             {
-                if (txtZoneName.Text != "")
+                if (txtZoneName.Text != "" && cbxRegion.SelectedValue != "")
                 {
                     ZoneController controller = new ZoneController();
-                    // The same check as on save runs here, so an update that keeps its own name,
-                    // code and region is tested against its own existing record.
-                    if (!controller.IsGivenDataUnique(txtZoneName.Text, txtZoneCode.Text, Convert.ToInt32(cbxRegion.SelectedValue)) == true)
+                    // The same check as on save runs here only when name, code or region differ
+                    // from the stored record, so an update that keeps them is not tested against itself.
+                    DataTable current = controller.loadZoneDdata(Convert.ToInt32(lbxZone.SelectedValue));
+                    bool keepsOwnKey = current.Rows.Count > 0 && current.Rows[0].ItemArray[1].ToString() == txtZoneName.Text && current.Rows[0].ItemArray[2].ToString() == txtZoneCode.Text && current.Rows[0].ItemArray[4].ToString() == cbxRegion.SelectedValue;
+                    if (keepsOwnKey || !controller.IsGivenDataUnique(txtZoneName.Text, txtZoneCode.Text, Convert.ToInt32(cbxRegion.SelectedValue)) == true)
                     {
                         if (controller.UpdateZoneData(GetZoneData()) == true)
                         {
