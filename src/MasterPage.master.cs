@@ -15,9 +15,15 @@ namespace ZENNORIA
             // Trimming runs only on the first request, so the menu must keep its trimmed state
             // across postbacks.
             if (!IsPostBack)
-            { lblUserName.Text = Session["UserFullName"].ToString();
+            {
+                if (Session["UserFullName"] == null || Session["TypeOfUser"] == null)
+                {
+                    Response.Redirect("~/Administrator/Login.aspx");
+                    return;
+                }
+                lblUserName.Text = Session["UserFullName"].ToString();
                 // Session["UserFullName"] and Session["TypeOfUser"] must be set before this page
-                // loads. A missing key throws NullReferenceException and a non-numeric type throws
+                // loads. A missing key redirects to the login page and a non-numeric type throws
                 // FormatException.
                 if (Convert.ToInt32(Session["TypeOfUser"].ToString()) == 2)
                 {
