@@ -163,9 +163,9 @@ namespace ZENNORIA.Registrations.Allocation
         }
         protected void btnSave_Click(object sender, EventArgs e)
         {
-            // Save needs a staff member and an end date, while update needs a staff member and a
-            // start date. Either way both dates must be filled or the date comparison throws.
-            if (cbxAgelgaySim.SelectedValue != "" && txtEndDate.Text != "")
+            // Save and update both need a staff member and both dates, since the date comparison
+            // throws on an empty date.
+            if (cbxAgelgaySim.SelectedValue != "" && txtStartDate.Text != "" && txtEndDate.Text != "")
             {
                 if (AreDatesTruth(txtStartDate.Text, txtEndDate.Text))
                 {
@@ -246,7 +246,7 @@ namespace ZENNORIA.Registrations.Allocation
         {
             if (lbxMediboch.SelectedValue != "")
             {
-                if (cbxAgelgaySim.SelectedValue != "" && txtStartDate.Text != "")
+                if (cbxAgelgaySim.SelectedValue != "" && txtStartDate.Text != "" && txtEndDate.Text != "")
                 {
                     if (AreDatesTruth(txtStartDate.Text, txtEndDate.Text))
                     {
@@ -352,15 +352,12 @@ namespace ZENNORIA.Registrations.Allocation
             {
                 for (int i = 0; i < midData.Rows.Count; i++)
                 {
-                    // A stored category value k selects checkbox k-1, so this relies on the lookup
-                    // rows being listed in id order starting at 1. A stored value outside 1..count
-                    // selects nothing.
-                    for (int k = 1; k <= medibList.Rows.Count; k++)
+                    // A stored category value selects the checkbox with the same value. A stored
+                    // value with no matching checkbox selects nothing.
+                    ListItem storedItem = cbListYetemedebubetAgelglot.Items.FindByValue(midData.Rows[i].ItemArray[1].ToString());
+                    if (storedItem != null)
                     {
-                        if (Convert.ToInt32(midData.Rows[i].ItemArray[1].ToString()) == k)
-                        {
-                            cbListYetemedebubetAgelglot.Items[k - 1].Selected = true;
-                        }
+                        storedItem.Selected = true;
                     }
                 }
             }
