@@ -150,7 +150,7 @@ namespace ZENNORIA.Registrations.Allocation
 
         /// <summary>
         /// Keys here are what the controller reads, including the spelling "Stare_Date".
-        /// SelectedItem.Text throws if no duty point is chosen, because SelectedItem is then null.
+        /// An empty duty point is sent if none is chosen.
         /// </summary>
         private Dictionary<string, string> MeedebegnaAgelglotData()
         {
@@ -159,7 +159,7 @@ namespace ZENNORIA.Registrations.Allocation
             data.Add("Agelgay_Name", cbxAgelgaySim.SelectedValue);
             data.Add("Stare_Date", txtStartDate.Text);
             data.Add("End_Date", txtEndDate.Text);
-            data.Add("Agelglot_Dirsha", cbxAgelglotDirsha.SelectedItem.Text);
+            data.Add("Agelglot_Dirsha", cbxAgelglotDirsha.SelectedItem != null ? cbxAgelglotDirsha.SelectedItem.Text : "");
 
             data.Add("Description", txtNote.Text);
             // Id is the selected list entry, empty when saving a new record and the record id when
