@@ -36,8 +36,8 @@ namespace ZENNORIA.Registrations.Allocation
             cbxOfficeHome.Enabled = true;
         }
         /// <summary>
-        /// The house code cannot be changed while editing; it is also not reloaded when a record is
-        /// picked from the list.
+        /// The house code cannot be changed while editing (the update keeps the stored house); it
+        /// is reloaded when a record is picked from the list.
         /// </summary>
         private void RenderUpdate()
         {
@@ -46,13 +46,12 @@ namespace ZENNORIA.Registrations.Allocation
             cbxOfficeHome.Enabled = false;
         }
         /// <summary>
-        /// Office mode also turns update off, so choosing this type while editing leaves no way to
-        /// update.
+        /// Office mode leaves update on only while a record is being edited.
         /// </summary>
         private void RenderOffice()
         {
             lblMarefiaBiro.Text = "ቢሮ ቁጥር";
-            btnUpdate.Enabled = false;
+            btnUpdate.Enabled = !btnSave.Enabled;
         }
         private void RenderHome()
         {
@@ -213,6 +212,14 @@ namespace ZENNORIA.Registrations.Allocation
                     cbxAgelgaySim.SelectedValue = dtAllocatedHouse.Rows[0].ItemArray[2].ToString();
                 else
                     cbxAgelgaySim.ClearSelection();
+
+                //House code
+                if (cbxMedebaAyinet.SelectedValue != "")
+                    MedebaAyinet_SelectedIndexChanged(cbxMedebaAyinet, null);
+                if (dtAllocatedHouse.Rows[0].ItemArray[3].ToString() != "")
+                    cbxOfficeHome.SelectedValue = dtAllocatedHouse.Rows[0].ItemArray[3].ToString();
+                else
+                    cbxOfficeHome.ClearSelection();
 
                 //Description
                 if (dtAllocatedHouse.Rows[0].ItemArray[4].ToString() != "")
