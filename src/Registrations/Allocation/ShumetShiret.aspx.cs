@@ -184,9 +184,10 @@ namespace ZENNORIA.Registrations.Allocation
         {
             DateConverter convertDate = new DateConverter();
             IFormatProvider culture = new CultureInfo("en-US", true);
-            // An empty or unconvertible date makes parsing throw, and nothing in this method
-            // catches it, so the end date must be filled in even though the required-field checks
-            // do not test it.
+            // An unconvertible date makes parsing throw, and nothing in this method catches it.
+            // An empty end date is optional, as the required-field checks allow, and skips the comparison.
+            if (string.IsNullOrEmpty(endDate))
+                return true;
             TimeSpan difDate = Convert.ToDateTime(DateTime.Parse(convertDate.ConvertToGregorian(endDate), culture)).Subtract(Convert.ToDateTime(DateTime.Parse(convertDate.ConvertToGregorian(startDate), culture)));
 
             // TotalDays is rounded to the nearest whole day, so for example -0.4 becomes 0 and
