@@ -412,11 +412,11 @@ namespace ZENNORIA.Registrations.Allocation
                 {
                     for (int i = 0; i < dtAbnet.Rows.Count; i++)
                     {
-                        // The inner loop runs j from 1 to the row count, so a saved training id
-                        // above that count, or zero, ticks nothing.
-                        for (int j = 1; j <= dt.Rows.Count; j++)
+                        // The inner loop matches the saved training id against each box's value,
+                        // so an id with no matching box ticks nothing.
+                        for (int j = 1; j <= cbListYetemarutAbnetTimhrtoch.Items.Count; j++)
                         {
-                            if (Convert.ToInt32(dtAbnet.Rows[i].ItemArray[1].ToString()) == j)
+                            if (dtAbnet.Rows[i].ItemArray[1].ToString() == cbListYetemarutAbnetTimhrtoch.Items[j - 1].Value)
                             {
                                 cbListYetemarutAbnetTimhrtoch.Items[j - 1].Selected = true;
                             }
@@ -487,7 +487,12 @@ namespace ZENNORIA.Registrations.Allocation
             IFormatProvider culture = new CultureInfo("en-US", true);
             // Both Ethiopian dates are converted to Gregorian and parsed as en-US. The dates pass
             // when the end date is on or after the start date, so the same day gives 0 and passes.
-            // An empty or unparseable date throws instead of returning false.
+            // An empty date leaves nothing to compare and passes, as neither date is required;
+            // an unparseable date throws instead of returning false.
+            if (string.IsNullOrEmpty(startDate) || string.IsNullOrEmpty(endDate))
+            {
+                return true;
+            }
             DateTime loanStart = Convert.ToDateTime(DateTime.Parse(date.ConvertToGregorian(endDate), culture));
             DateTime loanEnd = Convert.ToDateTime(DateTime.Parse(date.ConvertToGregorian(startDate), culture));
             TimeSpan ts = loanStart - loanEnd;
