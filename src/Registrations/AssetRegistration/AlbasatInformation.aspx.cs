@@ -299,7 +299,7 @@ namespace ZENNORIA.Registrations.AssetRegistration
                     if (QuseDataTable.Rows[0].ItemArray[6].ToString() != "")
                         cbxQusQuality.SelectedValue = QuseDataTable.Rows[0].ItemArray[6].ToString();
                     else
-                        cbxQusQuality.Text = string.Empty;
+                        cbxQusQuality.ClearSelection();
 
                     if (QuseDataTable.Rows[0].ItemArray[7].ToString() != "")
                         txtRecieptDate.Text = ChangeToEthiopian(QuseDataTable.Rows[0].ItemArray[7].ToString());
