@@ -331,6 +331,7 @@ namespace ZENNORIA.Registrations.AssetRegistration
                 if (dtYizota.Rows[0].ItemArray[4].ToString()!="")
 				{
                     cbxRegion.SelectedValue = dtYizota.Rows[0].ItemArray[4].ToString();
+                    ZoneFromSelectedRegion(Convert.ToInt32(dtYizota.Rows[0].ItemArray[4].ToString()));
                 }
                 else
                 {
@@ -339,6 +340,7 @@ namespace ZENNORIA.Registrations.AssetRegistration
                 if (dtYizota.Rows[0].ItemArray[5].ToString()!="")
 				{
                     cbxZone.SelectedValue = dtYizota.Rows[0].ItemArray[5].ToString();
+                    WoredaFromSelectedZone(Convert.ToInt32(dtYizota.Rows[0].ItemArray[5].ToString()));
                 }
                 else
                 {
