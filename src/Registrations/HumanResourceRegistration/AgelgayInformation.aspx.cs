@@ -574,7 +574,13 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
             // A number is added only if no grid row already holds exactly the same text.
             // Comparison is ordinal and case-sensitive, so "0911 000000" and "0911000000" count as
             // different.
-            if (!IsAgelgayDataExisist(txtAgelgayPhoneNumber.Text))
+            if (cbxAgelgayPhoneType.SelectedItem == null)
+            {
+                RadNotification1.Text = "መረጃው አልተሟላም !";
+                RadNotification1.ContentIcon = "Deny";
+                RadNotification1.Show();
+            }
+            else if (!IsAgelgayDataExisist(txtAgelgayPhoneNumber.Text))
             {
 
                 FillAgelgayPhoneGrid();
@@ -654,7 +660,7 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
             cbxReferenceZone.ClearSelection();
             cbxReferenceWoreda.ClearSelection();
             txtReferencePhoneNumber.Text = String.Empty;
-            txtAgelgayDescription.Text = String.Empty;
+            txtReferenceDescription.Text = String.Empty;
         }
         protected void btnCleareReferencePhoneData_Click(object sender, EventArgs e)
         {
@@ -719,19 +725,19 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
         }
         private void ClearFamilyComponents()
         {
-            // These lists are emptied of their items, not just deselected.
-            cbxAgelgayFullName.Items.Clear();
-            cbxFamilyRelationship.Items.Clear();
+            // These lists are deselected and keep their items.
+            cbxAgelgayFullName.ClearSelection();
+            cbxFamilyRelationship.ClearSelection();
             txtFamilyFirstName.Text = string.Empty;
             txtFamilyMiddleName.Text = string.Empty;
             txtFamilyLastName.Text = string.Empty;
             txtFamilyKirstinaSim.Text = string.Empty;
-            rbxFamilyGender.Items.Clear();
+            rbxFamilyGender.ClearSelection();
             dpFamBirthDate.Text = string.Empty;
             // Assigning an empty value clears the selected education level while keeping the
             // options in the list.
             cbxFamilyEducationLevel.SelectedValue = string.Empty;
-            cbxFamilyMetedaderya.Items.Clear();
+            cbxFamilyMetedaderya.ClearSelection();
             txtFamilyDescription.Text = string.Empty;
         }
         protected void btnClearBirthData_Click(object sender, EventArgs e)
@@ -857,7 +863,7 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
         {
             // The family record needs a staff name chosen in the combo box, and then a first name,
             // last name and relationship.
-            if (cbxAgelgayFullName.SelectedItem.Text != "")
+            if (cbxAgelgayFullName.SelectedItem != null && cbxAgelgayFullName.SelectedItem.Text != "")
             {
                 if (txtFamilyFirstName.Text != "" && txtFamilyLastName.Text != "" && cbxFamilyRelationship.SelectedValue != "")
                 {
@@ -987,14 +993,12 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
             {
                 for (int k = 0; k < abenwoch.Rows.Count; k++)
                 {
-                    // A training id d ticks the box at position d-1. This requires the ids to run
-                    // 1..N in the same order as the list filled by LoadAbnetTemhrtDerejawoch; an
-                    // id of 3 ticks the third box.
-                    for (int d = 1; d <= abetwochDreja.Rows.Count; d++)
+                    // A stored training id ticks the box whose Value holds the same id.
+                    for (int d = 0; d < this.cbListYetemarutAbnetTimhrtoch.Items.Count; d++)
                     {
-                        if (Convert.ToInt32(abenwoch.Rows[k].ItemArray[1].ToString()) == d)
+                        if (abenwoch.Rows[k].ItemArray[1].ToString() == this.cbListYetemarutAbnetTimhrtoch.Items[d].Value)
                         {
-                            this.cbListYetemarutAbnetTimhrtoch.Items[d - 1].Selected = true;
+                            this.cbListYetemarutAbnetTimhrtoch.Items[d].Selected = true;
                         }
                     }
                 }
@@ -1293,7 +1297,7 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
         protected void btnUpddateFamily_Click(object sender, EventArgs e)
         {
             // The same checks as saving a family record apply before an update.
-            if (cbxAgelgayFullName.SelectedItem.Text != "")
+            if (cbxAgelgayFullName.SelectedItem != null && cbxAgelgayFullName.SelectedItem.Text != "")
             {
                 if (txtFamilyFirstName.Text != "" && txtFamilyLastName.Text != "" && cbxFamilyRelationship.SelectedValue != "")
                 {
