@@ -400,7 +400,13 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
         {
 
             // Duplicates are detected only by exact phone text among the rows already in the grid.
-            if (!IsAgelgayDataExisist(txtAgelgayPhoneNumber.Text))
+            if (cbxAgelgayPhoneType.SelectedItem == null)
+            {
+                RadNotification1.Text = "መረጃው አልተሟላም !";
+                RadNotification1.ContentIcon = "Deny";
+                RadNotification1.Show();
+            }
+            else if (!IsAgelgayDataExisist(txtAgelgayPhoneNumber.Text))
             {
                 FillAgelgayPhoneGrid();
                 ClearAgelgayPhoneData();
@@ -1161,14 +1167,13 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
             {
                 for (int i = 0; i < dt2.Rows.Count; i++)
                 {
-                    for (int j = 1; j <= AbnetList.Rows.Count; j++)
+                    for (int j = 0; j < cbListYetemarutAbnetTimhrtoch.Items.Count; j++)
                     {
-                        // A stored value j selects checkbox j-1, so this relies on the education
-                        // ids running 1..N in the same order as the list was loaded. With ids 1, 2
-                        // and 3, a stored 3 ticks the third box.
-                        if (Convert.ToInt32(dt2.Rows[i].ItemArray[1].ToString()) == j)
+                        // A stored value selects the checkbox whose value holds the same
+                        // education id.
+                        if (cbListYetemarutAbnetTimhrtoch.Items[j].Value == dt2.Rows[i].ItemArray[1].ToString())
                         {
-                            cbListYetemarutAbnetTimhrtoch.Items[j-1].Selected = true;
+                            cbListYetemarutAbnetTimhrtoch.Items[j].Selected = true;
                         }
                     }
                 }
