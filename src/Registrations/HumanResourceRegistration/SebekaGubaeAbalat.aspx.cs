@@ -593,6 +593,13 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
         {
 
 
+            if (cbxPhoneType.SelectedItem == null)
+            {
+                RadNotification1.Text = " እባክዎትን በቂ መረጃ ያስገቡ!";
+                RadNotification1.ContentIcon = "Deny";
+                RadNotification1.Show();
+                return;
+            }
             // A phone number is refused if the same exact text is already in the grid. The compare
             // is case- and space-sensitive, with no normalising.
             if (!IsAbalDataExisist(txtPhoneNumber.Text))
@@ -833,6 +840,8 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
                 {
                     SebekaGubaeAbalInformationController con = new SebekaGubaeAbalInformationController();
                     int selectedId = Convert.ToInt32(lbxBasicSebekaGubaAbalnformation.SelectedValue);
+                    Dictionary<string, string> abalData = SebekaGubaeAbalData();
+                    abalData.Add("Id", lbxBasicSebekaGubaAbalnformation.SelectedValue);
                     // The stored phone rows are read first, because their count decides which
                     // controller update path is taken.
                     DataTable dtOldAddress = con.LoadAbalAdressData(selectedId);
@@ -840,7 +849,7 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
                     // nothing needs deleting first.
                     if (dtOldAddress.Rows.Count == 0)
                     {
-                        if (con.UpdateSeguAbalWithNewPhone(SebekaGubaeAbalData(), AbalPhoneData()))
+                        if (con.UpdateSeguAbalWithNewPhone(abalData, AbalPhoneData()))
                         {
                             RadNotification1.Text = "በትክክል ተሻሽሏል";
                             RadNotification1.ContentIcon = "Ok";
@@ -862,7 +871,7 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
                         // remove-and-reinsert branch below.
                         if (dtOldAddress.Rows.Count != 0 && dtOldAddress.Rows.Count == AbalPhoneData().Rows.Count)
                         {
-                            if (con.UpdateSeguAbalInformation(SebekaGubaeAbalData(), AbalPhoneData()))
+                            if (con.UpdateSeguAbalInformation(abalData, AbalPhoneData()))
                             {
                                 RadNotification1.Text = "በትክክል ተሻሽሏል";
                                 RadNotification1.ContentIcon = "Ok";
@@ -884,7 +893,7 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
 
                             con.RemoveAbalPhoneAdrees(selectedId); // First remove the old adrees 
                             // then over write it with the new one...
-                            if (con.UpdateSeguAbalWithNewPhone(SebekaGubaeAbalData(), AbalPhoneData()))
+                            if (con.UpdateSeguAbalWithNewPhone(abalData, AbalPhoneData()))
                             {
                                 RadNotification1.Text = "በትክክል ተሻሽሏል";
                                 RadNotification1.ContentIcon = "Ok";
@@ -927,18 +936,17 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
         /// </summary>
         private void ClearFamillyComponents()
         {
-            // Clears the Items of the lookup boxes, not just the selection, so those lists stay
-            // empty until the page loads them again.
-            cbxFamilyFullName.Items.Clear();
-            cbxFamilyRelationship.Items.Clear();
+            // Clears only the selection of the lookup boxes, so their lists stay available.
+            cbxFamilyFullName.ClearSelection();
+            cbxFamilyRelationship.ClearSelection();
             txtFamilyFirstName.Text = string.Empty;
             txtFamilyMiddleName.Text = string.Empty;
             txtFamilyLastName.Text = string.Empty;
             txtFamilyKirstinaSim.Text = string.Empty;
-            rbxFamilyGender.Items.Clear();
+            rbxFamilyGender.ClearSelection();
             txtFamilyBirthDate.Text = string.Empty;
-            cbxFamilyEducationLevel.Items.Clear();
-            cbxFamilyMetedaderya.Items.Clear();
+            cbxFamilyEducationLevel.ClearSelection();
+            cbxFamilyMetedaderya.ClearSelection();
             txtFamilyDescription.Text = string.Empty;
             RenderFamilySave();
         }
@@ -1058,7 +1066,7 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
         
         /// <summary>
         /// Checks that the span from an Ethiopian birth date to an Ethiopian end date is at least
-        /// 18 years. A text that cannot be parsed throws instead of returning false.
+        /// 18 years. A text that cannot be parsed returns false.
         /// </summary>
         private bool AreAgesTruth(string startDate, string endDate)
         {
@@ -1067,7 +1075,15 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
             // Both arguments are Ethiopian date strings. Each is converted back to Gregorian and
             // parsed with the en-US culture, so the parse always reads month/day/year whatever the
             // server culture is. Then the birth date is subtracted from today.
-            TimeSpan difference = (Convert.ToDateTime(DateTime.Parse(to.ConvertToGregorian(endDate), culture)).Subtract(Convert.ToDateTime(DateTime.Parse(to.ConvertToGregorian(startDate), culture))));
+            TimeSpan difference;
+            try
+            {
+                difference = (Convert.ToDateTime(DateTime.Parse(to.ConvertToGregorian(endDate), culture)).Subtract(Convert.ToDateTime(DateTime.Parse(to.ConvertToGregorian(startDate), culture))));
+            }
+            catch (Exception)
+            {
+                return false;
+            }
             // Whole years from the day count: the days are rounded to an int, then integer-divided
             // by 365. For example, 6574 days gives 6574 / 365 = 18, which passes; 6570 days gives
             // 18 as well; 6560 days gives 17.
@@ -1162,8 +1178,8 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
             dpAbalBirtDate.Text = string.Empty;
             cbxSebekaGubaeAbalEducationLevel.ClearCheckedItems();
             cbxSebekaGgubaeAbalMetedaderya.ClearSelection();
-            // The registration date is cleared too and is not refilled until the page loads fresh.
-            txtRegistrationDate.Text = string.Empty;
+            // The registration date is reset to today's date for the next entry.
+            txtRegistrationDate.Text = ChangeToEthiopian(System.DateTime.UtcNow.ToString("d"));
             RenderAbalSaveBasic();
         }
 
@@ -1227,13 +1243,15 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
 
                     SebekaGubaeAbalInformationController con = new SebekaGubaeAbalInformationController();
                     int selectedId = Convert.ToInt32(lbxAdressSebekaGubaAbalnformationForAddress.SelectedValue);
+                    Dictionary<string, string> addressData = SebekaGubaeAbalAddressData();
+                    addressData["Id"] = lbxAdressSebekaGubaAbalnformationForAddress.SelectedValue;
                     // The stored phone count for the member picked in the address list drives the
                     // branch below.
                     DataTable dtOldAddress = con.LoadAbalAdressData(selectedId);
                     // No stored phones for this member, so the grid rows are inserted as new.
                     if (dtOldAddress.Rows.Count == 0)
                     {
-                        if (con.UpdateSeguAbalAdressWithNewPhone(SebekaGubaeAbalAddressData(), AbalPhoneData()))
+                        if (con.UpdateSeguAbalAdressWithNewPhone(addressData, AbalPhoneData()))
                         {
                             RadNotification1.Text = "በትክክል ተሻሽሏል";
                             RadNotification1.ContentIcon = "Ok";
@@ -1254,7 +1272,7 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
                         // otherwise the old rows are removed and the grid is inserted again.
                         if (dtOldAddress.Rows.Count != 0 && dtOldAddress.Rows.Count == AbalPhoneData().Rows.Count)
                         {
-                            if (con.UpdateSeguAbalAdressInformation(SebekaGubaeAbalAddressData(), AbalPhoneData()))
+                            if (con.UpdateSeguAbalAdressInformation(addressData, AbalPhoneData()))
                             {
                                 RadNotification1.Text = "በትክክል ተሻሽሏል";
                                 RadNotification1.ContentIcon = "Ok";
@@ -1276,7 +1294,7 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
 
                             con.RemoveAbalPhoneAdrees(selectedId); // First remove the old adrees 
                             // then over write it with the new one...
-                            if (con.UpdateSeguAbalAdressWithNewPhone(SebekaGubaeAbalAddressData(), AbalPhoneData()))
+                            if (con.UpdateSeguAbalAdressWithNewPhone(addressData, AbalPhoneData()))
                             {
                                 RadNotification1.Text = "በትክክል ተሻሽሏል";
                                 RadNotification1.ContentIcon = "Ok";
@@ -1386,18 +1404,24 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
             {
 
                 // Columns 12-17 hold the address: country, region, zone, woreda, house number,
-                // kebele. Zone and woreda are set by value, so they show only if those items are
-                // already in their boxes.
+                // kebele. The zone and woreda boxes are loaded for the stored region and zone
+                // before they are set by value.
                 if (dt.Rows[0].ItemArray[12].ToString() != "") 
                     cbxCountry.SelectedValue = dt.Rows[0].ItemArray[12].ToString();
                 else cbxCountry.ClearSelection();
 
                 if (dt.Rows[0].ItemArray[13].ToString() != "") 
+                {
                 cbxRegion.SelectedValue = dt.Rows[0].ItemArray[13].ToString();
+                FillLivingZoneFromSelectedRegion(Convert.ToInt32(dt.Rows[0].ItemArray[13].ToString()));
+                }
                 else cbxRegion.ClearSelection();
 
                 if (dt.Rows[0].ItemArray[14].ToString() != "") 
+                {
                     cbxZone.SelectedValue = dt.Rows[0].ItemArray[14].ToString();
+                    FillWoredaFromSelectedZone(Convert.ToInt32(dt.Rows[0].ItemArray[14].ToString()));
+                }
                 else cbxZone.ClearSelection();
 
                 if (dt.Rows[0].ItemArray[15].ToString() != "") 
