@@ -221,16 +221,24 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
         /// <summary>
         /// Returns end minus start in whole days, e.g. a start one week before the end gives 7.
         /// Both inputs are Ethiopian dates converted to Gregorian and parsed as en-US; an empty or
-        /// unparsable text throws.
+        /// unparsable text gives -1.
         /// </summary>
         private int CheckEnterdDates(string startDate, string endDate)
         {
             DateConverter dc = new DateConverter();
             IFormatProvider iFormat = new System.Globalization.CultureInfo("en-US", true);
             // Despite its name this variable holds the end date.
-            DateTime efutdStartDate = DateTime.Parse(dc.ConvertToGregorian(endDate), iFormat);
-
-            DateTime efutdfirstDate = System.Convert.ToDateTime(DateTime.Parse(dc.ConvertToGregorian(startDate), iFormat));
+            DateTime efutdStartDate;
+            DateTime efutdfirstDate;
+            try
+            {
+                efutdStartDate = DateTime.Parse(dc.ConvertToGregorian(endDate), iFormat);
+                efutdfirstDate = System.Convert.ToDateTime(DateTime.Parse(dc.ConvertToGregorian(startDate), iFormat));
+            }
+            catch (Exception)
+            {
+                return -1;
+            }
 
             TimeSpan tSpan = efutdStartDate.Subtract(efutdfirstDate);
 
