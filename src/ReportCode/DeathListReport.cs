@@ -39,8 +39,8 @@ namespace ZENNORIA.ReportCode
             DeathListReport deth;
             DateConverter objDateConverter = new DateConverter();
             IFormatProvider theCultureInfo = new System.Globalization.CultureInfo("en-US", true);
-            DateTime start_Dat = Convert.ToDateTime(DateTime.Parse(objDateConverter.ConvertToGregorian(startDate)).ToString());
-            DateTime end_Dat = Convert.ToDateTime(DateTime.Parse(objDateConverter.ConvertToGregorian(endDate)).ToString());
+            DateTime start_Dat = Convert.ToDateTime(DateTime.Parse(objDateConverter.ConvertToGregorian(startDate), theCultureInfo).ToString());
+            DateTime end_Dat = Convert.ToDateTime(DateTime.Parse(objDateConverter.ConvertToGregorian(endDate), theCultureInfo).ToString());
             DataTable dt;
             HRReportsController objDeathList = new HRReportsController();
             // Zero selects all departments; both branches map the columns identically.
