@@ -91,12 +91,11 @@ namespace ZENNORIA.ReportCode
 
             LegizewYetageduListReport emSusPendedinfo;
             DateConverter objDate = new DateConverter();
-            // This culture object is never passed to the parse calls below, so the converter's
-            // output is parsed with the server's current culture. That differs from the
-            // rented-house report.
+            // This culture object is passed to the parse calls below, so the converter's
+            // output is parsed as month/day whatever the server's current culture is.
             IFormatProvider theCultureInfo = new CultureInfo("en-US", true);
-            DateTime start = Convert.ToDateTime(DateTime.Parse(objDate.ConvertToGregorian(startDate)).ToString());
-            DateTime end = Convert.ToDateTime(DateTime.Parse(objDate.ConvertToGregorian(endDate)).ToString());
+            DateTime start = Convert.ToDateTime(DateTime.Parse(objDate.ConvertToGregorian(startDate), theCultureInfo).ToString());
+            DateTime end = Convert.ToDateTime(DateTime.Parse(objDate.ConvertToGregorian(endDate), theCultureInfo).ToString());
             DataTable dtSuspendedListreport;
             
             HRReportsController suspendedListReportService = new HRReportsController();
