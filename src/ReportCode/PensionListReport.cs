@@ -33,10 +33,9 @@ namespace ZENNORIA.ReportCode
                 else
                 {
                     DateConverter dateConverter = new DateConverter();
-                    // In a format string, "/" is the current culture's date separator.
-                    // ConvertToEthiopian2 splits only on '/', ' ' and ':', so this conversion
-                    // depends on a culture whose separator is one of those.
-                    string gcDate = string.Format("{0:MM/dd/yyyy}", Convert.ToDateTime(date));
+                    // Formatted with the invariant culture so "/" stays a slash.
+                    // ConvertToEthiopian2 splits only on '/', ' ' and ':'.
+                    string gcDate = string.Format(CultureInfo.InvariantCulture, "{0:MM/dd/yyyy}", Convert.ToDateTime(date));
                     return dateConverter.ConvertToEthiopian2(gcDate);
                 }           
         }
@@ -50,10 +49,10 @@ namespace ZENNORIA.ReportCode
             PensionListReport pensionDetail;
             DateConverter dateconverter = new DateConverter();
             IFormatProvider TheDate = new System.Globalization.CultureInfo("en-US", true);
-            // ConvertToGregorian returns "M/d/yyyy", which is parsed here under the current
-            // culture. No format provider is passed, unlike in the house report.
-            DateTime StartDate = Convert.ToDateTime(DateTime.Parse(dateconverter.ConvertToGregorian(startDate)).ToString());
-            DateTime EndDate = Convert.ToDateTime(DateTime.Parse(dateconverter.ConvertToGregorian(endDate)).ToString());
+            // ConvertToGregorian returns "M/d/yyyy", which is parsed here with the en-US
+            // format provider.
+            DateTime StartDate = Convert.ToDateTime(DateTime.Parse(dateconverter.ConvertToGregorian(startDate), TheDate).ToString());
+            DateTime EndDate = Convert.ToDateTime(DateTime.Parse(dateconverter.ConvertToGregorian(endDate), TheDate).ToString());
             
             DataTable dt;
             HRReportsController HRreport = new HRReportsController();
