@@ -65,10 +65,13 @@ namespace ZENNORIA.ReportCode
                     DateTime TodayDate = DateTime.UtcNow;             /*To Get The Current Time*/
                     TodayDate = Convert.ToDateTime(TodayDate.ToString("d"));
                     TimeSpan AgeDifference = TodayDate.Subtract(Convert.ToDateTime(myTable.Rows[i].ItemArray[2].ToString()));
-                    // Whole years are taken as elapsed days over 365 and rounded to the nearest
-                    // integer; for example 7,300 days gives 20, and 7,482 days (20.5 years) gives
-                    // 20 by banker's rounding.
-                    newObj.Age = Convert.ToInt32(AgeDifference.TotalDays / 365);
+                    // Completed calendar years between the birth date and today, so a member of
+                    // twenty years and seven months shows as 20.
+                    DateTime BirthDate = TodayDate.Subtract(AgeDifference).Date;
+                    int years = TodayDate.Year - BirthDate.Year;
+                    if (BirthDate > TodayDate.AddYears(-years))
+                        years--;
+                    newObj.Age = years;
 
                     // The gender column is stored as a code, and "1" maps to the female label; any
                     // other value, including an empty one, falls to the male label.
