@@ -118,9 +118,13 @@ namespace ZENNORIA.ReportCode
                     dt = Convert.ToDateTime(dt.ToString("d"));
                     TimeSpan ts = dt.Subtract(Convert.ToDateTime(tbl.Rows[i].ItemArray[3].ToString()));
 
-                    // Whole days divided by 365, then rounded to the nearest integer rather than
-                    // truncated. For example, 7520 days gives 20.60, which shows as 21.
-                    fdrmr.Age = Convert.ToInt32((ts.TotalDays / 365));
+                    // Completed calendar years between the birth date and the current date, so a
+                    // member of twenty years and seven months shows as 20.
+                    DateTime birth = dt.Subtract(ts).Date;
+                    int years = dt.Year - birth.Year;
+                    if (birth > dt.AddYears(-years))
+                        years--;
+                    fdrmr.Age = years;
                     // Only the text "1" maps to female. Any other value, including empty, is shown
                     // as male.
                     if (tbl.Rows[i].ItemArray[4].ToString()=="1")
