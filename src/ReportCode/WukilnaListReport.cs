@@ -44,10 +44,10 @@ namespace ZENNORIA.ReportCode
             IFormatProvider theCultureInfo = new System.Globalization.CultureInfo("en-US", true);
             List<WukilnaListReport> wukilnaList = new List<WukilnaListReport>();
             WukilnaListReport wkl;
-            // The Ethiopian input is converted to Gregorian text, then parsed with the current
-            // culture; the round trip through ToString also uses that culture.
-            DateTime start_Dat = Convert.ToDateTime(DateTime.Parse(objDateConverter.ConvertToGregorian(startDate)).ToString());
-            DateTime end_Dat = Convert.ToDateTime(DateTime.Parse(objDateConverter.ConvertToGregorian(endDate)).ToString());
+            // The Ethiopian input is converted to Gregorian text, then parsed with the en-US
+            // culture; the round trip through ToString uses the current culture.
+            DateTime start_Dat = Convert.ToDateTime(DateTime.Parse(objDateConverter.ConvertToGregorian(startDate), theCultureInfo).ToString());
+            DateTime end_Dat = Convert.ToDateTime(DateTime.Parse(objDateConverter.ConvertToGregorian(endDate), theCultureInfo).ToString());
             HRReportsController objHR = new HRReportsController();
             DataTable dt;
             AgelglotZerfController objZrf = new AgelglotZerfController();
