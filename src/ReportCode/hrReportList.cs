@@ -133,11 +133,10 @@ namespace ZENNORIA.ReportCode
             DateConverter Convert = new DateConverter();
             IFormatProvider format = new System.Globalization.CultureInfo("en-US", true);
             // The Ethiopian bounds are turned into Gregorian text and parsed here with the
-            // server's current culture. The format made above is not passed in, unlike the two
-            // methods below, so the same text can parse differently on a server with another
-            // culture.
-            DateTime firstDate = System.Convert.ToDateTime(DateTime.Parse(Convert.ConvertToGregorian(startDate)).ToString());
-            DateTime secondDate = System.Convert.ToDateTime(DateTime.Parse(Convert.ConvertToGregorian(endDate)).ToString());
+            // en-US format made above, as in the two methods below, so the text reads month
+            // first on any server culture.
+            DateTime firstDate = System.Convert.ToDateTime(DateTime.Parse(Convert.ConvertToGregorian(startDate), format).ToString());
+            DateTime secondDate = System.Convert.ToDateTime(DateTime.Parse(Convert.ConvertToGregorian(endDate), format).ToString());
 
             DataTable rep;
             HRReportsController hrReportsController = new HRReportsController();
