@@ -159,7 +159,7 @@ namespace ZENNORIA.Reports
                 AllAgelgaysListInformation allAgelgaysInformation = new AllAgelgaysListInformation();
 
                 // Convert.ToInt32 throws if no department is selected, since SelectedValue is then
-                // empty, for example after Clear. This report uses the parameter names
+                // empty. Clear therefore reselects the "all departments" entry. This report uses the parameter names
                 // "departmentId" and "departmentName". The other reports use "departementId" and
                 // "departement". Each name must match the parameter declared in its report class,
                 // or the indexer lookup fails.
@@ -367,6 +367,7 @@ namespace ZENNORIA.Reports
             // Clear resets the department and both date boxes. The status and information type
             // selections stay as they were.
             cbxDepartement.ClearSelection();
+            cbxDepartement.SelectedIndex = 0;
             // Once cleared, the generate handlers substitute the default start date and today's
             // date for the blank boxes.
             txtEndDate.Text = string.Empty;

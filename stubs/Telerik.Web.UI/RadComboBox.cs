@@ -28,6 +28,13 @@ namespace Telerik.Web.UI
             set { ItemList.Select(Items, string.IsNullOrEmpty(value) ? -1 : Items.FindIndex(i => i.Text == value)); }
         }
 
+        /// <summary>The selected item's position, or -1 when nothing is selected; setting it selects that item.</summary>
+        public int SelectedIndex
+        {
+            get { return ItemList.SelectedIndex(Items); }
+            set { ItemList.Select(Items, value); }
+        }
+
         public void ClearSelection() { ItemList.Select(Items, -1); }
 
         public void ClearCheckedItems() { ClearSelection(); }
