@@ -119,7 +119,9 @@ namespace ZENNORIA.Reports
             }
             catch (Exception ex)
             {
-                ex = null;
+                Console.WriteLine(ex);
+                RadNotification1.Text = "ይቅርታ መረጃው አልተሟላም!";
+                RadNotification1.Show();
             }
         }
 
