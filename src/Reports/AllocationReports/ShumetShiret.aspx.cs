@@ -84,7 +84,7 @@ namespace ZENNORIA.Reports.AllocationReports
         protected void btnGenerateReport_Click(object sender, EventArgs e)
         {
             ShumetShiretListReport shumetList = new ShumetShiretListReport();
-            shumetList.ReportParameters["typeId"].Value = Convert.ToInt32(cbxShumetType.SelectedValue);
+            shumetList.ReportParameters["typeId"].Value = Convert.ToInt32(string.IsNullOrEmpty(cbxShumetType.SelectedValue) ? "0" : cbxShumetType.SelectedValue);
             if (txtStartDate.Text != "")
                 shumetList.ReportParameters["startDate"].Value = txtStartDate.Text;
             else
