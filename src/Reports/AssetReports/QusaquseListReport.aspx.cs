@@ -139,6 +139,9 @@ namespace ZENNORIA.Reports.AssetReports
             this.txtStartDate.Text = String.Empty;
             cbxQuseType.ClearSelection();
             cbxSourceType.ClearSelection();
+            // Both combos go back to their first item, "ሁሉም" (all).
+            cbxQuseType.SelectedIndex = 0;
+            cbxSourceType.SelectedIndex = 0;
         }
     }
 }
