@@ -55,8 +55,10 @@ namespace ZENNORIA.Reports.FInance
         {
             WochiListReportDesigner reportObj = new WochiListReportDesigner();
 
-            // Convert.ToInt32 throws when no reason is selected (SelectedValue empty), so a reason
+            // No report is generated when no reason is selected (SelectedValue empty), so a reason
             // must be chosen before the report is generated.
+            if (string.IsNullOrEmpty(cbxWochType.SelectedValue))
+                return;
             reportObj.ReportParameters["reasonId"].Value = Convert.ToInt32(cbxWochType.SelectedValue);
             // The reason text is passed alongside its id so the report can print the name without
             // looking it up again.
