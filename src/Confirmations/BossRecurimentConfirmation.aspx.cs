@@ -243,9 +243,13 @@ namespace ZENNORIA.Confirmations
                     date = Convert.ToDateTime(date.ToString("d"));
                     TimeSpan timespan;
                     timespan = date.Subtract(Convert.ToDateTime(result.Rows[0].ItemArray[8].ToString()));
-                    // Age is days divided by 365, rounded to the nearest whole number rather than
-                    // truncated, e.g. 10,400 days ≈ 28.49, shown as 28.
-                    txtAge.Text = Convert.ToInt32((timespan.TotalDays/365)).ToString();
+                    // Age is the completed calendar years between the birth date and today, so
+                    // twenty-eight years and seven months shows as 28.
+                    System.DateTime birth = date.Subtract(timespan).Date;
+                    int years = date.Year - birth.Year;
+                    if (birth > date.AddYears(-years))
+                        years--;
+                    txtAge.Text = years.ToString();
                 }
                 else
                     txtAge.Text ="አልተገለጸም";

@@ -432,7 +432,12 @@ namespace ZENNORIA.Confirmations
                     d = Convert.ToDateTime(d.ToString("d"));
                     TimeSpan ts = d.Subtract(Convert.ToDateTime(dt.Rows[0].ItemArray[8].ToString()));
 
-                    this.txtAgeW.Text = (Convert.ToInt32(ts.TotalDays / 365.0)).ToString();
+                    // Completed calendar years between the birth date and today.
+                    DateTime birth = d.Subtract(ts).Date;
+                    int years = d.Year - birth.Year;
+                    if (birth > d.AddYears(-years))
+                        years--;
+                    this.txtAgeW.Text = years.ToString();
                 }
                 else
                     this.txtAgeW.Text = "አልተገለጸም";
@@ -495,7 +500,12 @@ namespace ZENNORIA.Confirmations
                     d = Convert.ToDateTime(d.ToString("d"));
                     TimeSpan ts = d.Subtract(Convert.ToDateTime(dt.Rows[0].ItemArray[8].ToString()));
 
-                    this.txtAge.Text = (Convert.ToInt32(ts.TotalDays / 365.0)).ToString();
+                    // Completed calendar years between the birth date and today.
+                    DateTime birth = d.Subtract(ts).Date;
+                    int years = d.Year - birth.Year;
+                    if (birth > d.AddYears(-years))
+                        years--;
+                    this.txtAge.Text = years.ToString();
                 }
                 else
                     this.txtAge.Text = "አልተገለጸም";

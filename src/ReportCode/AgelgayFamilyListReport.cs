@@ -73,9 +73,13 @@ namespace ZENNORIA.ReportCode
                     // Time of day is dropped so age is measured from a whole date.
                     TodayDate = Convert.ToDateTime(TodayDate.ToString("d"));
                     TimeSpan AgeDifference = TodayDate.Subtract(Convert.ToDateTime(myTable.Rows[i].ItemArray[3].ToString()));
-                    // Age is days elapsed over 365, rounded to the nearest whole number; 3,650
-                    // days gives 10.
-                    newObj.Age = Convert.ToInt32(AgeDifference.TotalDays / 365);
+                    // Age is the completed calendar years between the birth date and today, so ten
+                    // years and seven months gives 10.
+                    DateTime BirthDate = TodayDate.Subtract(AgeDifference).Date;
+                    int years = TodayDate.Year - BirthDate.Year;
+                    if (BirthDate > TodayDate.AddYears(-years))
+                        years--;
+                    newObj.Age = years;
                     newObj.FamilyRelationship = myTable.Rows[i].ItemArray[4].ToString();
                     newObj.Metedaderia = myTable.Rows[i].ItemArray[5].ToString();
                     newObj.RegistrationDate = ChangeToEthiopian(myTable.Rows[i].ItemArray[6].ToString());

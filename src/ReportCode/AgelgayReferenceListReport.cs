@@ -54,9 +54,13 @@ namespace ZENNORIA.ReportCode
                 aReference.EmployeeName = data.Rows[i].ItemArray[0].ToString();
                 aReference.ReferenceName = data.Rows[i].ItemArray[1].ToString();
                 aReference.ReferenceMetedadria = data.Rows[i].ItemArray[2].ToString();
-                // Age in whole years is days elapsed divided by 365, rounded to nearest; leap days
-                // are ignored, so 7300 days gives 20.
-                aReference.ReferenceAge = Convert.ToInt32((DateTime.UtcNow.Date - Convert.ToDateTime(data.Rows[i].ItemArray[3].ToString())).TotalDays / 365);
+                // Age is the completed calendar years between the birth date and today, so twenty
+                // years and seven months gives 20.
+                DateTime birth = Convert.ToDateTime(data.Rows[i].ItemArray[3].ToString()).Date, today = DateTime.UtcNow.Date;
+                int years = today.Year - birth.Year;
+                if (birth > today.AddYears(-years))
+                    years--;
+                aReference.ReferenceAge = years;
                 // An empty registration value yields an empty string instead of a conversion
                 // error.
                 aReference.RegistrationDate = ChangeToEthiopian(data.Rows[i].ItemArray[4].ToString());
