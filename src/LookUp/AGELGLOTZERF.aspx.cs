@@ -95,8 +95,7 @@ namespace ZENNORIA.LookUp
             if (txtAgelglotZeref.Text != "")
             {
                 AgelglotZerfController agelgilotZerfController = new AgelglotZerfController();
-                // The name must not exist yet; the same check runs on update, so saving an item
-                // again under its own unchanged name is refused.
+                // The name must not exist yet; the same check runs on update for a changed name.
                 if (agelgilotZerfController.IsGivenDataUnique(txtAgelglotZeref.Text))
                 {
                     if (agelgilotZerfController.SaveAgelgilotzerfData(GetAgelglotZerfData()))
@@ -144,7 +143,7 @@ namespace ZENNORIA.LookUp
                 if(txtAgelglotZeref.Text!="")
                 {
                     AgelglotZerfController agelgilotZerfController = new AgelglotZerfController();
-                    if (agelgilotZerfController.IsGivenDataUnique(txtAgelglotZeref.Text))
+                    if (txtAgelglotZeref.Text == lbxAgelglotZerfoch.SelectedItem.Text || agelgilotZerfController.IsGivenDataUnique(txtAgelglotZeref.Text))
                     {
                         if (agelgilotZerfController.UpdateAgelgilotZerfData(GetAgelglotZerfData()))
                         {

@@ -118,7 +118,7 @@ namespace ZENNORIA.LookUp
         }
 
         /// <summary>
-        /// Update needs a selected level and a name, and then the same name-only uniqueness check.
+        /// Update needs a selected level and a name, and then, for a changed name, the same name-only uniqueness check.
         /// Unlike the family relationship page, a duplicate name here also clears the form.
         /// </summary>
         protected void btnUpdate_Click1(object sender, EventArgs e)
@@ -128,7 +128,7 @@ namespace ZENNORIA.LookUp
                 if (txtEducationLevelName.Text != "")
                 {
                     YeabnetTemhrtDerejawochController objAbnetTermhert = new YeabnetTemhrtDerejawochController();
-                    if (objAbnetTermhert.IsGivenDataUnique(txtEducationLevelName.Text))
+                    if (txtEducationLevelName.Text == lbxAbnetEducaionLevel.SelectedItem.Text || objAbnetTermhert.IsGivenDataUnique(txtEducationLevelName.Text))
                     {
                         if (objAbnetTermhert.UpdateAbnetTemhertDerejawochData(GetAbnetTemehrtDerjawochDataData()))
                         {

@@ -146,10 +146,8 @@ namespace ZENNORIA.LookUp
                 {
                     AgelglotShumetController agelglotShumetCont = new AgelglotShumetController();
 
-                    // The same uniqueness check as Save. Keeping the unchanged name of the entry
-                    // being edited fails it if the check finds that entry itself, so only the
-                    // description cannot be changed alone.
-                    if (agelglotShumetCont.IsGivenDataUnique(txtAgelglotShumetSim.Text))
+                    // The same uniqueness check as Save, for a changed name only.
+                    if (txtAgelglotShumetSim.Text == lbxAgelglotShumetInformation.SelectedItem.Text || agelglotShumetCont.IsGivenDataUnique(txtAgelglotShumetSim.Text))
                     {
                         if (agelglotShumetCont.UpdateAgelgilotShumetData(GetAgelglotShumetData()))
                         {

@@ -117,8 +117,8 @@ namespace ZENNORIA.LookUp
         }
 
         /// <summary>
-        /// Uniqueness is checked on the name text alone, with no Id. Whether keeping the selected
-        /// record's own name passes depends entirely on IsGivenDataUnique. On a failed update the
+        /// Uniqueness is checked on the name text alone, and only when the selected record's name
+        /// is changed. On a failed update the
         /// form is cleared, but on a duplicate name it is kept.
         /// </summary>
         protected void btnUpdate_Click(object sender, EventArgs e)
@@ -128,7 +128,7 @@ namespace ZENNORIA.LookUp
                 if (txtGingnunetSim.Text !="")
                 {
                     FamilyRelationshipController objFamily = new FamilyRelationshipController();
-                    if (objFamily.IsGivenDataUnique(txtGingnunetSim.Text))
+                    if (txtGingnunetSim.Text == lbxBetesebHalafinetoch.SelectedItem.Text || objFamily.IsGivenDataUnique(txtGingnunetSim.Text))
                     {
                         if (objFamily.UpdateFamilyRelationshipData(GetFamilyRelationshipData()))
                         {

@@ -161,8 +161,8 @@ namespace ZENNORIA.LookUp
                 if (txtHouseType.Text != "")
                 {
                     HouseTypeController c = new HouseTypeController();
-                    // The same uniqueness check as for a new entry is applied to the edited name.
-                    if (c.IsGivenDataUnique(txtHouseType.Text))
+                    // A changed name is checked for uniqueness just as for a new entry.
+                    if (txtHouseType.Text == lbxHouseType.SelectedItem.Text || c.IsGivenDataUnique(txtHouseType.Text))
                     {
                         if (c.UpdateHouseTypeData(GetHouseTypeData()))
                         {

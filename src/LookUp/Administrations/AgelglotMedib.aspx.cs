@@ -136,7 +136,7 @@ namespace ZENNORIA.LookUp.Administrations
                 if (txtAgelglotMedib.Text != "")
                 {
                     ZENNORIA.LookUpControllers.AgelelglotMedibController AMC = new ZENNORIA.LookUpControllers.AgelelglotMedibController();
-                    if (AMC.IsGivenDataUnique(txtAgelglotMedib.Text))
+                    if (txtAgelglotMedib.Text == lbxAgelgloMediboch.SelectedItem.Text || AMC.IsGivenDataUnique(txtAgelglotMedib.Text))
                     {
                         // The entry to change is taken from the list selection at the moment of
                         // the click. If the user picks an entry and then edits the text, the

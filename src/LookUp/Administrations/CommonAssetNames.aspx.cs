@@ -114,9 +114,8 @@ namespace ZENNORIA.LookUp.Administrations
                 if (txtQuseName.Text != "")
                 {
                     RegistrationControllers.AssetControllers.QuseTypeNameController DAO =new RegistrationControllers.AssetControllers.QuseTypeNameController();
-                    // Update runs the same name uniqueness check as save, with the entered name as
-                    // the only argument.
-                    if (DAO.IsGivenDataUnique(txtQuseName.Text))
+                    // Update runs the same name uniqueness check as save, for a changed name only.
+                    if (txtQuseName.Text == lbxQuseNames.SelectedItem.Text || DAO.IsGivenDataUnique(txtQuseName.Text))
                     {
                         if (DAO.UpdateQuseTypeNameData(GetQuseTypeNameData()))
                         {
