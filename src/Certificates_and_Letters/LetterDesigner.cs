@@ -7,7 +7,7 @@ using Telerik.Reporting.Drawing;
 namespace ZENNORIA.Certificates_and_Letters
 {
     /// <summary>
-    /// What the letters and certificates share: the title in the page header, under it "ቀን " + Parameters.reportDate where
+    /// What the letters and certificates share: the title in the page header, under it "ቀን " + Parameters.reportDate.Value where
     /// the report has that parameter; the lines in the detail section for the row of objectDataSource1 (dataMember of
     /// dataSource, called with the first report parameter, an integer), closed by the greeting in a letter or followed by
     /// the photos in a certificate; the signatures in the report footer, with the signers' roles in one line below them.
@@ -25,7 +25,7 @@ namespace ZENNORIA.Certificates_and_Letters
             title1.Style.Font.Bold = true;
             title1.Style.TextAlign = HorizontalAlign.Center;
             pageHeaderSection1.Items.Add(title1);
-            if (dated) pageHeaderSection1.Items.Add(Text("textBox2", 4.5D, 0.5D, 2D, "=\"ቀን \" + Parameters.reportDate"));
+            if (dated) pageHeaderSection1.Items.Add(Text("textBox2", 4.5D, 0.5D, 2D, "=\"ቀን \" + Parameters.reportDate.Value"));
 
             var detail = new DetailSection { Name = "detail", Height = new Unit(0.4D * lines.Length + (photos == null ? 0.4D : 1.2D), UnitType.Inch) };
             detail.Items.AddRange(lines.Select((line, i) => Text("textBox" + (i + 3), 0D, 0.4D * i, 6.5D, line)).ToArray());

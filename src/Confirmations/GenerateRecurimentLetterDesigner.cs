@@ -69,7 +69,7 @@ namespace ZENNORIA.Confirmations
             this.textBox2.Location = new PointU(new Unit(4.5D, UnitType.Inch), new Unit(0.5D, UnitType.Inch));
             this.textBox2.Name = "textBox2";
             this.textBox2.Size = new SizeU(new Unit(2D, UnitType.Inch), new Unit(0.2D, UnitType.Inch));
-            this.textBox2.Value = "=\"ቀን \" + Parameters.reportDate";
+            this.textBox2.Value = "=\"ቀን \" + Parameters.reportDate.Value";
             // 
             // detail
             // 

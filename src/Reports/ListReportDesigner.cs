@@ -31,9 +31,9 @@ namespace ZENNORIA.Reports
             // 
             // pageHeaderSection1
             // 
-            string[] header = { title, count == 5 ? "= Parameters." + names[1] : null,
-                "=\"ከ \" + Parameters." + names[count - 3] + " + \" እስከ \" + Parameters." + names[count - 2],
-                "=\"ቀን \" + Parameters." + names[count - 1] };
+            string[] header = { title, count == 5 ? "= Parameters." + names[1] + ".Value" : null,
+                "=\"ከ \" + Parameters." + names[count - 3] + ".Value + \" እስከ \" + Parameters." + names[count - 2] + ".Value",
+                "=\"ቀን \" + Parameters." + names[count - 1] + ".Value" };
             foreach (string line in header.Where(l => l != null))
             {
                 TextBox textBox = Cell(line, 9D, pageHeaderSection1.Items.Count);
