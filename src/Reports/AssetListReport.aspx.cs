@@ -134,7 +134,9 @@ namespace ZENNORIA.Reports
             }
               catch (Exception o)
                 {
-                    o = null;
+                    Console.WriteLine(o);
+                    RadNotification1.Text = "ይቅርታ መረጃው አልተሟላም!";
+                    RadNotification1.Show();
                 }
         }
 
