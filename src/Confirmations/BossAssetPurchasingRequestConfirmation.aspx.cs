@@ -186,13 +186,13 @@ namespace ZENNORIA.Confirmations
         }
         
         /// <summary>
-        /// Clears only the comment and the confirmation date, so the date must be entered again
-        /// before confirming; the request details stay.
+        /// Clears only the comment, and resets the confirmation date to today; the request
+        /// details stay.
         /// </summary>
         private void ClearComponents()
         {
             this.txtBossComment.Text = string.Empty ;
-            this.txtBossConfirmationDate.Text = string.Empty;
+            this.txtBossConfirmationDate.Text = ChangeToEthiopian(DateTime.UtcNow.ToString("d"));
             this.btnConfirm.Visible = true;
             this.btnClear.Visible = true;
         }

@@ -53,7 +53,7 @@ namespace ZENNORIA.Confirmations
                 FillBossUnconfirmedSinbetTuretaListBox();
                 RenderComponentsNon();
                 // The confirmation date defaults to today in UTC, shown in the local calendar;
-                // btnClear_Click can empty it.
+                // btnClear_Click resets it.
                 txtBossConfirmationDate.Text = ChangeToEthiopian(DateTime.UtcNow.ToString("d"));
                 // Throws if the session has no UserFullName, so the page expects a logged-in user.
                 txtBossName.Text = Session["UserFullName"].ToString();
@@ -395,7 +395,7 @@ namespace ZENNORIA.Confirmations
         protected void btnClear_Click(object sender, EventArgs e)
         {
             txtBossCOmment.Text = string.Empty;
-            txtBossConfirmationDate.Text = string.Empty;
+            txtBossConfirmationDate.Text = ChangeToEthiopian(DateTime.UtcNow.ToString("d"));
         }
 
         /// <summary>

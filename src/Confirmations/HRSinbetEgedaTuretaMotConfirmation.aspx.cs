@@ -851,9 +851,8 @@ namespace ZENNORIA.Confirmations
                     new RegistrationControllers.HumanResourceControllers.
                         Sinbet_Egeda_Mot_Tureta_Controller();
 
-            // The cancellation is recorded with the HR date text as it stands. If btnClear emptied
-            // it, an empty string is passed. The request id comes from the decided list's
-            // selection.
+            // The cancellation is recorded with the HR date text as it stands. The request id comes
+            // from the decided list's selection.
             if (cancelSMETRequest.CancelSMETRequest(txtHRConfirmationDate.Text, Convert.ToInt32(lbxBossConfirmedSMETList.SelectedValue)))
             {
                 RadNotification1.Text = "የዝውውር ሂደቱ ተቋርጧል";
@@ -863,6 +862,7 @@ namespace ZENNORIA.Confirmations
                 // On a false result, nothing on the page changes.
                 FillBossCOnfirmedInformationListBox();
                 RenderBossUnConfirmedNon();
+                btnCancelRequest.Visible = false;
 
             }
         }
@@ -1005,9 +1005,8 @@ namespace ZENNORIA.Confirmations
 
         protected void btnClear_Click(object sender, EventArgs e)
         {
-            // Clearing the date means a following confirm or cancel sends an empty date.
-            // HRConfirmationData turns that into null.
-            txtHRConfirmationDate.Text = string.Empty;
+            // Clearing resets the date to today, so a following confirm or cancel still sends a date.
+            txtHRConfirmationDate.Text = ChangeToEthiopian(DateTime.UtcNow.ToString("d"));
 
         }
         #endregion
