@@ -243,6 +243,8 @@ namespace ZENNORIA.Confirmations
                         // unconfirmed; the detail fields are then hidden until a new pick.
                         FillAnnualLeaveConfirmationListBox();
                         RenderBossUnconfirmedComponentsNon();
+                        txtBossComment.Text = string.Empty;
+                        rbxConfirmationType.ClearSelection();
                     }
                     else
                     {

@@ -217,6 +217,8 @@ namespace ZENNORIA.Confirmations
                         // detail fields so no stale request stays on screen.
                         FillBossUnConfirmedListBox();
                         RenderBossUnconfirmedComponentsNon();
+                        txtBossComment.Text = string.Empty;
+                        rbxConfirmationType.ClearSelection();
                     }
                     else
                     {

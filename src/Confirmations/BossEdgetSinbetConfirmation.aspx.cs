@@ -364,6 +364,8 @@ namespace ZENNORIA.Confirmations
                         // the handled request cannot be chosen again.
                         FillBossUnconfirmedSinbetTuretaListBox();
                         RenderComponentsNon();
+                        txtBossCOmment.Text = string.Empty;
+                        rbxConfirmationType.ClearSelection();
                     }
                     else
                     {

@@ -134,6 +134,7 @@ namespace ZENNORIA.Confirmations
                     // the detail controls keeps stale details from being confirmed again.
                     LoadKirstinaInformationForBoss();
                     RenderComponentsNon();
+                    rbxConfirmationType.ClearSelection();
 
                 }
                 else

@@ -197,6 +197,7 @@ namespace ZENNORIA.Confirmations
                     // fields stops a second send for the same one.
                     LoadGabchaInformationForBoss();
                     RenderComponentsNon();
+                    rbxConfirmationType.ClearSelection();
                 }
                 else
                 {

@@ -188,6 +188,8 @@ namespace ZENNORIA.Confirmations
                         // hidden again, so the handled request drops out of view.
                         FillBossUnonfirmedListBox();
                         RenderBossUnconfirmedComponentsNon();
+                        txtBossComment.Text = string.Empty;
+                        rbxConfirmationType.ClearSelection();
 
                     }
                     else

@@ -276,6 +276,8 @@ namespace ZENNORIA.Confirmations
                         // confirmed drops out of the list.
                         FillBossUnconfirmedListBox();
                         RenderCoponentsNon();
+                        txtBossComment.Text = string.Empty;
+                        rbxConfirmationType.ClearSelection();
                     }
                     else
                     {

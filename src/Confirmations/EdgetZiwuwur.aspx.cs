@@ -284,6 +284,8 @@ namespace ZENNORIA.Confirmations
                         // hidden until a new selection.
                         FillEdgetZiwuwuwrConfirmationListBox();
                         RenderBossUnconfirmedComponentsNon();
+                        txtBossComment.Text = string.Empty;
+                        rbxConfirmationType.ClearSelection();
                        
                     }
                     else

@@ -546,6 +546,8 @@ namespace ZENNORIA.Confirmations
                         // confirmed drops out of the list.
                         FillAssetConfirmationListBox();
                         RenderCopmponentsNon();
+                        txtComment.Text = string.Empty;
+                        rbxConfirmationType.ClearSelection();
                     }
                     else
                     {
