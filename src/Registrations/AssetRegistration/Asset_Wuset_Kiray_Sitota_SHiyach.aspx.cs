@@ -241,7 +241,9 @@ namespace ZENNORIA.Registrations.AssetRegistration
 
             // Both Ethiopian-calendar strings are converted to Gregorian and parsed as en-US
             // dates. Equal dates count as correct, so a start and end on the same day pass.
-            // Parsing throws when either text is empty or unparsable.
+            // An empty text leaves nothing to compare and passes; an unparsable one throws.
+            if (string.IsNullOrEmpty(startDate) || string.IsNullOrEmpty(endDate))
+                return true;
             if (Convert.ToDateTime(DateTime.Parse(converter.ConvertToGregorian(endDate), culture).ToString()) >= Convert.ToDateTime(DateTime.Parse(converter.ConvertToGregorian(startDate), culture).ToString()))
                 return true ;
             else 
@@ -883,11 +885,17 @@ namespace ZENNORIA.Registrations.AssetRegistration
                 else
                     cbxCountry.ClearSelection();
                 if (confirmedInformation.Rows[0].ItemArray[11].ToString() != "")
+                {
                     cbxRegion.SelectedValue = confirmedInformation.Rows[0].ItemArray[11].ToString();
+                    ZoneFromSelectedRegion(Convert.ToInt32(confirmedInformation.Rows[0].ItemArray[11].ToString()));
+                }
                 else
                     cbxRegion.ClearSelection();
                 if (confirmedInformation.Rows[0].ItemArray[12].ToString() != "")
+                {
                     cbxZone.SelectedValue = confirmedInformation.Rows[0].ItemArray[12].ToString();
+                    WoredaFromSelectedZone(Convert.ToInt32(confirmedInformation.Rows[0].ItemArray[12].ToString()));
+                }
                 else
                     cbxZone.ClearSelection();
                 if (confirmedInformation.Rows[0].ItemArray[13].ToString() != "")
