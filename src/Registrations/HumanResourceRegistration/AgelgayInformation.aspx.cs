@@ -1490,7 +1490,16 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
             DateConverter dateConverter = new DateConverter();
             int diffDays;
             IFormatProvider culture = new CultureInfo("en-US", true);
-            TimeSpan difference = Convert.ToDateTime(DateTime.Parse(dateConverter.ConvertToGregorian(endDate), culture)).Subtract(Convert.ToDateTime(DateTime.Parse(dateConverter.ConvertToGregorian(startDate), culture)));
+            // A text that cannot be parsed gives false.
+            TimeSpan difference;
+            try
+            {
+                difference = Convert.ToDateTime(DateTime.Parse(dateConverter.ConvertToGregorian(endDate), culture)).Subtract(Convert.ToDateTime(DateTime.Parse(dateConverter.ConvertToGregorian(startDate), culture)));
+            }
+            catch (Exception)
+            {
+                return false;
+            }
             diffDays = Convert.ToInt32(difference.TotalDays);
             if (diffDays >= 0)
                 return true;

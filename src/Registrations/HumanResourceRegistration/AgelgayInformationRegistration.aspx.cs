@@ -807,8 +807,16 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
             DateConverter dc = new DateConverter();
             IFormatProvider culture = new CultureInfo("en-US", true);
             // Both arguments are Ethiopian date strings. They are converted to Gregorian and
-            // parsed with en-US rules before subtracting.
-            TimeSpan ts = (Convert.ToDateTime(DateTime.Parse(dc.ConvertToGregorian(endDate), culture))).Subtract(Convert.ToDateTime(DateTime.Parse(dc.ConvertToGregorian(startDate), culture)));
+            // parsed with en-US rules before subtracting. A text that cannot be parsed gives false.
+            TimeSpan ts;
+            try
+            {
+                ts = (Convert.ToDateTime(DateTime.Parse(dc.ConvertToGregorian(endDate), culture))).Subtract(Convert.ToDateTime(DateTime.Parse(dc.ConvertToGregorian(startDate), culture)));
+            }
+            catch (Exception)
+            {
+                return false;
+            }
 
             // This is true only when the end date is at least one day after the start, after
             // rounding, and the start is before today. Today is taken as the UTC date string.
