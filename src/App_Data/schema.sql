@@ -346,7 +346,7 @@ CREATE TABLE Gabcha (
     Mushirit_Nationality                 TEXT
 );
 
--- Promotions/transfers and dismissal, suspension, death, retirement (issue 9)
+-- Promotions/transfers and dismissal, suspension, death, retirement
 -- Promotion (Change_Type 1) or transfer (2) of a staff member; the boss decides (Boss_Confirmation '1' = approved),
 -- then HR carries it out (HR_Confirmation '1'). *_UserID are the staff (Agelgay) ids of the deciding accounts.
 CREATE TABLE EdgetZiwuwur (
@@ -391,7 +391,7 @@ CREATE TABLE Sinbet_Egeda_Mot_Tureta (
     Returned_By            INTEGER REFERENCES Agelgay(Id)
 );
 
--- assets (issue 10): items (Quse), houses, holdings (Yizota), prices, purchase requests and transactions.
+-- assets: items (Quse), houses, holdings (Yizota), prices, purchase requests and transactions.
 -- Columns are named as the pages' dictionary keys; dates are stored Gregorian. The status columns after the page's
 -- columns are set by the confirmation pages (boss, finance, store keeper, returns).
 INSERT INTO QuseTypeName (Id, Quse_Type_Name, Quse_Type_Description) VALUES (1, 'ኪራይ ቤቶች', 'Houses: the asset pages branch on type 1');
@@ -616,7 +616,7 @@ CREATE TABLE WukilnaAbnetTemhrt (
     Abnet_Temhrt_Dereja_Id INTEGER NOT NULL REFERENCES AbnetTemhrtDereja(Id)
 );
 
--- Promotion/transfer and dismissal/suspension/retirement/death confirmations (issues 13, 14): HR carrying out a case sets
+-- Promotion/transfer and dismissal/suspension/retirement/death confirmations: HR carrying out a case sets
 -- the staff member's activeness status (AllEmployeeInformation's codes: 1 at work, 2 on annual leave, 3 suspended,
 -- 4 dismissed, 5 retired, 6 dead, 7 representing); NULL until a case sets it.
 ALTER TABLE Agelgay ADD COLUMN Agelgay_Activiness_Status INTEGER;
