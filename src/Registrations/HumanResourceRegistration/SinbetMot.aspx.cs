@@ -227,12 +227,11 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
         {
             DateConverter dc = new DateConverter();
             IFormatProvider iFormat = new System.Globalization.CultureInfo("en-US", true);
-            // Despite its name this variable holds the end date.
-            DateTime efutdStartDate;
+            DateTime efutdEndDate;
             DateTime efutdfirstDate;
             try
             {
-                efutdStartDate = DateTime.Parse(dc.ConvertToGregorian(endDate), iFormat);
+                efutdEndDate = DateTime.Parse(dc.ConvertToGregorian(endDate), iFormat);
                 efutdfirstDate = System.Convert.ToDateTime(DateTime.Parse(dc.ConvertToGregorian(startDate), iFormat));
             }
             catch (Exception)
@@ -240,7 +239,7 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
                 return -1;
             }
 
-            TimeSpan tSpan = efutdStartDate.Subtract(efutdfirstDate);
+            TimeSpan tSpan = efutdEndDate.Subtract(efutdfirstDate);
 
             // TotalDays is rounded to the nearest integer by Convert.ToInt32, so a fractional
             // difference rounds rather than truncates.
