@@ -96,6 +96,11 @@ namespace ZENNORIA.Tests
             Assert.Equal(new object[] { "የጭቃ ቤት", "በጭቃና በእንጨት" },
                 Db.Rows("SELECT House_Type_Name, House_Type_Description FROM HouseType WHERE Id = @p0", id).Single());
 
+            await Pick("lbxHouseType", id);                              // the name kept, only the description changed
+            await Post(("lbxHouseType", id), ("txtHouseType", "የጭቃ ቤት"), ("txtHouseTypeDescription", "በጭቃና በድንጋይ"), ("btnUpdate", "አሻሽል"));
+            Assert.Contains(Updated, Note());
+            Assert.Equal("በጭቃና በድንጋይ", Db.Scalar("SELECT House_Type_Description FROM HouseType WHERE Id = @p0", id));
+
             await Pick("lbxHouseType", id);
             await Post(("lbxHouseType", id), ("txtHouseType", "የጭቃ ቤት"), ("txtHouseTypeDescription", "በጭቃና በእንጨት"), ("btnClear", "አጽዳ"));
             Assert.Equal("", Value("txtHouseType"));
@@ -134,7 +139,7 @@ namespace ZENNORIA.Tests
         [InlineData("HyperLink8", "Metedaderia.aspx", "txtMetedaderya", "txtMetedaderyaDescription", "lbxMetedadryafoch", "Metedaderia", "ግብርና")]
         [InlineData("HyperLink1", "Administrations/AgelglotMedib.aspx", "txtAgelglotMedib", "txtAgelglotMedibDescription", "lbxAgelgloMediboch", "AgelglotMedib", "ሒሳብ ክፍል")]
         [InlineData("HyperLink2", "Administrations/CommonAssetNames.aspx", "txtQuseName", "txtDesceiption", "lbxQuseNames", "QuseTypeName", "ወንበር")]
-        public async Task Lookup_page_saves_an_entry_and_selecting_it_shows_its_fields(
+        public async Task Lookup_page_saves_an_entry_selecting_it_shows_its_fields_and_its_description_alone_can_be_updated(
             string link, string page, string name, string description, string list, string table, string value)
         {
             await Open(link, page);
@@ -146,6 +151,10 @@ namespace ZENNORIA.Tests
             Assert.Equal(value, Value(name));
             Assert.Equal(value + " መግለጫ", Value(description));
             Assert.Equal(new object[] { long.Parse(id), value, value + " መግለጫ" }, Db.Rows("SELECT * FROM " + table + " WHERE Id = @p0", id).Single());
+
+            await Post((list, id), (name, value), (description, value + " አዲስ መግለጫ"), ("btnUpdate", "አሻሽል"));
+            Assert.Contains(Updated, Note());
+            Assert.Equal(new object[] { long.Parse(id), value, value + " አዲስ መግለጫ" }, Db.Rows("SELECT * FROM " + table + " WHERE Id = @p0", id).Single());
         }
 
         [Fact]
@@ -163,6 +172,10 @@ namespace ZENNORIA.Tests
             Assert.Equal("የትምህርት ማዕረግ", Value("txtMearegDescription"));
             Assert.Equal(new object[] { "ዶክተር", "1", "የትምህርት ማዕረግ" },
                 Db.Rows("SELECT Maereg_Name, Maereg_Type, Maereg_Description FROM Maereg WHERE Id = @p0", id).Single());
+
+            await Post(("lbxMeareg", id), ("cbxMearegType", "1"), ("txtMeareg", "ዶክተር"), ("txtMearegDescription", "የከፍተኛ ትምህርት ማዕረግ"), ("btnUpdate", "አሻሽል"));
+            Assert.Contains(Updated, Note());
+            Assert.Equal("የከፍተኛ ትምህርት ማዕረግ", Db.Scalar("SELECT Maereg_Description FROM Maereg WHERE Id = @p0", id));
         }
 
         [Fact]
@@ -185,6 +198,12 @@ namespace ZENNORIA.Tests
             Assert.Equal(new object[] { "ኦሮሚያ ክልል", "OR", "አዲስ አበባ", "መሀል", "ክልል 4" },
                 Db.Rows("SELECT Region_Name, Region_Code, Region_City, Region_Location, Region_Description FROM Region WHERE Id = @p0", id).Single());
             Assert.Empty(Db.Rows("SELECT Id FROM Region WHERE Region_Name = 'ሲዳማ'"));
+
+            await Pick("lbxRegion", id);                                 // same name and code, another description
+            await Post(("lbxRegion", id), ("txtRegionName", "ኦሮሚያ ክልል"), ("txtRegionCode", "OR"), ("txtRegionCity", "አዲስ አበባ"),
+                ("txtRegionLocation", "መሀል"), ("txtRegionDescription", "ክልል አራት"), ("btnUpdate", "አሻሽል"));
+            Assert.Contains(Updated, Note());
+            Assert.Equal("ክልል አራት", Db.Scalar("SELECT Region_Description FROM Region WHERE Id = @p0", id));
         }
 
         [Fact]
@@ -201,10 +220,15 @@ namespace ZENNORIA.Tests
             Assert.Equal(new object[] { "ፋፈን", "FF", "ጅግጅጋ" },
                 Db.Rows("SELECT Zone_Name, Zone_Code, Zone_City FROM Zone WHERE Zone_Region = @p0", region).Single());
 
-            await Pick("lbxZone", IdOf("lbxZone", "ፋፈን"));
+            string zone = IdOf("lbxZone", "ፋፈን");
+            await Pick("lbxZone", zone);
             Assert.Equal(region, Selected("cbxRegion"));
             Assert.Equal("FF", Value("txtZoneCode"));
             Assert.Equal("ጅግጅጋ", Value("txtZoneCity"));
+
+            await Post(("lbxZone", zone), ("cbxRegion", region), ("txtZoneName", "ፋፈን"), ("txtZoneCode", "FF"), ("txtZoneCity", "ቀብሪ በያህ"), ("btnUpdate", "አሻሽል"));
+            Assert.Contains(Updated, Note());
+            Assert.Equal("ቀብሪ በያህ", Db.Scalar("SELECT Zone_City FROM Zone WHERE Id = @p0", zone));
         }
 
         [Fact]
