@@ -19,6 +19,7 @@ namespace ZENNORIA.Tests
         {
             var client = new WebFormsClient();
             Assert.Contains("Login.aspx", await client.Get("Default.aspx"));   // BasePage sends a guest to the log-in page
+            Assert.Contains("id=\"btnLogin\"", await client.Get("Reports/FInance/WochiListReport.aspx"));   // so does the master, on a plain page
 
             string html = await client.LogIn("admin", "wrong");
             Assert.Contains("የተሳሳተ የተጠቃሚ መለያ ወይም የሚስጥር ቁልፍ!", html);
@@ -32,6 +33,10 @@ namespace ZENNORIA.Tests
             html = await client.PostBack("Default.aspx", ("__EVENTTARGET", "ctl00$lbtnLogOut"));
             Assert.Contains("id=\"btnLogin\"", html);
             Assert.Contains("id=\"btnLogin\"", await client.Get("Administrator/Register.aspx"));
+
+            AddUser("amharic", "ሀሀሀሀሀሀ", 2);                                  // an Amharic password, and another of the same length
+            Assert.Contains("የተሳሳተ የተጠቃሚ መለያ ወይም የሚስጥር ቁልፍ!", await new WebFormsClient().LogIn("amharic", "ለለለለለለ"));
+            Assert.Contains("እንኳን ደህና መጡ", await new WebFormsClient().LogIn("amharic", "ሀሀሀሀሀሀ"));
         }
 
         [Theory]
