@@ -47,6 +47,11 @@ namespace ZENNORIA.Tests
             await c.PostBack("Reports/AgelgayList.aspx", Form(("cbxAgelgayStatus", "0"), ("cbxDepartement", s.A), ("txtStartDate", Eth("1959-12-01")),
                 ("txtEndDate", Eth("1960-12-31")), (Generate, "x")));
             Assert.Equal(new[] { s.Names[1], s.Names[3], s.Names[5], s.Names[7] }, Listed(c.Html).Select(r => r[0]));
+
+            await c.PostBack("Reports/AgelgayList.aspx", Form(("cbxAgelgayStatus", "0"), ("cbxDepartement", s.A), ("btnClear", "x")));
+            string department = Regex.Match(c.Html, "(?s)name=\"" + Regex.Escape(M + "cbxDepartement") + "\"[^>]*>(?:(?!</select>).)*?selected=\"selected\" value=\"([^\"]*)\"").Groups[1].Value;
+            await c.PostBack("Reports/AgelgayList.aspx", Form(("cbxAgelgayStatus", "0"), ("cbxDepartement", department), (Generate, "x")));   // as the browser posts the cleared form
+            Assert.Contains(s.Names[2], Listed(c.Html).Select(r => r[0]));
         }
 
         [Fact]
