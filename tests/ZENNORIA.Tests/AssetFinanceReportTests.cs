@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Xunit;
 using ZENNORIA.Global.DatabaseController.DataAccessLayer;
@@ -70,6 +71,12 @@ namespace ZENNORIA.Tests
             Assert.Equal(new[] { "ካባ", "ጥምጣም" }, Listed(await Report(c, page, ("cbxQuseType", cloth), ("cbxSourceType", "0"))).Select(r => r[3]));
             Assert.Equal(new[] { "አልባሳት 50", "በስጦታ  የመጣ", "ጥ-50", "ጥምጣም", "2", Eth("1950-03-03"), "ዕቃ ጠባቂ" },
                 Listed(await Report(c, page, ("cbxQuseType", cloth), ("cbxSourceType", "3"))).Single());
+
+            await c.PostBack(page, Form(("cbxQuseType", cloth), ("cbxSourceType", "3"), ("btnClear", "x")));
+            string[] chosen = new[] { "cbxQuseType", "cbxSourceType" }.Select(id =>   // as the browser posts the cleared form
+                Regex.Match(c.Html, "(?s)name=\"" + Regex.Escape(M + id) + "\"[^>]*>(?:(?!</select>).)*?selected=\"selected\" value=\"([^\"]*)\"").Groups[1].Value).ToArray();
+            await c.PostBack(page, Form(("cbxQuseType", chosen[0]), ("cbxSourceType", chosen[1]), (Generate, "x")));
+            Assert.Contains("ካባ", Listed(c.Html).Select(r => r[3]));
         }
 
         [Fact]
@@ -131,6 +138,8 @@ namespace ZENNORIA.Tests
             var c = await Open(page);
             Assert.Equal(new[] { "ግዢ", "ጥገና" }, Listed(await Report(c, page, ("cbxWochType", "0"))).Select(r => r[0]));
             Assert.Equal(new[] { "ግዢ", "500", "ወጪ ጠያቂ", "ወጪ ፈቃጅ", "ወጪ ጠያቂ", Eth("1950-01-10") }, Listed(await Report(c, page, ("cbxWochType", "1"))).Single());
+            await Report(c, page, ("cbxWochType", ""));                                  // no reason chosen: no report, and no error
+            Assert.Contains("ttForReport\" style=\"display:none;\"", c.Html);
         }
 
         [Fact]
@@ -147,6 +156,8 @@ namespace ZENNORIA.Tests
             Assert.Equal(new[] { "መደበኛ አገልጋይ", "መደበኛ", "ቅዳሴ 50, መዝሙር 50", "ጠዋት", Eth("1950-02-01"), Eth("1950-02-28"), Eth("1950-01-20") },
                 Listed(await Report(c, page, ("cbxAgelglotName", mass))).Single());
             Assert.Equal(2, Listed(await Report(c, page, ("cbxAgelglotName", "0"))).Count);
+            await Report(c, page, ("cbxAgelglotName", ""));                              // no category chosen
+            Assert.Equal("ይቅርታ መረጃው አልተሟላም!", Note(c.Html));
         }
 
         [Fact]
