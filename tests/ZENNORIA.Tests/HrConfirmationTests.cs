@@ -35,35 +35,57 @@ namespace ZENNORIA.Tests
         [Fact]
         public async Task Boss_ApprovesOneRecruitment_AndRefusesAnotherWithAComment()
         {
-            var ids = await BossDecides("Confirmations/BossRecurimentConfirmation.aspx", "lbxBossUnconfirmedRecurimentList", true, "የቅዳሴ አገልግሎት", () =>
+            const string page = "Confirmations/BossRecurimentConfirmation.aspx";
+            var ids = await BossDecides(page, "lbxBossUnconfirmedRecurimentList", true, "የቅዳሴ አገልግሎት", () =>
             {
                 string zerf = Insert("AgelglotZerf", "Agelglot_Zerf_Name", "የቅዳሴ አገልግሎት");
                 return new[] { Recruit("ገብረ ሚካኤል", zerf, null), Recruit("ወልደ ሩፋኤል", zerf, null) };
             });
             Assert.Equal(new[] { "1", "0" }, Decisions("Boss", "Agelgay", "Boss_Name", "ስርዓት አስተዳዳሪ", ids));
+            string she = Recruit("ወለተ ማርያም", null, null, "1");
+            var c = await Open(page);
+            await Post(c, page, ("lbxBossUnconfirmedRecurimentList", she));
+            Assert.Equal("ሴት", Value(c.Html, "txtGender"));
         }
 
         [Fact]
         public async Task HR_CarriesOutAnApprovedRecruitment_PrintsItsLetter_AndCancelsARefusedOne()
         {
-            var ids = await HrDecides("Confirmations/HRRecurimentConfirmation.aspx", "lbxHRUnconfirmedRecurimentList", "lbxBossUnconfirmedList", "txtAgelgayNameW",
+            const string page = "Confirmations/HRRecurimentConfirmation.aspx";
+            var ids = await HrDecides(page, "lbxHRUnconfirmedRecurimentList", "lbxBossUnconfirmedList", "txtAgelgayNameW",
                 "ኤልያስ ሙሴ", "rvRecurementLetter", "ለ ዘካርያስ ሙሴ", () =>
             {
                 string zerf = Insert("AgelglotZerf", "Agelglot_Zerf_Name", "የመዝሙር አገልግሎት");
                 return new[] { Recruit("ዘካርያስ ሙሴ", zerf, "1"), Recruit("ናሆም ሙሴ", zerf, "0"), Recruit("ኤልያስ ሙሴ", zerf, null) };
             });
             Assert.Equal(new[] { "1", "0" }, Decisions("HR", "Agelgay", "HR_Confirmed_By", 1L, ids));
+            string she = Recruit("ሣራ ሙሴ", null, "1", "1"), waiting = Recruit("ሩት ሙሴ", null, null, "1");
+            var c = await Open(page);
+            await Post(c, page, ("btnConfmedTransactions", "የተወሰነባቸው"));
+            await Post(c, page, ("lbxHRUnconfirmedRecurimentList", she));
+            Assert.Equal("ሴት", Value(c.Html, "txtGender"));
+            await Post(c, page, ("lbxHRUnconfirmedRecurimentList", she), ("btnWaitingTransactions", "በመጠባበቅ ላይ"));
+            await Post(c, page, ("lbxBossUnconfirmedList", waiting));
+            Assert.Equal("ሴት", Value(c.Html, "txtGenderW"));
         }
 
         [Fact]
         public async Task Boss_ApprovesOneAnnualLeave_AndRefusesAnotherWithAComment()
         {
-            var ids = await BossDecides("Confirmations/BossAnnualLeaveConfirmation.aspx", "lbxBossUnconfirmedAnnualLeaveList", true, "ጥር 1, 2017", () =>
+            const string page = "Confirmations/BossAnnualLeaveConfirmation.aspx", list = "lbxBossUnconfirmedAnnualLeaveList";
+            var ids = await BossDecides(page, list, true, "ጥር 1, 2017", () =>
             {
                 string staff = Insert("Agelgay", "Agelgay_First_Name, Agelgay_Middle_Name", "ዕረፍት", "ጠያቂ");
                 return new[] { Leave(staff, null), Leave(staff, null) };
             });
             Assert.Equal(new[] { "1", "0" }, Decisions("Boss", "AnnualLeave", "Boss_UserID", 1L, ids));
+            string leave = Leave(Insert("Agelgay", "Agelgay_First_Name", "ጸዳለ"), null);
+            var c = await Open(page);
+            await Post(c, page, (list, leave));
+            await Post(c, page, (list, leave), ("btnClear", "አጽዳ"));   // a decision sent after Clear still carries today's date
+            await Decide(c, page, list, leave, "1", "");
+            Assert.Equal(Sent, Note(c.Html));
+            Assert.Equal(Today, Rows("SELECT date(Boss_Confirmation_Date) FROM AnnualLeave WHERE Id = @p0", leave).Single()[0]);
         }
 
         [Fact]
@@ -116,10 +138,10 @@ namespace ZENNORIA.Tests
                 staff, "ሕመም", "ሰላም", "ገብሩ", zerf, "2025-09-11 00:00:00", "2025-09-30 00:00:00", boss);
 
         /// <summary>A staff member registered for recruitment (sector zerf, salary 4000, employed on 2024-09-11) with the boss's
-        /// decision (null: waiting).</summary>
-        private static string Recruit(string name, string zerf, string boss) =>
-            Insert("Agelgay", "Agelgay_First_Name, Agelgay_Yesira_Zerf, Agelgay_Demoz, Agelgay_Yekitir_Ken, Boss_Confirmation, Boss_Name, Boss_Confirmation_Date",
-                name, zerf, 4000, "2024-09-11 00:00:00", boss, boss == null ? null : "ኃይሌ ገብሩ", boss == null ? null : "2024-12-01 00:00:00");
+        /// decision (null: waiting) and gender ("0" male, "1" female, null: not given).</summary>
+        private static string Recruit(string name, string zerf, string boss, string gender = null) =>
+            Insert("Agelgay", "Agelgay_First_Name, Agelgay_Yesira_Zerf, Agelgay_Demoz, Agelgay_Yekitir_Ken, Boss_Confirmation, Boss_Name, Boss_Confirmation_Date, Agelgay_Gender",
+                name, zerf, 4000, "2024-09-11 00:00:00", boss, boss == null ? null : "ኃይሌ ገብሩ", boss == null ? null : "2024-12-01 00:00:00", gender);
 
         /// <summary>HR's page lists the approved and the refused request (not the waiting one); HR carries out the approved one and
         /// prints its letter (the viewer shows letterText), cancels the refused one; both leave the list; the waiting one is shown
@@ -155,7 +177,8 @@ namespace ZENNORIA.Tests
         }
 
         /// <summary>Two requests a and b (made by seed) wait on the boss page: he approves a and refuses b (a refusal needs a comment
-        /// where the page has a comment box); both leave the list; a second browser still showing a can't decide it again.</summary>
+        /// where the page has a comment box, and b opens without a's comment and decision); both leave the list; a second browser
+        /// still showing a can't decide it again.</summary>
         private static async Task<string[]> BossDecides(string page, string list, bool comment, string shown, Func<string[]> seed)
         {
             var c = await Open(page);
@@ -168,10 +191,13 @@ namespace ZENNORIA.Tests
             Assert.Contains(Option(b), c.Html);
             await Post(c, page, (list, a));
             Assert.Contains(shown, c.Html);
-            await Decide(c, page, list, a, "1", "");
+            await Decide(c, page, list, a, "1", "ተስማምቻለሁ");
             Assert.Equal(Sent, Note(c.Html));
             if (comment)
             {
+                await Post(c, page, (list, b));                 // a's comment and decision are not carried to b
+                Assert.Equal("", Value(c.Html, "txtBossComment"));
+                Assert.Matches("<input[^>]*rbxConfirmationType\" value=\"1\" />", c.Html);
                 await Decide(c, page, list, b, "0", "");
                 Assert.Equal(NeedComment, Note(c.Html));
             }
