@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Xunit;
@@ -24,6 +25,10 @@ namespace ZENNORIA.Tests
             await c.PostBack(Dir + "EdgetZiwuwur.aspx", ("__EVENTTARGET", B + "lbxBossEdgetZiwuwuwrList"), pick);
             Assert.Equal("ሰንበት ትምህርት ቤት", Value(c.Html, "txtCurrentSiraZerf"));
             Assert.Equal("መስከረም 1, 2017", Value(c.Html, "txtStartingDate"));
+            await c.PostBack(Dir + "EdgetZiwuwur.aspx", pick, (B + "btnClear", "አጽዳ"));    // after Clear the same request can be picked and decided
+            await c.PostBack(Dir + "EdgetZiwuwur.aspx", ("__EVENTTARGET", B + "lbxBossEdgetZiwuwuwrList"), pick);
+            Assert.Matches("rbxConfirmationType\" value=\"1\" />", c.Html);               // the decision and Confirm are enabled again
+            Assert.Matches("btnConfirm\" value=\"[^\"]*\" id=", c.Html);
             var other = await Open(Dir + "EdgetZiwuwur.aspx");   // a second boss with the same request open
             await other.PostBack(Dir + "EdgetZiwuwur.aspx", ("__EVENTTARGET", B + "lbxBossEdgetZiwuwuwrList"), pick);
             await c.PostBack(Dir + "EdgetZiwuwur.aspx", pick, (B + "rbxConfirmationType", "1"), (B + "btnConfirm", "አረጋግጥ"));
@@ -106,8 +111,10 @@ namespace ZENNORIA.Tests
             const string page = Dir + "HRedgetZiwuwuwrConfirmation.aspx";
             var c = await Open(page);
             string from = Insert("AgelglotZerf", "Agelglot_Zerf_Name", "ቤተ መጻሕፍት"), to = Insert("AgelglotZerf", "Agelglot_Zerf_Name", "ንብረት ክፍል");
-            string id = Request("ኤልያስ", from, to, "1");
+            string id = Request("ኤልያስ", from, to, "1"), unpaid = Request("ዮናስ", from, to, "1");
             Exec("UPDATE EdgetZiwuwur SET Change_Type = '2', New_Salary = NULL WHERE Id = @p0", id);
+            Exec("UPDATE EdgetZiwuwur SET Change_Type = '2', Current_Salary = NULL, New_Salary = NULL WHERE Id = @p0", unpaid);
+            Exec("UPDATE Agelgay SET Agelgay_Demoz = NULL WHERE Id = (SELECT Agelgay_Id FROM EdgetZiwuwur WHERE Id = @p0)", unpaid);
             await c.Get(page);
             await c.PostBack(page, (M + "btnConfmedTransactions", "x"));
             await CarryOut(c, page, "lbxHRUnconfirmedEdgetZiwuwuwrList", "txtBossDecision", id);
@@ -115,6 +122,11 @@ namespace ZENNORIA.Tests
                 "JOIN EdgetZiwuwur e ON e.Agelgay_Id = a.Id WHERE e.Id = @p0", id).Single());
             await c.PostBack(page, (M + "btnGenerateConfirmationLetter", "ደብዳቤ"));
             Assert.Contains("ወርሃዊ ደመወዝ፦ 4000 ብር", StaffMovementTests.Letter(c.Html, "rvEdgetZiwuwueLetter"));
+            await c.Get(page);                                  // a staff member with no salary at all moves, his salary still unknown
+            await c.PostBack(page, (M + "btnConfmedTransactions", "x"));
+            await CarryOut(c, page, "lbxHRUnconfirmedEdgetZiwuwuwrList", "txtBossDecision", unpaid);
+            Assert.Equal(new object[] { to, DBNull.Value, "1" }, Rows("SELECT CAST(Agelgay_Yesira_Zerf AS TEXT), Agelgay_Demoz, e.HR_Confirmation FROM Agelgay a " +
+                "JOIN EdgetZiwuwur e ON e.Agelgay_Id = a.Id WHERE e.Id = @p0", unpaid).Single());
         }
 
         [Fact]
