@@ -141,8 +141,10 @@ namespace ZENNORIA.Tests
             Assert.Equal(Done, Note(c.Html).Trim());
             await Pick(c, url, list, refused);
             Assert.Equal("አልተፈቀደም", Value(c.Html, "txtBossDecition"));
+            Assert.Contains("name=\"" + M + "btnCancelRequest\"", c.Html);
             await Press(c, url, "btnCancelRequest", (list, refused), ("txtStoreKeeperConfirmationDate", "ጥር 12, 2016"));
             Assert.Equal("የዝውውር ሂደቱ ተቋርጧል", Note(c.Html).Trim());
+            Assert.DoesNotContain("name=\"" + M + "btnCancelRequest\"", c.Html);   // nothing is left to cancel
             Assert.DoesNotContain("<option value=\"" + approved + "\">", c.Html);
             Assert.Equal(new[] { "1|2024-01-21|" + Admin, "0|2024-01-21|" + Admin }, Rows("SELECT Purchase_Confirmation || '|' || date(Purchase_Date) || '|' || " +
                 "Purchase_UserID FROM AssetPurchaseRequest WHERE Id IN (@p0, @p1) ORDER BY Id", approved, refused).Select(r => r[0]));
@@ -151,15 +153,16 @@ namespace ZENNORIA.Tests
         [Fact]
         public async Task StoreKeeper_RecordsTheReturnOfALentItem_AndOfARentedHouse_WithTheirLetters_AndOverdueItemsAreListed()
         {
-            const string url = "Confirmations/ReturningAsset.aspx", list = "lbxBorrowedAndRentedList";
+            const string url = "Confirmations/ReturningAsset.aspx", list = "lbxBorrowedAndRentedList", overdueList = "lbxDeadlinePassedBorrowedAndRentedList";
             var c = await Open(url);
             string type = Insert("QuseTypeName", "Quse_Type_Name", "ድምጽ ማጉያ");
             string item = Insert("Quse", "Quse_Type, Name, Quse_Unique_Number, Quantity", type, "የእንጨት ወንበር", "KR-01", "3");
-            string lent = Transaction("1", type, "KR-01", "ተዋሽ አበበ", "1"), house = Transaction("3", "1", "ቤ-KR", "ተከራይ ቤት", "1");
+            string lent = Transaction("1", type, "KR-01", "ተዋሽ አበበ", "1"), house = Transaction("3", "1", "ቤ-KR", "ተከራይ ቤት", "1"),
+                stillOut = Transaction("1", type, "KR-01", "ተዋሽ ካሳ", "1"), late = Transaction("1", type, "KR-01", "ዘጋቢ ካሳ", "1");
             Exec("UPDATE AssetTransaction SET Returning_Date = @p0 WHERE Id = @p1", DateTime.Today.AddYears(1).ToString("yyyy-MM-dd"), house);
             await c.Get(url);
             await Press(c, url, "btnDeadlinePassedTransactions");
-            string overdue = Options(c.Html, "lbxDeadlinePassedBorrowedAndRentedList");
+            string overdue = Options(c.Html, overdueList);
             Assert.Contains("<option value=\"" + lent + "\">", overdue);
             Assert.DoesNotContain("<option value=\"" + house + "\">", overdue);
 
@@ -186,6 +189,13 @@ namespace ZENNORIA.Tests
             await Press(c, url, "btnGenerateConfirmationLetter");
             Assert.Contains("ተከራይ ቤት በጥር 5, 2016 የተከራዩትን ቤ-KR (ኪራይ ቤቶች፣ ቤ-KR) በጥር 12, 2016 መልሰዋል።", Text(c.Html));
             foreach (string id in new[] { lent, house }) Assert.DoesNotContain("<option value=\"" + id + "\">", Options(c.Html, list));
+
+            await Pick(c, url, list, stillOut);                 // an overdue item picked after an outstanding one is the one returned
+            await Press(c, url, "btnDeadlinePassedTransactions", (list, stillOut));
+            await Press(c, url, null, (list, stillOut), (overdueList, late), ("__EVENTTARGET", M + overdueList));
+            await Press(c, url, "btnSaveReturns", (list, stillOut), (overdueList, late), ("txtNumberOfReturnedQuantities", "2"), ("txtReturnigDate", "ጥር 12, 2016"));
+            Assert.Equal("ሂደቱ በትክክል ተፈጸሟል", Note(c.Html).Trim());
+            Assert.Equal(new[] { "2024-01-21", "" }, new[] { late, stillOut }.Select(id => Rows("SELECT IFNULL(date(Returned_Date), '') FROM AssetTransaction WHERE Id = @p0", id).Single()[0]));
         }
 
         [Fact]
