@@ -113,6 +113,7 @@ namespace ZENNORIA.Tests
         {
             var c = await Open(Duty);
             string staff = Staff("ዘማሪ", DateTime.UtcNow.AddYears(-2));
+            Exec("DELETE FROM AgelglotMedib WHERE Id = @p0", Insert("AgelglotMedib", "Agelglot_Medib_Name", "ጊዜያዊ"));   // ids no longer match list positions
             string kidase = Insert("AgelglotMedib", "Agelglot_Medib_Name", "ቅዳሴ"), mezmur = Insert("AgelglotMedib", "Agelglot_Medib_Name", "መዝሙር");
             await c.Get(Duty);
             var form = Fields(("rbxMedebAyinet", "2"), ("cbxAgelgaySim", staff), ("txtStartDate", "መስከረም 1, 2018"), ("txtEndDate", ""), ("cbxAgelglotDirsha", "ጠዋት"));
@@ -131,8 +132,12 @@ namespace ZENNORIA.Tests
 
             var pick = (M + "lbxMediboch", id);
             await c.PostBack(Duty, ("__EVENTTARGET", M + "lbxMediboch"), pick);
+            Assert.Matches("checked=\"checked\"[^>]*value=\"" + kidase + "\"", c.Html);
             Assert.Matches("checked=\"checked\"[^>]*value=\"" + mezmur + "\"", c.Html);
             Assert.Equal("መስከረም 30, 2018", Value(c.Html, "txtEndDate"));
+            form[M + "txtEndDate"] = "";
+            await Post(c, Duty, form, pick, Tick(c.Html, mezmur), (M + "btnUpdate", "አሻሽል"));
+            Assert.Equal("አልተሻሻለም፣ መረጃው አልተሟላም", Note(c.Html));
             form[M + "txtEndDate"] = "ጥቅምት 15, 2018";
             await Post(c, Duty, form, pick, Tick(c.Html, mezmur), (M + "btnUpdate", "አሻሽል"));
             Assert.Equal("በትክክል ተሻሽሏል", Note(c.Html));
@@ -144,6 +149,9 @@ namespace ZENNORIA.Tests
             Assert.Equal("በትክክል ተመዝግቧል", Note(c.Html));
             Assert.Equal(new object[] { "ሌሊት", long.Parse(kidase) }, Rows("SELECT Agelglot_Dirsha, (SELECT Agelglot_Medib_Id FROM MedebegnaAllocationMedib " +
                 "WHERE Allocation_Id = m.Id) FROM MedebegnaAllocation m WHERE Agelgay_Id = @p0 AND Medeb_Ayinet IS NULL", staff).Single());
+            await Post(c, OldDuty, Fields(("cbxAgelgaySim", staff), ("txtStartDate", "ሕዳር 10, 2018"), ("txtEndDate", "ሕዳር 15, 2018"), ("cbxAgelglotDirsha", "")), (M + "btnSave", "መዝግብ"));
+            Assert.Equal("በትክክል ተመዝግቧል", Note(c.Html));
+            Assert.Equal(DBNull.Value, Db.Scalar("SELECT Agelglot_Dirsha FROM MedebegnaAllocation WHERE Agelgay_Id = @p0 AND date(Start_Date) = '2025-11-19'", staff));
         }
 
         [Fact]
@@ -162,6 +170,11 @@ namespace ZENNORIA.Tests
             Assert.Equal("በትክክል ተመዝግቧል", Note(c.Html));
             string id = Db.Scalar("SELECT Id FROM ShumetShiret WHERE Agelgay_Id = @p0", staff).ToString();
             Assert.Contains("<option value=\"" + id + "\">የሰንበት ትምህርት ቤት ሰብሳቢ - ሹም ተስፋዬ</option>", c.Html);
+            form[M + "txtEndDate"] = "";
+            await Post(c, Shumet, form, (M + "btnSave", "መዝግብ"));
+            Assert.Equal("በትክክል ተመዝግቧል", Note(c.Html));
+            Assert.Equal(DBNull.Value, Db.Scalar("SELECT End_Date FROM ShumetShiret WHERE Agelgay_Id = @p0 AND Id <> @p1", staff, id));
+            form[M + "txtEndDate"] = "ነሐሴ 30, 2019";
 
             var pick = (M + "lbxShumetInformation", id);
             await c.PostBack(Shumet, ("__EVENTTARGET", M + "lbxShumetInformation"), pick);
@@ -187,6 +200,8 @@ namespace ZENNORIA.Tests
             await c.Get(Wukilna);
             await c.PostBack(Wukilna, ("__EVENTTARGET", M + "cbxTewokayFullName"), (M + "cbxTewokayFullName", staff));
             Assert.Equal("ሒሳብ", Value(c.Html, "txtAgelglotZerf"));
+            await c.PostBack(Wukilna, ("__EVENTTARGET", M + "txtEndDate"), (M + "txtStartDate", ""), (M + "txtEndDate", "መስከረም 20, 2018"));
+            Assert.Equal("", Note(c.Html));
             var form = Fields(("cbxTewokayFullName", staff), ("cbxReasonForRepresentation", "ሕመም"), ("txtFirstName", "ሰላም"), ("txtMiddleName", ""),
                 ("txtAgelglotZerf", "ሒሳብ"), ("txtStartDate", "መስከረም 1, 2018"), ("txtEndDate", "መስከረም 20, 2018"));
             await Post(c, Wukilna, form, (M + "btnSave", "መዝግብ"));
@@ -233,6 +248,10 @@ namespace ZENNORIA.Tests
                 Db.Rows("SELECT Medib_Ayinet, House_Code, Description FROM HouseAllocation WHERE Agelgay_Id = @p0", staff).Single());
             var pick = (M + "lbxBetBiroInformation", Db.Scalar("SELECT Id FROM HouseAllocation WHERE Agelgay_Id = @p0", staff).ToString());
             await c.PostBack(page, ("__EVENTTARGET", M + "lbxBetBiroInformation"), pick);
+            Assert.Contains("<option selected=\"selected\" value=\"ቢ-77\">ቢ-77</option>", c.Html);
+            await c.PostBack(page, pick, ("__EVENTTARGET", M + "cbxMedebaAyinet"), (M + "cbxMedebaAyinet", "1"));
+            await c.PostBack(page, pick, ("__EVENTTARGET", M + "cbxMedebaAyinet"), (M + "cbxMedebaAyinet", "2"));
+            Assert.DoesNotMatch("name=\"" + Regex.Escape(M + "btnUpdate") + "\"[^>]*disabled", c.Html);
             await c.PostBack(page, pick, (M + "cbxMedebaAyinet", "2"), (M + "cbxAgelgaySim", staff), (M + "txtNote", "የገንዘብ ቢሮ"), (M + "btnUpdate", "አሻሽል"));
             Assert.Equal("በትክክል ተሻሽሏል", Note(c.Html));
             Assert.Equal(new object[] { "ቢ-77", "የገንዘብ ቢሮ" }, Db.Rows("SELECT House_Code, Description FROM HouseAllocation WHERE Id = @p0", pick.Item2).Single());
