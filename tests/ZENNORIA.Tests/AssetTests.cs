@@ -79,6 +79,7 @@ namespace ZENNORIA.Tests
             var c = await Upload.Open(page);
             string region = Insert("Region", "Region_Name", "ቤኒሻንጉል");
             string zone = Insert("Zone", "Zone_Name, Zone_Region", "መተከል", region);
+            string woreda = Insert("Woreda", "Woreda_Name, Woreda_Zone", "ቡለን", zone);
             await c.Get(page);
             await Do(c, page, ("__EVENTTARGET", M + "cbxRegion"), ("cbxRegion", region));
             Assert.Contains("<option value=\"" + zone + "\">መተከል</option>", c.Html);
@@ -93,11 +94,15 @@ namespace ZENNORIA.Tests
             Assert.Empty(Rows("SELECT Id FROM Yizota WHERE Yizota_Areae = @p0", "ግማሽ ሄክታር"));
 
             string id = row[0].ToString();
+            Exec("UPDATE Yizota SET Yizota_Woreda = @p0 WHERE Id = @p1", woreda, id);
+            await c.Get(page);
             await Do(c, page, ("__EVENTTARGET", M + "lbxYizotaInformation"), ("lbxYizotaInformation", id));
             Assert.Equal("መስከረም 1, 2000", Value(c.Html, "txtOwningDate"));
+            Assert.Contains("<option selected=\"selected\" value=\"" + zone + "\">መተከል</option>", c.Html);
+            Assert.Contains("<option selected=\"selected\" value=\"" + woreda + "\">ቡለን</option>", c.Html);
             await Do(c, page, ("cbxYizotaType", "3"), ("txtArea", "3 ሄክታር"), ("txtOwningDate", "መስከረም 1, 2000"), ("lbxYizotaInformation", id), ("btnUpdate", "አሻሽል"));
             Assert.Equal(Updated, Note(c.Html));
-            Assert.Equal("3 ሄክታር", Db.Scalar("SELECT Yizota_Areae FROM Yizota WHERE Id = @p0", id));
+            Assert.Equal(new object[] { "3 ሄክታር", zone, woreda }, Rows("SELECT Yizota_Areae, CAST(Yizota_Zone AS TEXT), CAST(Yizota_Woreda AS TEXT) FROM Yizota WHERE Id = @p0", id).Single());
         }
 
         [Fact]
@@ -225,9 +230,13 @@ namespace ZENNORIA.Tests
             var ids = Enumerable.Range(1, 4).Select(type => Insert("AssetTransaction", "Transaction_Type, Quse_Type, Quse_Name, Quse_Code, Quantity, Start_Date, " +
                 "Returning_Date, Full_Name, Boss_Confirmation, Boss_UserID", type.ToString(), "1", "ቤ-40" + type, "ቤ-40" + type, "1", "2024-10-15", "2024-10-20",
                 "ደንበኛ " + type, "1", "1")).ToList();
-            string waiting = Insert("AssetTransaction", "Transaction_Type, Quse_Type, Full_Name", "1", "1", "ያልጸደቀ ደንበኛ");
+            string region = Insert("Region", "Region_Name", "አፋር"), zone = Insert("Zone", "Zone_Name, Zone_Region", "አሳይታ", region);
+            string woreda = Insert("Woreda", "Woreda_Name, Woreda_Zone", "ዱብቲ", zone);
+            string waiting = Insert("AssetTransaction", "Transaction_Type, Quse_Type, Full_Name, Region, Zone, Woreda", "1", "1", "ያልጸደቀ ደንበኛ", region, zone, woreda);
             await c.Get(page);
             await Do(c, page, ("__EVENTTARGET", M + "lbxAssetKirayWusetInformation"), ("lbxAssetKirayWusetInformation", waiting));
+            Assert.Contains("<option selected=\"selected\" value=\"" + zone + "\">አሳይታ</option>", c.Html);
+            Assert.Contains("<option selected=\"selected\" value=\"" + woreda + "\">ዱብቲ</option>", c.Html);
             await Do(c, page, ("lbxAssetKirayWusetInformation", waiting), ("btnGenerateConfirmationLetter", "x"));
             Assert.Equal("ይህን ለማድረግ በቂ መረጃ የለም!", Note(c.Html));
             for (int i = 0; i < 4; i++)
