@@ -120,6 +120,10 @@ namespace ZENNORIA.Tests
             form[M + "txtReturningDate"] = "መስከረም 1, 2017";
             await Post(c, CasePage, form, ("__EVENTTARGET", M + "txtReturningDate"));
             Assert.Equal("መጀመሪያና መጨረሻ ቀኖችን በተክክል ያስገቡ!", Note(c.Html));
+            form[M + "txtStartDate"] = "";
+            form[M + "txtReturningDate"] = "መስከረም 2, 2017";
+            await Post(c, CasePage, form, ("__EVENTTARGET", M + "txtReturningDate"));
+            Assert.Equal("መጀመሪያና መጨረሻ ቀኖችን በተክክል ያስገቡ!", Note(c.Html));
 
             form[M + "cbxType"] = "";
             await Post(c, CasePage, form, (M + "btnSave", "መዝግብ"));
