@@ -26,6 +26,7 @@ namespace ZENNORIA.Tests
         {
             string zerf = Insert("AgelglotZerf", "Agelglot_Zerf_Name", "ሂሳብ ክፍል");
             string deacon = Insert("Maereg", "Maereg_Name, Maereg_Type", "ዲያቆን", "0");
+            Exec("DELETE FROM AbnetTemhrtDereja WHERE Id = @p0", Insert("AbnetTemhrtDereja", "Abnet_Temhrt_Dereja_Name", "የተሰረዘ ትምህርት"));
             string qidase = Insert("AbnetTemhrtDereja", "Abnet_Temhrt_Dereja_Name", "ቅዳሴ");
             var c = await Upload.Open(Registration);
             var form = Basic("አበበ", "ከበደ", zerf, "5000", ("cbxMenfesawiMaereg", deacon));
@@ -88,6 +89,8 @@ namespace ZENNORIA.Tests
             Assert.Equal("መረጃው አልተመዘገበም", Note(c.Html));
             Assert.Equal(DBNull.Value, Rows("SELECT Agelgay_Menoria_House_No FROM Agelgay WHERE Id = @p0", staff).Single()[0]);
             Assert.Empty(Phones(staff));
+            await AddPhone(c, form, "", "0922334466");
+            Assert.Equal("መረጃው አልተሟላም !", Note(c.Html));
         }
 
         [Fact]
@@ -196,6 +199,8 @@ namespace ZENNORIA.Tests
             Assert.StartsWith("ያስገቡት የትውልድና የቅጥር ቀን ከእውነት የራቀ ነው!", Note(c.Html), StringComparison.Ordinal);
             await Send(c, Registration, Basic("ሕጻን", "ያልተመዘገበ", zerf, "5000", ("txtEmployementDate", "መስከረም 1, 1979")), ("btnSaveAndGoForBasicNext", "መዝግብ"));
             Assert.Equal("እባክዎትን ትክክለኛ የትውልድ እና ቅጥር ቀን ያስገቡ", Note(c.Html));
+            await Send(c, Registration, Basic("ሕጻን", "ያልተመዘገበ", zerf, "5000", ("txtAgelgayBirthDate", "")), ("btnSaveAndGoForBasicNext", "መዝግብ"));
+            Assert.Equal("እባክዎትን ትክክለኛ የትውልድ እና ቅጥር ቀን ያስገቡ", Note(c.Html));
             Assert.Empty(Rows("SELECT Id FROM Agelgay WHERE Agelgay_Middle_Name = @p0", "ያልተመዘገበ"));
         }
 
@@ -234,6 +239,8 @@ namespace ZENNORIA.Tests
             Assert.Equal(new object[] { "4800", Jpeg }, Rows("SELECT CAST(Agelgay_Demoz AS TEXT), Agelgay_Photo FROM Agelgay WHERE Id = @p0", id).Single());
             Assert.Equal(new[] { "0933000111 1", "0111223344 2" }, Phones(id));
             Assert.Empty(Rows("SELECT Id FROM AgelgayAbnetTemhrt WHERE Agelgay_Id = @p0", id));
+            await Send(c, AllInOne, form, ("cbxAgelgayPhoneType", ""), ("txtAgelgayPhoneNumber", "0111556677"), ("btnAddAgelgayPhone", "ጨምር"));
+            Assert.Equal("መረጃው አልተሟላም !", Note(c.Html));
         }
 
         [Fact]
@@ -258,6 +265,8 @@ namespace ZENNORIA.Tests
             Assert.Equal(Updated, Note(c.Html));
             Assert.Equal(new object[] { region, zone, woreda }, Rows("SELECT CAST(Reference_Menoria_Kelil AS TEXT), CAST(Reference_Menoria_Zone AS TEXT), " +
                 "CAST(Reference_Menoria_Woreda AS TEXT) FROM AgelgayReference WHERE Id = @p0", reference).Single());
+            await Send(c, AllInOne, Fields(("txtAgelgayDescription", "ጸሐፊ"), ("txtReferenceDescription", "ጎረቤት"), ("btnClearReferenceAdrashaData", "አጽዳ")));
+            Assert.Equal(("ጸሐፊ", ""), (Value(c.Html, "txtAgelgayDescription"), Value(c.Html, "txtReferenceDescription")));
         }
 
         [Fact]
@@ -296,6 +305,11 @@ namespace ZENNORIA.Tests
                 ("rbxReferenceGender", Male(c.Html, "rbxReferenceGender")), ("btnSaveReferenceInformation", "መዝግብ")));
             Assert.Equal(new object[] { "1", "1" }, Rows("SELECT (SELECT Family_Gender FROM AgelgayFamily WHERE Agelgay_Id = @p0), " +
                 "(SELECT Reference_Gender FROM AgelgayReference WHERE Agelgay_Id = @p0)", staff).Single());
+            await Send(c, AllInOne, Fields(("btnClearFamily", "አጽዳ")));
+            await Send(c, AllInOne, Fields(("cbxAgelgayFullName", staff), ("cbxFamilyRelationship", son), ("txtFamilyFirstName", "ዳዊት"),
+                ("txtFamilyLastName", "ጌታቸው"), ("rbxFamilyGender", Male(c.Html, "rbxFamilyGender")), ("btnSaveFamily", "መዝግብ")));
+            Assert.Equal(Saved, Note(c.Html));
+            Assert.Single(Rows("SELECT Id FROM AgelgayFamily WHERE Agelgay_Id = @p0 AND Family_First_Name = @p1", staff, "ዳዊት"));
         }
 
         [Fact]
