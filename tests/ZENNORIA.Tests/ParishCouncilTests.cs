@@ -29,6 +29,8 @@ namespace ZENNORIA.Tests
             Assert.Equal(Saved, Note(c.Html));
             await c.Get(Page);
             await Send(c, Basic("ሙሉ", "ገብሬ", trade), ("btnSaveBasicSebekaAbalInformaton", "መዝግብ"));
+            await Send(c, Basic("ሰናይት", "ገብሬ", trade, ("txtRegistrationDate", Value(c.Html, "txtRegistrationDate"))), ("btnSaveBasicSebekaAbalInformaton", "መዝግብ"));
+            Assert.Equal(DateTime.UtcNow.ToString("yyyy-MM-dd"), Rows("SELECT date(Registration_Date) FROM SebekaGubaeAbal WHERE Abal_First_Name = @p0", "ሰናይት").Single()[0]);
             var row = Rows("SELECT Id, CAST(Abal_Menfesawi_Maereg AS TEXT), CAST(Abal_Alemawi_Maereg AS TEXT), Abal_Niseha_Abat_Sim, Abal_Gender, " +
                 "date(Abal_Birth_Date), CAST(Abal_Education_Level AS TEXT), date(Registration_Date), Registered_By FROM SebekaGubaeAbal WHERE Abal_First_Name = @p0",
                 "ተስፋዬ").Single();
@@ -58,6 +60,8 @@ namespace ZENNORIA.Tests
             await Send(c, Basic("", "ያልተመዘገበ", trade), ("btnSaveBasicSebekaAbalInformaton", "መዝግብ"));
             Assert.Equal("እባክዎትን በቂ መረጃ ያስገቡ!", Note(c.Html));
             await Send(c, Basic("ሕጻን", "ያልተመዘገበ", trade, ("dpAbalBirtDate", "መስከረም 1, 2010")), ("btnSaveBasicSebekaAbalInformaton", "መዝግብ"));
+            Assert.StartsWith("ያስገቡት የትውልድና የቅጥር ቀን ከእውነት የራቀ ነው!", Note(c.Html), StringComparison.Ordinal);
+            await Send(c, Basic("ሕጻን", "ያልተመዘገበ", trade, ("dpAbalBirtDate", "")), ("btnSaveBasicSebekaAbalInformaton", "መዝግብ"));
             Assert.StartsWith("ያስገቡት የትውልድና የቅጥር ቀን ከእውነት የራቀ ነው!", Note(c.Html), StringComparison.Ordinal);
             Assert.Empty(Rows("SELECT Id FROM SebekaGubaeAbal WHERE Abal_Middle_Name = @p0", "ያልተመዘገበ"));
 
@@ -90,6 +94,8 @@ namespace ZENNORIA.Tests
             await Send(c, form, ("cbxPhoneType", "1"), ("txtPhoneNumber", "0911000001"), ("btnAddPhoneAdress", "ጨምር"));
             await Send(c, form, ("cbxPhoneType", "2"), ("txtPhoneNumber", "0911000001"), ("btnAddPhoneAdress", "ጨምር"));
             Assert.Equal("The telephon already Entered!", Note(c.Html));
+            await Send(c, form, ("cbxPhoneType", ""), ("txtPhoneNumber", "0116000003"), ("btnAddPhoneAdress", "ጨምር"));
+            Assert.Equal("እባክዎትን በቂ መረጃ ያስገቡ!", Note(c.Html));
             await Send(c, form, ("cbxPhoneType", "2"), ("txtPhoneNumber", "0116000002"), ("btnAddPhoneAdress", "ጨምር"));
             await Send(c, form, ("btnSaveAdressAbalInformation", "መዝግብ"));
             Assert.Equal(Saved, Note(c.Html));
@@ -106,11 +112,12 @@ namespace ZENNORIA.Tests
             await c.Post(Page, null, pick.Select(f => (f.Key, f.Value)).Concat(new[] { ("__EVENTTARGET", M + "grvPhoneAddess$r1$btnEdit") }).ToArray());
             Assert.Equal("0116000002", Value(c.Html, "txtPhoneNumber"));
             await Send(c, pick, ("cbxPhoneType", "3"), ("txtPhoneNumber", "0116999999"), ("btnAddPhoneAdress", "ጨምር"));
-            await Send(c, pick, ("txtHouseNumber", "4321"), ("btnUpdateAdressAbalInformation", "አሻሽል"));
+            await Send(c, pick, ("txtHouseNumber", "4321"), ("cbxSebkaGubaeFullNameForAddress", ""), ("btnUpdateAdressAbalInformation", "አሻሽል"));
             Assert.Equal(Updated, Note(c.Html));
             Assert.Equal("4321", Rows("SELECT Abal_Living_House_No FROM SebekaGubaeAbal WHERE Id = @p0", member).Single()[0]);
             Assert.Equal(new[] { "0911000001 1", "0116999999 3" }, Phones(member));
             Assert.Empty(Phones(other));
+            Assert.Equal(new object[] { zone, woreda }, Rows("SELECT CAST(Abal_Living_Zone AS TEXT), CAST(Abal_Living_Woreda AS TEXT) FROM SebekaGubaeAbal WHERE Id = @p0", member).Single());
         }
 
         [Fact]
@@ -160,6 +167,10 @@ namespace ZENNORIA.Tests
             await Send(c, form, ("btnUpdateFamily", "አሻሽል"));
             Assert.Equal(Updated, Note(c.Html));
             Assert.Equal("የቤት እመቤት", Rows("SELECT Family_Description FROM SebekaGubaeAbalFamily WHERE Id = @p0", id).Single()[0]);
+            await Send(c, Fields(("btnClearFamily", "አጽዳ")));
+            await Send(c, Fields(("cbxFamilyFullName", member), ("cbxFamilyRelationship", wife), ("txtFamilyFirstName", "ሩት"), ("txtFamilyMiddleName", "ተስፋዬ"),
+                ("rbxFamilyGender", "1"), ("cbxFamilyMetedaderya", trade), ("btnSaveFamily", "መዝግብ")));
+            Assert.Equal(Saved, Note(c.Html));
         }
 
         [Fact]
