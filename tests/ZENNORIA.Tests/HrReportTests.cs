@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Threading.Tasks;
 using Xunit;
 using ZENNORIA.Global.DatabaseController.DataAccessLayer;
@@ -163,6 +164,46 @@ namespace ZENNORIA.Tests
             var texts = new ZENNORIA.ReportCode.HRReportCodess.AllEmployeeInformation().GetAllEmployeeInformation(0, Eth("1959-12-01"), Eth("1960-12-31"))
                 .Select(e => e.ActivnessStatus.Trim());
             Assert.Equal(new[] { "ስራ ገበታቸው ላይ የሚገኙ", "ዓመት እረፍት ላይ ያሉ", "ለጊዜው የታገዱ", "የተሰናበቱ/የተቀየሩ", "ጡረታ የወጡ", "በሞት የተለዩ", "የተወከሉ" }, texts);
+        }
+
+        [Fact]
+        public void Loaders_ReadTheRangeMonthFirst_OnADayFirstServer()
+        {
+            var s = Seed();
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
+            try
+            {
+                string start = Eth("1960-03-01"), end = Eth("1960-04-01");
+                Assert.Equal(new[] { s.Names[6] }, new DeathListReport().GetDeathListReport(0, start, end).Select(r => r.EmployeeName));
+                Assert.Equal(new[] { s.Names[3] }, new LegizewYetageduListReport().GetLegizewYetageduListReport(0, start, end).Select(r => r.EmployeeName));
+                Assert.Equal(new[] { s.Names[5] }, new PensionListReport().GetPensionListReport(0, start, end).Select(r => r.EmployeeName));
+                Assert.Equal(new[] { s.Names[4] }, new YetesenabetuAgelgayochReportList().GetYetesenabetuAgelgayochReportList(0, start, end).Select(r => r.EmployeeName));
+                Assert.Equal(new[] { s.Names[7] }, new WukilnaListReport().GetWukilnalist(0, start, end).Select(r => r.TewokayName));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void AgeColumns_CountCompletedYears()
+        {
+            DateTime today = DateTime.UtcNow.Date;
+            string staff = Staff("የዕድሜ አገልጋይ", null, null), son = Insert("FamilyRelationship", "Family_Relation_Ship_Name", "የዕድሜ ልጅ");
+            foreach (var (born, registered) in new[] { (today.AddYears(-96).AddDays(10), "1967-05-05"), (today.AddYears(-20).AddMonths(-7), "1967-05-06") })
+            {
+                string member = Insert("SebekaGubaeAbal", "Abal_First_Name, Abal_Birth_Date, Registration_Date", "የዕድሜ አባል", born, registered);
+                Insert("SebekaGubaeAbalFamily", "Abal_Id, Family_Relationship, Family_First_Name, Family_Birth_Date, Registration_Date", member, son, "የዕድሜ ቤተሰብ", born, registered);
+                Insert("AgelgayFamily", "Family_Relationship, Agelgay_Id, Family_First_Name, Family_Last_Name, Family_Birth_Date, Registration_Date", son, staff, "የዕድሜ", "ቤተሰብ", born, registered);
+                Insert("AgelgayReference", "Agelgay_Id, Reference_First_Name, Reference_Birth_Date, Registration_Date", staff, "የዕድሜ ዋስ", born, registered);
+            }
+            string start = Eth("1967-01-01"), end = Eth("1967-12-31");
+            Assert.Equal(new[] { 95, 20 }, new SebekaGubaeAbalatListReport().GetSebekaGubaeAbalatListReport(start, end).Select(r => r.Age));
+            Assert.Equal(new[] { 95, 20 }, new SebekaGubaeAbaltFamilyListReport().GetSebekaGubaeAbaltFamilyListReport(start, end).Select(r => r.Age));
+            Assert.Equal(new[] { 95, 20 }, new AgelgayFamilyListReport().GetAgelgayFamilyList(start, end).Select(r => r.Age));
+            Assert.Equal(new[] { 95, 20 }, new AgelgayReferenceListReport().GetAgelgayReferenceListReport(start, end).Select(r => r.ReferenceAge));
         }
 
         /// <summary>Staff of every status, employed in 1960: [0] HR, [1] at work and [2] on annual leave (sector A / B), [3] suspended,
