@@ -7,7 +7,7 @@ using static ZENNORIA.Tests.StaffFamilyTests;
 
 namespace ZENNORIA.Tests
 {
-    /// <summary>Issue #11, allocations: duty services, annual leave (request, letter, return, the yearly run), appointments,
+    /// <summary>Allocations: duty services, annual leave (request, letter, return, the yearly run), appointments,
     /// representations, and the registration-type combo that leads to them.</summary>
     [Collection("site")]
     public class AllocationTests

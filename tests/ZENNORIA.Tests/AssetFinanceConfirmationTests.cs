@@ -10,8 +10,8 @@ using static ZENNORIA.Tests.StaffFamilyTests;
 
 namespace ZENNORIA.Tests
 {
-    /// <summary>Issues #13 (the boss decides purchase requests, withdrawals and asset transactions) and #15 (finance and the
-    /// store keeper carry out what the boss decided, returns with their letters).</summary>
+    /// <summary>The boss decides purchase requests, withdrawals and asset transactions; finance and the store keeper carry
+    /// out what the boss decided, returns with their letters.</summary>
     [Collection("site")]
     public class AssetFinanceConfirmationTests
     {

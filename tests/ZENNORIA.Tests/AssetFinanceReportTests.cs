@@ -12,7 +12,7 @@ using static ZENNORIA.Tests.StaffFamilyTests;
 
 namespace ZENNORIA.Tests
 {
-    /// <summary>Issue #17, asset, allocation and finance reports: the report pages over a date range and the ReportCode
+    /// <summary>Asset, allocation and finance reports: the report pages over a date range and the ReportCode
     /// loaders behind them. Records are dated in 1950 (Ethiopian 1942), which no other test uses, so each report lists
     /// exactly the seeded ones.</summary>
     [Collection("site")]

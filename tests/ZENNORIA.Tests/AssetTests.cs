@@ -7,7 +7,7 @@ using static ZENNORIA.Tests.StaffFamilyTests;
 
 namespace ZENNORIA.Tests
 {
-    /// <summary>Issue #10, assets: items, houses, holdings, prices, purchase requests, transactions and their permission letters.</summary>
+    /// <summary>Assets: items, houses, holdings, prices, purchase requests, transactions and their permission letters.</summary>
     [Collection("site")]
     public class AssetTests
     {

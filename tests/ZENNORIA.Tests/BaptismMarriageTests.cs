@@ -9,7 +9,7 @@ using static ZENNORIA.Tests.StaffFamilyTests;
 
 namespace ZENNORIA.Tests
 {
-    /// <summary>Issue #8: the baptism register (EletKirstinaInformation) and the marriage register (GabchaRegistration), with
+    /// <summary>The baptism register (EletKirstinaInformation) and the marriage register (GabchaRegistration), with
     /// their certificates.</summary>
     [Collection("site")]
     public class BaptismMarriageTests

@@ -4,7 +4,7 @@ using static ZENNORIA.Tests.StaffFamilyTests;
 
 namespace ZENNORIA.Tests
 {
-    /// <summary>Issue #13: the boss's message master (ResponsibleConfirmationa.master) above his confirmation pages.</summary>
+    /// <summary>The boss's message master (ResponsibleConfirmationa.master) above his confirmation pages.</summary>
     [Collection("site")]
     public class BossMessagesTests
     {

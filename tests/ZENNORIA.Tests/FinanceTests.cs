@@ -10,7 +10,7 @@ using static ZENNORIA.Tests.StaffFamilyTests;
 
 namespace ZENNORIA.Tests
 {
-    /// <summary>Issue #12, finance: special payments, offerings, withdrawal requests and their letter.</summary>
+    /// <summary>Finance: special payments, offerings, withdrawal requests and their letter.</summary>
     [Collection("site")]
     public class FinanceTests
     {

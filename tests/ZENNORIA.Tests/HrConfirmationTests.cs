@@ -7,7 +7,7 @@ using static ZENNORIA.Tests.StaffFamilyTests;
 
 namespace ZENNORIA.Tests
 {
-    /// <summary>Issues #13 and #14, in part: the boss decides recruitments, annual leave, representations, baptisms and marriages;
+    /// <summary>The boss decides recruitments, annual leave, representations, baptisms and marriages;
     /// HR carries out or cancels the recruitments, annual leave and representations he decided, and prints their letters.</summary>
     [Collection("site")]
     public class HrConfirmationTests

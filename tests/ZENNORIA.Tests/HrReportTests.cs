@@ -15,7 +15,7 @@ using static ZENNORIA.Tests.StaffFamilyTests;
 
 namespace ZENNORIA.Tests
 {
-    /// <summary>Issue #16, HR reports: the report pages over a date range and the ReportCode loaders behind them. Records
+    /// <summary>HR reports: the report pages over a date range and the ReportCode loaders behind them. Records
     /// are dated in 1960 (Ethiopian 1952), which no other test uses, so each report's rows are exactly the seeded ones.</summary>
     [Collection("site")]
     public class HrReportTests

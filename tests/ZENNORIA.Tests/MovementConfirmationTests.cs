@@ -6,7 +6,7 @@ using static ZENNORIA.Tests.StaffFamilyTests;
 
 namespace ZENNORIA.Tests
 {
-    /// <summary>Issues #13 and #14 for promotions/transfers and dismissal/suspension/retirement/death: the boss decides once,
+    /// <summary>Promotions/transfers and dismissal/suspension/retirement/death: the boss decides once,
     /// HR carries out an approved request (the staff record follows) or cancels a refused one, and prints its letter.</summary>
     [Collection("site")]
     public class MovementConfirmationTests

@@ -8,7 +8,7 @@ using static ZENNORIA.Tests.StaffFamilyTests;
 
 namespace ZENNORIA.Tests
 {
-    /// <summary>Issue #8, parish-council members (SebekaGubaeAbalat): basic data, address with phones, photo, family members,
+    /// <summary>Parish-council members (SebekaGubaeAbalat): basic data, address with phones, photo, family members,
     /// search; and the staff pages' relationship buttons and reference metedaderia.</summary>
     [Collection("site")]
     public class ParishCouncilTests

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace ZENNORIA.Tests
 {
-    /// <summary>Issue #5, staff records: a staff member's family and references, the Employee page's photo, Handler1, PhotoSample.</summary>
+    /// <summary>Staff records: a staff member's family and references, the Employee page's photo, Handler1, PhotoSample.</summary>
     [Collection("site")]
     public class StaffFamilyTests
     {

@@ -7,7 +7,7 @@ using static ZENNORIA.Tests.StaffFamilyTests;
 
 namespace ZENNORIA.Tests
 {
-    /// <summary>Issue #9: promotions and transfers, dismissal, suspension, retirement and death, lifting a suspension; their letters.</summary>
+    /// <summary>Promotions and transfers, dismissal, suspension, retirement and death, lifting a suspension; their letters.</summary>
     [Collection("site")]
     public class StaffMovementTests
     {

@@ -10,7 +10,7 @@ using static ZENNORIA.Tests.StaffFamilyTests;
 
 namespace ZENNORIA.Tests
 {
-    /// <summary>Issue #5, staff records: registering a staff member (basic data, address with phones, photo), search, update,
+    /// <summary>Staff records: registering a staff member (basic data, address with phones, photo), search, update,
     /// the recruitment letter; the all-in-one staff page; the search page.</summary>
     [Collection("site")]
     public class StaffRegistrationTests
