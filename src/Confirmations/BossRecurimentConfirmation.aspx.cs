@@ -188,6 +188,8 @@ namespace ZENNORIA.Confirmations
                         // hidden again, so the handled request drops out of view.
                         FillBossUnonfirmedListBox();
                         RenderBossUnconfirmedComponentsNon();
+                        txtBossComment.Text = string.Empty;
+                        rbxConfirmationType.ClearSelection();
 
                     }
                     else
@@ -229,8 +231,8 @@ namespace ZENNORIA.Confirmations
                     txtGender.Text = "ወንድ";
                 else
                 {
-                    if (result.Rows[0].ItemArray[3].ToString()== "1")
-                    txtGender.Text = "ወንድ";
+                    if (result.Rows[0].ItemArray[7].ToString()== "1")
+                    txtGender.Text = "ሴት";
                     else
                     txtGender.Text = "አልተገለጸም";
                 }
@@ -243,9 +245,13 @@ namespace ZENNORIA.Confirmations
                     date = Convert.ToDateTime(date.ToString("d"));
                     TimeSpan timespan;
                     timespan = date.Subtract(Convert.ToDateTime(result.Rows[0].ItemArray[8].ToString()));
-                    // Age is days divided by 365, rounded to the nearest whole number rather than
-                    // truncated, e.g. 10,400 days ≈ 28.49, shown as 28.
-                    txtAge.Text = Convert.ToInt32((timespan.TotalDays/365)).ToString();
+                    // Age is the completed calendar years between the birth date and today, so
+                    // twenty-eight years and seven months shows as 28.
+                    System.DateTime birth = date.Subtract(timespan).Date;
+                    int years = date.Year - birth.Year;
+                    if (birth > date.AddYears(-years))
+                        years--;
+                    txtAge.Text = years.ToString();
                 }
                 else
                     txtAge.Text ="አልተገለጸም";

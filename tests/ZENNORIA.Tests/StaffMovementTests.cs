@@ -7,7 +7,7 @@ using static ZENNORIA.Tests.StaffFamilyTests;
 
 namespace ZENNORIA.Tests
 {
-    /// <summary>Issue #9: promotions and transfers, dismissal, suspension, retirement and death, lifting a suspension; their letters.</summary>
+    /// <summary>Promotions and transfers, dismissal, suspension, retirement and death, lifting a suspension; their letters.</summary>
     [Collection("site")]
     public class StaffMovementTests
     {
@@ -118,6 +118,10 @@ namespace ZENNORIA.Tests
             await Post(c, CasePage, form);
             form[M + "txtStartDate"] = "ጥቅምት 1, 2017";
             form[M + "txtReturningDate"] = "መስከረም 1, 2017";
+            await Post(c, CasePage, form, ("__EVENTTARGET", M + "txtReturningDate"));
+            Assert.Equal("መጀመሪያና መጨረሻ ቀኖችን በተክክል ያስገቡ!", Note(c.Html));
+            form[M + "txtStartDate"] = "";
+            form[M + "txtReturningDate"] = "መስከረም 2, 2017";
             await Post(c, CasePage, form, ("__EVENTTARGET", M + "txtReturningDate"));
             Assert.Equal("መጀመሪያና መጨረሻ ቀኖችን በተክክል ያስገቡ!", Note(c.Html));
 
