@@ -247,11 +247,7 @@ namespace ZENNORIA.Confirmations
                     timespan = date.Subtract(Convert.ToDateTime(result.Rows[0].ItemArray[8].ToString()));
                     // Age is the completed calendar years between the birth date and today, so
                     // twenty-eight years and seven months shows as 28.
-                    System.DateTime birth = date.Subtract(timespan).Date;
-                    int years = date.Year - birth.Year;
-                    if (birth > date.AddYears(-years))
-                        years--;
-                    txtAge.Text = years.ToString();
+                    txtAge.Text = DateConverter.CompletedYears(date.Subtract(timespan), date).ToString();
                 }
                 else
                     txtAge.Text ="አልተገለጸም";

@@ -433,11 +433,7 @@ namespace ZENNORIA.Confirmations
                     TimeSpan ts = d.Subtract(Convert.ToDateTime(dt.Rows[0].ItemArray[8].ToString()));
 
                     // Completed calendar years between the birth date and today.
-                    DateTime birth = d.Subtract(ts).Date;
-                    int years = d.Year - birth.Year;
-                    if (birth > d.AddYears(-years))
-                        years--;
-                    this.txtAgeW.Text = years.ToString();
+                    this.txtAgeW.Text = DateConverter.CompletedYears(d.Subtract(ts), d).ToString();
                 }
                 else
                     this.txtAgeW.Text = "አልተገለጸም";
@@ -501,11 +497,7 @@ namespace ZENNORIA.Confirmations
                     TimeSpan ts = d.Subtract(Convert.ToDateTime(dt.Rows[0].ItemArray[8].ToString()));
 
                     // Completed calendar years between the birth date and today.
-                    DateTime birth = d.Subtract(ts).Date;
-                    int years = d.Year - birth.Year;
-                    if (birth > d.AddYears(-years))
-                        years--;
-                    this.txtAge.Text = years.ToString();
+                    this.txtAge.Text = DateConverter.CompletedYears(d.Subtract(ts), d).ToString();
                 }
                 else
                     this.txtAge.Text = "አልተገለጸም";

@@ -75,11 +75,7 @@ namespace ZENNORIA.ReportCode
                     TimeSpan AgeDifference = TodayDate.Subtract(Convert.ToDateTime(myTable.Rows[i].ItemArray[3].ToString()));
                     // Age is the completed calendar years between the birth date and today, so ten
                     // years and seven months gives 10.
-                    DateTime BirthDate = TodayDate.Subtract(AgeDifference).Date;
-                    int years = TodayDate.Year - BirthDate.Year;
-                    if (BirthDate > TodayDate.AddYears(-years))
-                        years--;
-                    newObj.Age = years;
+                    newObj.Age = DateConverter.CompletedYears(TodayDate.Subtract(AgeDifference), TodayDate);
                     newObj.FamilyRelationship = myTable.Rows[i].ItemArray[4].ToString();
                     newObj.Metedaderia = myTable.Rows[i].ItemArray[5].ToString();
                     newObj.RegistrationDate = ChangeToEthiopian(myTable.Rows[i].ItemArray[6].ToString());

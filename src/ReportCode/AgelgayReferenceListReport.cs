@@ -56,11 +56,7 @@ namespace ZENNORIA.ReportCode
                 aReference.ReferenceMetedadria = data.Rows[i].ItemArray[2].ToString();
                 // Age is the completed calendar years between the birth date and today, so twenty
                 // years and seven months gives 20.
-                DateTime birth = Convert.ToDateTime(data.Rows[i].ItemArray[3].ToString()).Date, today = DateTime.UtcNow.Date;
-                int years = today.Year - birth.Year;
-                if (birth > today.AddYears(-years))
-                    years--;
-                aReference.ReferenceAge = years;
+                aReference.ReferenceAge = DateConverter.CompletedYears(Convert.ToDateTime(data.Rows[i].ItemArray[3].ToString()), DateTime.UtcNow);
                 // An empty registration value yields an empty string instead of a conversion
                 // error.
                 aReference.RegistrationDate = ChangeToEthiopian(data.Rows[i].ItemArray[4].ToString());

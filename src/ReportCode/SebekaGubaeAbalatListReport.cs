@@ -67,11 +67,7 @@ namespace ZENNORIA.ReportCode
                     TimeSpan AgeDifference = TodayDate.Subtract(Convert.ToDateTime(myTable.Rows[i].ItemArray[2].ToString()));
                     // Completed calendar years between the birth date and today, so a member of
                     // twenty years and seven months shows as 20.
-                    DateTime BirthDate = TodayDate.Subtract(AgeDifference).Date;
-                    int years = TodayDate.Year - BirthDate.Year;
-                    if (BirthDate > TodayDate.AddYears(-years))
-                        years--;
-                    newObj.Age = years;
+                    newObj.Age = DateConverter.CompletedYears(TodayDate.Subtract(AgeDifference), TodayDate);
 
                     // The gender column is stored as a code, and "1" maps to the female label; any
                     // other value, including an empty one, falls to the male label.

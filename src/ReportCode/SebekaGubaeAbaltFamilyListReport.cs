@@ -120,11 +120,7 @@ namespace ZENNORIA.ReportCode
 
                     // Completed calendar years between the birth date and the current date, so a
                     // member of twenty years and seven months shows as 20.
-                    DateTime birth = dt.Subtract(ts).Date;
-                    int years = dt.Year - birth.Year;
-                    if (birth > dt.AddYears(-years))
-                        years--;
-                    fdrmr.Age = years;
+                    fdrmr.Age = DateConverter.CompletedYears(dt.Subtract(ts), dt);
                     // Only the text "1" maps to female. Any other value, including empty, is shown
                     // as male.
                     if (tbl.Rows[i].ItemArray[4].ToString()=="1")

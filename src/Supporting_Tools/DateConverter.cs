@@ -16,6 +16,18 @@ namespace ZENNORIA.Supporting_Tools
         private int initialYear = 1899;
 
         /// <summary>
+        /// Completed calendar years from birth to today, both taken as dates: twenty years and
+        /// seven months gives 20, and a birthday still ten days away does not count yet.
+        /// </summary>
+        public static int CompletedYears(DateTime birth, DateTime today)
+        {
+            int years = today.Year - birth.Year;
+            if (birth.Date > today.Date.AddYears(-years))
+                years--;
+            return years;
+        }
+
+        /// <summary>
         /// Gregorian leap rule: divisible by 4, except centuries that are not divisible by 400.
         /// Returns 1 or 0 so callers can add the result straight into day arithmetic.
         /// </summary>
