@@ -242,8 +242,9 @@ namespace ZENNORIA.Administrator
         {
             SecurityController _SecurityController = new SecurityController();
             AddToUserDictionary();
-            // Re-hashes whatever is in the password box; if the mask text was left in place, the
-            // mask itself becomes the new password hash.
+            // Re-hashes whatever is in the password box; the mask left in place keeps the stored
+            // password.
+            if (txtPasswordRegistration.Text == "************") UserInformation["Password"] = null;
             if (_SecurityController.UpdateUser(UserInformation, Convert.ToInt32(lbxRegstration.SelectedValue)) == true)
             {
                 RadNotification1.Text = "በትክክል ተሻሽሏል!";

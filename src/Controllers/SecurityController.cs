@@ -58,11 +58,12 @@ namespace ZENNORIAEntity.Administrator
                 UserArgs(user));
         }
 
+        /// <summary>Changes account userId; a null password keeps the stored one.</summary>
         public bool UpdateUser(Dictionary<string, string> user, int userId)
         {
             var args = UserArgs(user);
             args.Add("@Id", userId);
-            return _db.TryExecute("UPDATE Users SET Agelgay_ID = @Agelgay_ID, UserName = @UserName, Password = @Password, TypeOfUser = @TypeOfUser WHERE Id = @Id", args);
+            return _db.TryExecute("UPDATE Users SET Agelgay_ID = @Agelgay_ID, UserName = @UserName, Password = IFNULL(@Password, Password), TypeOfUser = @TypeOfUser WHERE Id = @Id", args);
         }
 
         private static Dictionary<string, object> UserArgs(Dictionary<string, string> user)
