@@ -720,14 +720,13 @@ namespace ZENNORIA.Confirmations
                 else
                     if (txtMonthlyRentPrice.Text != "" & txtQuseQuantity.Text != "" & txtDailyRentPrice.Text != "" & txtNumberOfDays.Text != "")
                         txtTotalPrice1.Text = (Convert.ToInt32(txtMonthlyRentPrice.Text) * Convert.ToInt32(txtQuseQuantity.Text) * (Convert.ToInt32(txtNumberOfDays.Text) / 30)) + (Convert.ToInt32(txtDailyRentPrice.Text) * Convert.ToInt32(txtQuseQuantity.Text) * (Convert.ToInt32(txtNumberOfDays.Text) % 30)) + "";
+            }
 
-
-                if (txtTransactionType.Text == "ሽያጭ")
+                if (txtTransactionType.Text == "ሽያጭ" & lblQuseQuantity.Visible & txtSallingPrice.Text != "" & txtQuseQuantity.Text != "")
                 {
                     txtTotalPrice1.Text = (Convert.ToInt32(txtSallingPrice.Text) * Convert.ToInt32(txtQuseQuantity.Text)) + "";
 
                 }
-            }
         }
 
         protected void btnKifyaDeresegn_Click(object sender, EventArgs e)

@@ -97,6 +97,8 @@ namespace ZENNORIA.Tests
                 new[] { "txtTransactionType", "txtCustomerName", "txtQuseName", "txtQuseQuantity", "txtSallingPrice", "txtBossDecision" }.Select(id => Value(c.Html, id)));
             await Press(c, url, "btnConfirm", (list, sale), ("rbxConfirmationType", "1"), ("txtPayementDate", "ጥር 12, 2016"));
             Assert.Equal("እባክዎትን የክፍያ መጠን ወይም ጠቅላላ ዋጋ ያስገቡ", Note(c.Html).Trim());
+            await Press(c, url, null, (list, sale), ("__EVENTTARGET", M + "txtTotalPrice1"), ("txtTotalPrice1", "1"));
+            Assert.Equal("600", Value(c.Html, "txtTotalPrice1"));                        // 300 × 2
             await Press(c, url, "btnConfirm", (list, sale), ("rbxConfirmationType", "1"), ("txtTotalPrice1", "600"), ("txtPayementDate", "ጥር 12, 2016"));
             Assert.Equal(Sent, Note(c.Html).Trim());
 
