@@ -224,13 +224,13 @@ namespace ZENNORIA.Confirmations
             {
                 confirmData.Add("Bosss_Confirmation_Date", txtBossConfirmationDate.Text);
             }
-            else confirmData.Add("Confirmation_Date", null);
+            else confirmData.Add("Bosss_Confirmation_Date", null);
 
             if (!String.IsNullOrEmpty(txtHRConfirmationDate.Text))
             {
                 confirmData.Add("HR_Confirmation_Date", txtHRConfirmationDate.Text);
             }
-            else confirmData.Add("Confirmation_Date", null);
+            else confirmData.Add("HR_Confirmation_Date", null);
             return confirmData;
         }
 

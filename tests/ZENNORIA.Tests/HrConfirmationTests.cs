@@ -99,6 +99,14 @@ namespace ZENNORIA.Tests
                 return new[] { Leave(staff, "1"), Leave(staff, "0"), Leave(staff, null) };
             });
             Assert.Equal(new[] { "1", "0" }, Decisions("HR", "AnnualLeave", "HR_UserID", 1L, ids));
+            const string page = "Confirmations/HRAnnualLeaveConfirmation.aspx", list = "lbxBossConfirmedAnnualLeaveList";
+            var c = await Open(page);                   // approved without a date, carried out with the date box emptied
+            string undated = Insert("AnnualLeave", "Agelgay_Id, Requested_Days, Boss_Confirmation", Insert("Agelgay", "Agelgay_First_Name", "ያለቀን"), 5, "1");
+            await c.Get(page);
+            await Post(c, page, ("btnConfmedTransactions", "የተወሰነባቸው"));
+            await Post(c, page, (list, undated));
+            await Post(c, page, (list, undated), ("txtHRConfirmationDate", ""), ("btnUnconfirnedConfirm", "ፈጽም"));
+            Assert.Equal("የዝውውር ሂደቱ በትክክል ተረጋገጦ ተፈጸሟል", Note(c.Html));
         }
 
         [Fact]
