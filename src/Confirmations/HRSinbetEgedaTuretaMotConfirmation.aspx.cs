@@ -136,7 +136,7 @@ namespace ZENNORIA.Confirmations
 
         /// <summary>
         /// This resets the decided-request detail area to hidden, including the confirm and clear
-        /// buttons. It runs before any selection and again after a successful confirmation.
+        /// buttons. It runs before any selection and again after a successful confirmation or cancel.
         /// </summary>
         private void RenderHRUnConfirmedNon()
         {
@@ -858,10 +858,10 @@ namespace ZENNORIA.Confirmations
                 RadNotification1.Text = "የዝውውር ሂደቱ ተቋርጧል";
                 RadNotification1.ContentIcon = "Ok";
                 RadNotification1.Show();
-                // On success, the decided list is reloaded and the waiting-list fields are hidden.
-                // On a false result, nothing on the page changes.
+                // On success, the decided list is reloaded and the decided-request fields are
+                // hidden. On a false result, nothing on the page changes.
                 FillBossCOnfirmedInformationListBox();
-                RenderBossUnConfirmedNon();
+                RenderHRUnConfirmedNon();
                 btnCancelRequest.Visible = false;
 
             }

@@ -153,6 +153,7 @@ namespace ZENNORIA.Tests
             await other.PostBack(page, (M + list, ids[0]), (M + "btnUnconfirnedConfirm", "ፈጽም"));
             Assert.Equal("ይቅርታ ኂደቱ አልተረጋገጠም", Note(other.Html));
             await Cancel(c, page, list, "txtBossDecition", ids[1]);
+            Assert.DoesNotContain(M + "txtBossDecition", c.Html);                // the cancelled case's details are gone
             foreach (string id in ids.Take(2)) Assert.DoesNotContain("<option value=\"" + id + "\">", c.Html);
             Assert.Equal(new[] { "1", "0", "" }, ids.Select(id => Rows("SELECT IFNULL(HR_Confirmation, '') FROM Sinbet_Egeda_Mot_Tureta WHERE Id = @p0", id).Single()[0]));
             Assert.Equal(0L, Rows("SELECT IFNULL(Agelgay_Activiness_Status, 0) FROM Sinbet_Egeda_Mot_Tureta s JOIN Agelgay a ON a.Id = s.Agelgay_Id WHERE s.Id = @p0", ids[1]).Single()[0]);
