@@ -192,9 +192,8 @@ namespace ZENNORIA.LookUp
         {
             if (lbxWoreda.SelectedValue != "")
             {
-                // This compares against "0", not empty, unlike btnSave_Click. An empty combo value
-                // therefore passes this check.
-                if (txtWoredaName.Text != "" && cbxWoredaRegion.SelectedValue != "0" && cbxWoredaZone.SelectedValue != "0")
+                // Region and zone must both be chosen, as in btnSave_Click.
+                if (txtWoredaName.Text != "" && cbxWoredaRegion.SelectedValue != "" && cbxWoredaZone.SelectedValue != "")
                 {
                     WoredaController controller = new WoredaController();
                     // Update checks the name together with the town text, while save checks the

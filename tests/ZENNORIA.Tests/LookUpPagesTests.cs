@@ -260,6 +260,10 @@ namespace ZENNORIA.Tests
             Assert.Equal(new object[] { "ሰቆጣ ዙሪያ", long.Parse(amhara), long.Parse(wag), "ሰቆጣ" },
                 Db.Rows("SELECT Woreda_Name, Woreda_Region, Woreda_Zone, Woreda_Town FROM Woreda WHERE Id = @p0", id).Single());
             Assert.Empty(Db.Rows("SELECT Id FROM Woreda WHERE Woreda_Zone = @p0", mekele));
+            await Pick("lbxWoreda", id);
+            await Post(("lbxWoreda", id), ("cbxWoredaRegion", amhara), ("cbxWoredaZone", ""), ("txtWoredaName", "ሰቆጣ ዙሪያ"), ("btnUpdate", "አሻሽል"));
+            Assert.Contains("መረጃው አልተሻሻለም፣ ስም ባዶ መሆን አይችልም", Note());
+            Assert.Equal(long.Parse(wag), Db.Scalar("SELECT Woreda_Zone FROM Woreda WHERE Id = @p0", id));
         }
     }
 }
