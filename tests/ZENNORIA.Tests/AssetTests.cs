@@ -112,7 +112,7 @@ namespace ZENNORIA.Tests
             var c = await Upload.Open(page);
             string tent = Insert("QuseTypeName", "Quse_Type_Name", "ድንኳን");
             string item = Insert("Quse", "Quse_Type, Name, Quse_Unique_Number, Quantity", tent, "ትልቅ ድንኳን", "DN-01", "2");
-            string house = Insert("House", "House_Type, House_Unique_Name", "4", "ቤ-201");
+            string house = Insert("House", "House_Type, House_Unique_Name", "4", "ቤ-201"), house2 = Insert("House", "House_Type, House_Unique_Name", "4", "ቤ-202");
             await c.Get(page);
             await Do(c, page, ("btnConfmedTransactions", "x"));
             await Do(c, page, ("__EVENTTARGET", M + "cbxAssetType"), ("cbxAssetType", tent));
@@ -123,6 +123,10 @@ namespace ZENNORIA.Tests
             await Do(c, page, ("cbxAssetType", "1"), ("cbxHouseCode", house), ("txtMonthlyRentingPrice", "5000"), ("txtEstimationDate", "መስከረም 1, 2030"), ("btnSave", "መዝግብ"));
             Assert.Equal("ይቅርታ መያስገቡት ከእውነት የራቀ ነው!", Note(c.Html));
             await Do(c, page, ("cbxAssetType", "1"), ("cbxHouseCode", house), ("txtMonthlyRentingPrice", "5000"), ("txtEstimationDate", "መስከረም 1, 2017"), ("btnSave", "መዝግብ"));
+            Assert.Equal(Saved, Note(c.Html));
+            await Do(c, page, ("btnClear", "x"));                                       // Clear empties the date, which may stay empty
+            await Do(c, page, ("__EVENTTARGET", M + "cbxAssetType"), ("cbxAssetType", "1"));
+            await Do(c, page, ("cbxAssetType", "1"), ("cbxHouseCode", house2), ("txtMonthlyRentingPrice", "3000"), ("btnSave", "መዝግብ"));
             Assert.Equal(Saved, Note(c.Html));
 
             await Do(c, page, ("btnWaitingTransactions", "x"));

@@ -372,8 +372,7 @@ namespace ZENNORIA.Registrations.AssetRegistration
         protected void btnClear_Click1(object sender, EventArgs e)
         {
             ClearComponents();
-            // Clearing also empties the date box, and IsDateTruth then has to handle an empty date
-            // on the next save.
+            // Clearing also empties the date box; IsDateTruth lets an empty date pass.
             txtEstimationDate.Text = string.Empty;
         }
         // This function check the date entered if it is correct
@@ -384,7 +383,9 @@ namespace ZENNORIA.Registrations.AssetRegistration
         {
             Supporting_Tools.DateConverter dc = new Supporting_Tools.DateConverter();
             IFormatProvider culture = new CultureInfo("en-US", true);
-            //
+            // An empty date leaves nothing to compare and passes.
+            if (string.IsNullOrEmpty(date))
+                return true;
             if (Convert.ToDateTime(DateTime.Parse(dc.ConvertToGregorian(date),culture).ToString()) <=
                 Convert.ToDateTime(DateTime.UtcNow.ToString("d")))
                 return true;
