@@ -13,6 +13,8 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
     public class AgelgayInformationController
     {
         private readonly SqliteDatabase _db = new SqliteDatabase();
+        /// <summary>The removals asked for since the last write; they run in the next write's transaction.</summary>
+        private Action<Func<string, IDictionary<string, object>, object>> _removals;
 
         internal const string FullName = "TRIM(Agelgay_First_Name || ' ' || IFNULL(Agelgay_Middle_Name, '') || ' ' || IFNULL(Agelgay_Last_Name, ''))";
 
@@ -211,14 +213,16 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
                 SqliteDatabase.Parameters("@Id", ownerId));
         }
 
+        /// <summary>Removes the staff member's trainings with the next write through this controller, so a failed write keeps them.</summary>
         public void RemoveAbnetTemhrtoch(int employeeId)
         {
-            _db.ExecuteNonQuery("DELETE FROM AgelgayAbnetTemhrt WHERE Agelgay_Id = @Id", SqliteDatabase.Parameters("@Id", employeeId));
+            _removals += run => run("DELETE FROM AgelgayAbnetTemhrt WHERE Agelgay_Id = @Id", SqliteDatabase.Parameters("@Id", employeeId));
         }
 
+        /// <summary>Removes the staff member's phones with the next write through this controller, so a failed write keeps them.</summary>
         public void RemovePhoneAdrees(int employeeId)
         {
-            _db.ExecuteNonQuery("DELETE FROM AgelgayPhone WHERE Agelgay_Id = @Id", SqliteDatabase.Parameters("@Id", employeeId));
+            _removals += run => run("DELETE FROM AgelgayPhone WHERE Agelgay_Id = @Id", SqliteDatabase.Parameters("@Id", employeeId));
         }
 
         /// <summary>Adds a staff member's basic data (registered by data["UserID"]) with the ticked trainings. True = saved.</summary>
@@ -229,7 +233,7 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
             return Write(null, values, null, false, trainings);
         }
 
-        /// <summary>Changes the basic data of staff member data["Id"] and adds the trainings (the page removes the old ones first).</summary>
+        /// <summary>Changes the basic data of staff member data["Id"] and adds the trainings (the old ones, which the page asks to remove first, go in the same write).</summary>
         public bool UpdateAgelgayBasicData(Dictionary<string, string> data, DataTable trainings)
         {
             return Write(data["Id"], Values(BasicFields, data), null, false, trainings);
@@ -247,7 +251,7 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
             return SaveAgelgayAddressData(data, phones);
         }
 
-        /// <summary>As SaveAgelgayAddressData (the stored phones were removed first).</summary>
+        /// <summary>As SaveAgelgayAddressData (the stored phones go in the same write, as the page asked first).</summary>
         public bool UpdateAgelgayAddressWithadditionalPhone(Dictionary<string, string> data, DataTable phones)
         {
             return SaveAgelgayAddressData(data, phones);
@@ -361,17 +365,18 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
                 foreach (DataRow training in trainings == null ? new DataRow[0] : trainings.Select())
                     run("INSERT INTO AgelgayAbnetTemhrt (Agelgay_Id, Abnet_Temhrt_Dereja_Id) VALUES (@Agelgay, @Training)",
                         SqliteDatabase.Parameters("@Agelgay", rowId, "@Training", training["Name_Id"].ToString()));
-            });
+            }, _removals);
         }
 
         /// <summary>
         /// One transaction: the row of table (added when id is null, else row id, which must exist) with the "@Column" values,
-        /// then its phones in phoneTable, whose ownerColumn holds the row id (Phone, PhoneTypeId, Id: a row with an Id is changed
-        /// when phonesById, else added), then more(run, row id) if given. False when the row is missing or the database refuses
-        /// a value; then nothing is written.
+        /// then first(run) if given, then its phones in phoneTable, whose ownerColumn holds the row id (Phone, PhoneTypeId, Id: a row
+        /// with an Id is changed when phonesById, else added), then more(run, row id) if given. False when the row is missing or the
+        /// database refuses a value; then nothing is written.
         /// </summary>
         internal static bool Write(SqliteDatabase db, string table, string phoneTable, string ownerColumn, string id, Dictionary<string, object> values,
-            DataTable phones, bool phonesById, Action<Func<string, IDictionary<string, object>, object>, string> more)
+            DataTable phones, bool phonesById, Action<Func<string, IDictionary<string, object>, object>, string> more,
+            Action<Func<string, IDictionary<string, object>, object>> first = null)
         {
             var columns = values.Keys.Select(k => k.Substring(1)).ToList();
             return db.InTransaction(run =>
@@ -383,6 +388,7 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
                     values["@Id"] = id;
                     if (Convert.ToInt64(run(SqliteDatabase.UpdateSql(table, columns) + "; SELECT changes()", values)) == 0) return false;
                 }
+                if (first != null) first(run);
                 foreach (DataRow phone in phones == null ? new DataRow[0] : phones.Select())
                     run(phonesById && phone["Id"].ToString() != ""
                         ? "UPDATE " + phoneTable + " SET Phone = @Phone, Phone_Type_Id = @Type WHERE Id = @Id AND " + ownerColumn + " = @Owner"

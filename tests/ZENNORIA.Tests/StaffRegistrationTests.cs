@@ -230,6 +230,11 @@ namespace ZENNORIA.Tests
             Assert.Equal("ጥር 10, 1985", Value(c.Html, "dpAgelgayBirthDate"));
             Assert.Contains(">0933000111<", c.Html, StringComparison.Ordinal);
             Assert.Contains(JpegImg, c.Html, StringComparison.Ordinal);
+            await Assert.ThrowsAnyAsync<Exception>(() => Send(c, AllInOne, form, ("lbxAgegayInformation", id), ("dpAgelgayBirthDate", "ጥር 10 1985"),
+                ("btnUpdateAgelgayInformation", "አሻሽል")));                              // an update that fails keeps the trainings
+            Assert.Single(Rows("SELECT Id FROM AgelgayAbnetTemhrt WHERE Agelgay_Id = @p0", id));
+            await c.Get(AllInOne);
+            await Send(c, AllInOne, Fields(("lbxAgegayInformation", id)));
             form[M + "txtAgelgaySalary"] = "4800";
             form.Remove(Tick(c.Html, kidase));
             form[M + "lbxAgegayInformation"] = id;
