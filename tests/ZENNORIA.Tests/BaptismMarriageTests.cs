@@ -108,6 +108,16 @@ namespace ZENNORIA.Tests
             Assert.Equal(new object[] { deacon, "2025-01-26", "1", "2", "ሀብታሙ ታደሰ", "0944", Jpeg, Jpeg2, "በሰላም ተፈጽሟል", AdminUserId() }, Rows(
                 "SELECT CAST(Mushiraw_Menfesawi_Mareg AS TEXT), date(Gabcha_Date), Mushiraw_Nationality, Mushirit_Nationality, Mushiraw_Misikir1_Full_Name, " +
                 "Mushirit_Misikir3_Phone, Mushiraw_Photo, Mushirit_Photo, Gabcha_Description, Registered_By FROM Gabcha WHERE Id = @p0", id).Single());
+            string bare = Rows("SELECT Id FROM Gabcha WHERE Mushiraw_Full_Name = @p0", "ናትናኤል ደጀኔ").Single()[0].ToString();
+            await c.Get(Marriage);                                                   // a couple without photos, picked next, gets none
+            await Send(c, Marriage, Fields(("lbxPhotoInformation", id)));
+            await c.Get(Marriage);
+            await Send(c, Marriage, Fields(("lbxPhotoInformation", bare)));
+            await Send(c, Marriage, Fields(("lbxPhotoInformation", bare), ("cbxMushirochFullNameForPhoto", bare), ("txtGabchaDescription", "ያለ ፎቶ"),
+                ("btnUpdateMushirochPhotoInformation", "አሻሽል")));
+            Assert.Equal(new object[] { DBNull.Value, DBNull.Value, "ያለ ፎቶ" },
+                Rows("SELECT Mushiraw_Photo, Mushirit_Photo, Gabcha_Description FROM Gabcha WHERE Id = @p0", bare).Single());
+            await c.Get(Marriage);
 
             await Send(c, Marriage, Fields(("btnSearchInformation", "ፈልግ")));
             await Send(c, Marriage, Fields(("txtMushiratName", "ሰላም")), ("btnSearch", "ፈልግ"));

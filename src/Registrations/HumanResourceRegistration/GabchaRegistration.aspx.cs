@@ -999,8 +999,8 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
                 try
                 {
                     // A database null usually comes back as DBNull rather than null, so the cast
-                    // below can throw. The catch then unbinds the grid instead of showing a stale
-                    // photo.
+                    // below can throw. The catch then unbinds the grid and drops the session photo
+                    // instead of keeping a stale one.
                     if (dt.Rows[0].ItemArray[23] != null)
                     {
                         byte[] mushirawPhoto = (byte[])dt.Rows[0].ItemArray[23];
@@ -1020,6 +1020,7 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
                 }
                 catch(Exception ex)
                 {
+                   Session["mushirawPhotoFile"] = null;
                    gridMushirawPhoto.DataSource = null;
                     gridMushirawPhoto.DataBind();
                 }
@@ -1043,6 +1044,7 @@ namespace ZENNORIA.Registrations.HumanResourceRegistration
                 }
                 catch (Exception ex)
                 {
+                    Session["mushiritPhotoFile"] = null;
                     gridMushiritPhoto.DataSource = null;
                     gridMushiritPhoto.DataBind();
                 }
