@@ -722,11 +722,11 @@ namespace ZENNORIA.Confirmations
                         txtTotalPrice1.Text = (Convert.ToInt32(txtMonthlyRentPrice.Text) * Convert.ToInt32(txtQuseQuantity.Text) * (Convert.ToInt32(txtNumberOfDays.Text) / 30)) + (Convert.ToInt32(txtDailyRentPrice.Text) * Convert.ToInt32(txtQuseQuantity.Text) * (Convert.ToInt32(txtNumberOfDays.Text) % 30)) + "";
             }
 
-                if (txtTransactionType.Text == "ሽያጭ" & lblQuseQuantity.Visible & txtSallingPrice.Text != "" & txtQuseQuantity.Text != "")
-                {
-                    txtTotalPrice1.Text = (Convert.ToInt32(txtSallingPrice.Text) * Convert.ToInt32(txtQuseQuantity.Text)) + "";
+            if (txtTransactionType.Text == "ሽያጭ" & lblQuseQuantity.Visible & txtSallingPrice.Text != "" & txtQuseQuantity.Text != "")
+            {
+                txtTotalPrice1.Text = (Convert.ToInt32(txtSallingPrice.Text) * Convert.ToInt32(txtQuseQuantity.Text)) + "";
 
-                }
+            }
         }
 
         protected void btnKifyaDeresegn_Click(object sender, EventArgs e)
