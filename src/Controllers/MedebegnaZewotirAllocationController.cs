@@ -11,6 +11,7 @@ namespace ZENNORIA.AllocationControllers
     public class MedebegnaZewotirAllocationController
     {
         private readonly SqliteDatabase _db = new SqliteDatabase();
+        private Action<Func<string, IDictionary<string, object>, object>> _removals;
 
         /// <summary>All allocations: [0] id, [1] staff name, [2] the allocation's services.</summary>
         public DataTable LoadMedebegnaAgelgayInformation()
@@ -41,16 +42,16 @@ namespace ZENNORIA.AllocationControllers
             return WriteWithRows(_db, "MedebegnaAllocation", null, Values(data), "MedebegnaAllocationMedib", "Allocation_Id", "Agelglot_Medib_Id", services);
         }
 
-        /// <summary>Changes the allocation data["Id"] and adds the services (the page removes the old ones first). True = updated.</summary>
+        /// <summary>Changes the allocation data["Id"] and adds the services (the old ones, which the page asks to remove first, go in the same write). True = updated.</summary>
         public bool UpdateMedebegnaAgelgayData(Dictionary<string, string> data, DataTable services)
         {
-            return WriteWithRows(_db, "MedebegnaAllocation", data["Id"], Values(data), "MedebegnaAllocationMedib", "Allocation_Id", "Agelglot_Medib_Id", services);
+            return WriteWithRows(_db, "MedebegnaAllocation", data["Id"], Values(data), "MedebegnaAllocationMedib", "Allocation_Id", "Agelglot_Medib_Id", services, _removals);
         }
 
-        /// <summary>Deletes the allocation's service rows.</summary>
+        /// <summary>Deletes the allocation's service rows with the next write through this controller, so a failed write keeps them.</summary>
         public void RemoveFromAllocations(int allocationId)
         {
-            _db.ExecuteNonQuery("DELETE FROM MedebegnaAllocationMedib WHERE Allocation_Id = @Id", SqliteDatabase.Parameters("@Id", allocationId));
+            _removals += run => run("DELETE FROM MedebegnaAllocationMedib WHERE Allocation_Id = @Id", SqliteDatabase.Parameters("@Id", allocationId));
         }
 
         private static Dictionary<string, object> Values(Dictionary<string, string> data)
@@ -64,10 +65,11 @@ namespace ZENNORIA.AllocationControllers
 
         /// <summary>
         /// One transaction: the row of table (added when id is null or "", else row id, which must exist) with the "@Column"
-        /// values, then one row of childTable per row of children (Name_Id into childColumn, the row's id into parentColumn).
+        /// values, then first(run) if given, then one row of childTable per row of children (Name_Id into childColumn, the row's id
+        /// into parentColumn).
         /// </summary>
         internal static bool WriteWithRows(SqliteDatabase db, string table, string id, Dictionary<string, object> values,
-            string childTable, string parentColumn, string childColumn, DataTable children)
+            string childTable, string parentColumn, string childColumn, DataTable children, Action<Func<string, IDictionary<string, object>, object>> first = null)
         {
             var columns = values.Keys.Select(k => k.Substring(1)).ToList();
             return db.InTransaction(run =>
@@ -79,6 +81,7 @@ namespace ZENNORIA.AllocationControllers
                     values["@Id"] = id;
                     if (Convert.ToInt64(run(SqliteDatabase.UpdateSql(table, columns) + "; SELECT changes()", values)) == 0) return false;
                 }
+                if (first != null) first(run);
                 foreach (DataRow child in children.Select())
                     run("INSERT INTO " + childTable + " (" + parentColumn + ", " + childColumn + ") VALUES (@Parent, @Child)",
                         SqliteDatabase.Parameters("@Parent", id, "@Child", child["Name_Id"].ToString()));

@@ -149,6 +149,11 @@ namespace ZENNORIA.Tests
             Assert.Equal("በትክክል ተመዝግቧል", Note(c.Html));
             Assert.Equal(new object[] { "ሌሊት", long.Parse(kidase) }, Rows("SELECT Agelglot_Dirsha, (SELECT Agelglot_Medib_Id FROM MedebegnaAllocationMedib " +
                 "WHERE Allocation_Id = m.Id) FROM MedebegnaAllocation m WHERE Agelgay_Id = @p0 AND Medeb_Ayinet IS NULL", staff).Single());
+            string old = Db.Scalar("SELECT Id FROM MedebegnaAllocation WHERE Agelgay_Id = @p0 AND Medeb_Ayinet IS NULL", staff).ToString();
+            await Assert.ThrowsAnyAsync<Exception>(() => Post(c, OldDuty, Fields(("cbxAgelgaySim", staff), ("txtStartDate", "ሕዳር 1 2018"),
+                ("txtEndDate", "ሕዳር 5, 2018")), (M + "lbxMediboch", old), Tick(c.Html, mezmur), (M + "btnUpdate", "አሻሽል")));   // a failed update keeps the services
+            Assert.Single(Rows("SELECT Id FROM MedebegnaAllocationMedib WHERE Allocation_Id = @p0", old));
+            await c.Get(OldDuty);
             await Post(c, OldDuty, Fields(("cbxAgelgaySim", staff), ("txtStartDate", "ሕዳር 10, 2018"), ("txtEndDate", "ሕዳር 15, 2018"), ("cbxAgelglotDirsha", "")), (M + "btnSave", "መዝግብ"));
             Assert.Equal("በትክክል ተመዝግቧል", Note(c.Html));
             Assert.Equal(DBNull.Value, Db.Scalar("SELECT Agelglot_Dirsha FROM MedebegnaAllocation WHERE Agelgay_Id = @p0 AND date(Start_Date) = '2025-11-19'", staff));

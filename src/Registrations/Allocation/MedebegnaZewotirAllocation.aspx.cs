@@ -257,7 +257,7 @@ namespace ZENNORIA.Registrations.Allocation
                     DataTable medebegna = medebegnaAgelgayController.LoaMedebegnaAgelgayInformation(alloctationId);
                     // Existing service links for this allocation are removed before the update
                     // writes the new checked set, so unchecked services do not linger. The removal
-                    // is not undone if the update then fails.
+                    // goes in the update's own write, so a failed update keeps the services.
                     if (medebegna.Rows.Count > 0)
                     {
                         medebegnaAgelgayController.RemoveFromAllocations(alloctationId);
