@@ -973,13 +973,12 @@ namespace ZENNORIA.Registrations.AssetRegistration
         }
 
         /// <summary>
-        /// The requested amount is overwritten with the full available stock for the selected code,
-        /// replacing whatever was typed.
+        /// The available stock for the selected code is shown beside the typed requested amount.
         /// </summary>
         protected void txtRequestedQuantity_TextChanged(object sender, EventArgs e)
         {
             int[] quseAvailableAmount = GetIDAndAvalainleAmmount();
-            txtRequestedAmount.Text = ""+ quseAvailableAmount[1] ;
+            txtCurrentAmount.Text = ""+ quseAvailableAmount[1] ;
         }
         protected void cbxQuseCode_SelectedIndexChanged(object sender, Telerik.Web.UI.RadComboBoxSelectedIndexChangedEventArgs e)
         {
