@@ -196,9 +196,8 @@ namespace ZENNORIA.LookUp
                 if (txtWoredaName.Text != "" && cbxWoredaRegion.SelectedValue != "" && cbxWoredaZone.SelectedValue != "")
                 {
                     WoredaController controller = new WoredaController();
-                    // Update checks the name together with the town text, while save checks the
-                    // name together with the zone id.
-                    if (!controller.IsGivenDataUnique(txtWoredaName.Text, txtWoredaTown.Text) == true)
+                    // Update checks a changed name together with the zone id, as save does.
+                    if (txtWoredaName.Text == lbxWoreda.SelectedItem.Text || !controller.IsGivenDataUnique(txtWoredaName.Text, cbxWoredaZone.SelectedValue) == true)
                     {
                         if (controller.UpdateWorerdaData(GetWoredaData()) == true)
                         {

@@ -260,6 +260,13 @@ namespace ZENNORIA.Tests
             Assert.Equal(new object[] { "ሰቆጣ ዙሪያ", long.Parse(amhara), long.Parse(wag), "ሰቆጣ" },
                 Db.Rows("SELECT Woreda_Name, Woreda_Region, Woreda_Zone, Woreda_Town FROM Woreda WHERE Id = @p0", id).Single());
             Assert.Empty(Db.Rows("SELECT Id FROM Woreda WHERE Woreda_Zone = @p0", mekele));
+            Db.Insert("Woreda", "Woreda_Name, Woreda_Region, Woreda_Zone", "ሰቆጣ", amhara, wag);
+            await Pick("lbxWoreda", id, ("cbxWoredaRegion", amhara), ("cbxWoredaZone", wag));
+            await Post(("lbxWoreda", id), ("cbxWoredaRegion", amhara), ("cbxWoredaZone", wag), ("txtWoredaName", "ሰቆጣ"), ("btnUpdate", "አሻሽል"));
+            Assert.Contains(Duplicate, Note());                                    // a zone's other woreda already has the name
+            await Post(("lbxWoreda", id), ("cbxWoredaRegion", amhara), ("cbxWoredaZone", wag), ("txtWoredaName", "ሰቆጣ ዙሪያ"), ("txtWoredaTown", "አበርገሌ"), ("btnUpdate", "አሻሽል"));
+            Assert.Contains(Updated, Note());
+            Assert.Equal("አበርገሌ", Db.Scalar("SELECT Woreda_Town FROM Woreda WHERE Id = @p0", id));
             await Pick("lbxWoreda", id);
             await Post(("lbxWoreda", id), ("cbxWoredaRegion", amhara), ("cbxWoredaZone", ""), ("txtWoredaName", "ሰቆጣ ዙሪያ"), ("btnUpdate", "አሻሽል"));
             Assert.Contains("መረጃው አልተሻሻለም፣ ስም ባዶ መሆን አይችልም", Note());
