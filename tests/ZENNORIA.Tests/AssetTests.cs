@@ -145,6 +145,13 @@ namespace ZENNORIA.Tests
             Assert.Equal(new object[] { "9500.0", "450.0", "2024-10-11" },
                 Rows("SELECT CAST(Saling_Price AS TEXT), CAST(Renting_Price_Per_Day AS TEXT), date(Price_Estimation_Date) FROM AssetPrice WHERE Quse_Id = @p0", item).Single());
             Assert.Equal("5500.0", Db.Scalar("SELECT CAST(Renting_Price_Per_Month AS TEXT) FROM AssetPrice WHERE House_Id = @p0 AND Asset_Code = @p1", house, "ቤ-201"));
+
+            string estimate = Db.Scalar("SELECT Id FROM AssetPrice WHERE House_Id = @p0", house2).ToString();   // updated from the house box alone
+            await Do(c, page, ("btnConfmedTransactions", "x"));
+            await Do(c, page, ("__EVENTTARGET", M + "lbxAssetPriceInformation"), ("lbxAssetPriceInformation", estimate));
+            await Do(c, page, ("cbxAssetType", "1"), ("cbxHouseCode", house2), ("txtMonthlyRentingPrice", "3200"), ("lbxAssetPriceInformation", estimate), ("btnUpdate", "አሻሽል"));
+            Assert.Equal(Updated, Note(c.Html));
+            Assert.Equal("3200.0", Db.Scalar("SELECT CAST(Renting_Price_Per_Month AS TEXT) FROM AssetPrice WHERE Id = @p0", estimate));
         }
 
         [Fact]

@@ -441,9 +441,9 @@ namespace ZENNORIA.Registrations.AssetRegistration
         //
         protected void btnUpdate_Click(object sender, EventArgs e)
         {
-            // An update requires a selection in the asset combo box and at least one price.
+            // An update requires a type, either an asset or a house, and at least one price, as a save does.
             if ((cbxAssetType.SelectedValue != "") &
-                (cbxAssetNameWithCode.SelectedValue != "") &
+                ((cbxAssetNameWithCode.SelectedValue != "") | (cbxHouseCode.SelectedValue != "")) &
                 ((txtSellingPrice.Text != "") | (txtMonthlyRentingPrice.Text != "") | (txtDailyRentingPrice.Text != "") | (txtAnnualRentingPrice.Text != "")))
             {
                 // Check if the dte entered is correct.
